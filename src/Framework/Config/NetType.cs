@@ -1,0 +1,13 @@
+namespace Framework.Config
+{
+    /// <summary>
+    /// RELEASE is 0, so it is the default value.
+    /// </summary>
+    public enum NetType
+    {
+        RELEASE,
+        BETA,
+        TEST,
+        DEV,
+    }
+}
