@@ -1,8 +1,7 @@
 using Framework.Event;
 using UnityEngine;
 using UnityEngine.UI;
-using Framework.Net.Tcp;
-using Game.Script.Launcher.SelbeTor.TableData;
+using static Game.Script.Launcher.SelbeTor.TableData;
 using Game.Script.Launcher.SelbeTor;
 using Framework.Net;
 

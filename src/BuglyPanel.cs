@@ -4,6 +4,7 @@ using Game.Script.Launcher;
 using Msg;
 using UnityEngine;
 using UnityEngine.UI;
+using SelbeTor = Game.Script.Launcher.SelbeTor;
 
 /// <summary>
 /// A feedback form, or with isReport true a report on the user banUID; the text goes to the server

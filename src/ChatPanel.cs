@@ -8,17 +8,16 @@ using Framework.Event.Args;
 using Framework.Log;
 using Framework.Tool;
 using Framework.Voice;
-using Game.Script.Launcher.SelbeTor.Init;
+using static Game.Script.Launcher.SelbeTor.Init;
 using Game.Scripts.Entity;
 using LitJson;
 using Table;
 using UnityEngine;
 using UnityEngine.Android;
 using UnityEngine.UI;
-using UnityEngine.UI.VirutalScreenStick.Scripts.Utils;
-using Script.UI;
 using Game.Scripts;
 using VoiceRoomState = Game.Scripts.Entity.PlayerRoomCom.VoiceRoomState;
+using SelbeTor = Game.Script.Launcher.SelbeTor;
 
 /// <summary>
 /// Bottom team-room bar: member portraits, text chat and the voice-mic toggle. Call OnInit once

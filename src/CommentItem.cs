@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using DG.Tweening.Core.Easing;
 using Framework.Event.Args;
-using Framework.Extend;
 using Framework.Log;
 using Framework.Net;
 using Framework.Tool;

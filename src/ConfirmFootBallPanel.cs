@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Framework.Event;
+using Launcher = Game.Script.Launcher;
 
 public class ConfirmFootBallPanel : UIBase
 {

@@ -85,7 +85,7 @@ public class ConfirmItem : MonoBehaviour
         public UnityAction cancel;
         public bool isShowCancel = true;
     
-        public ConfirmPanelConfig(string title,UnityAction action,UnityAction cancel,bool isShowCancel =true)
+        public ConfirmPanelConfig(string title,UnityAction action,UnityAction cancel = null,bool isShowCancel =true)
         {
             this.title = title;
             this.action = action;

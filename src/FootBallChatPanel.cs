@@ -8,6 +8,7 @@ using Game.Script;
 using Game.Scripts.Entity;
 using UnityEngine;
 using Button = UnityEngine.UI.Button;
+using Launcher = Game.Script.Launcher;
 
 /// <summary>
 /// 足球场的队伍聊天面板

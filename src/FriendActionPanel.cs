@@ -2,10 +2,11 @@ using System;
 using Framework.ECS;
 using Framework.Event.Args;
 using Framework.Log;
-using Game.Script.Launcher.SelbeTor.Init;
+using static Game.Script.Launcher.SelbeTor.Init;
 using Game.Scripts.Entity;
 using UnityEngine;
 using UnityEngine.UI;
+using SelbeTor = Game.Script.Launcher.SelbeTor;
 
 /// <summary>
 /// Profile preview plus either a send-request bar or an accept/ignore bar. The uid of the member

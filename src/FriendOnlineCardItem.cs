@@ -1,8 +1,7 @@
 using Framework.Event;
 using Game.Script.Launcher.SelbeTor;
-using Game.Script.Launcher.SelbeTor.TableData;
+using static Game.Script.Launcher.SelbeTor.TableData;
 using Msg;
-using UI.Common;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

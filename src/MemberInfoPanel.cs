@@ -5,6 +5,7 @@ using UnityEngine.UI;
 using Game.Script.Launcher.SelbeTor;
 using Game.Scripts.Entity;
 using Table;
+using SelbeTor = Game.Script.Launcher.SelbeTor;
 
 /// <summary>
 /// 成员信息面板

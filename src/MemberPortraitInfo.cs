@@ -3,6 +3,7 @@ using Game.Script.Launcher.SelbeTor;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
+using SelbeTor = Game.Script.Launcher.SelbeTor;
 
 /// <summary>
 /// 收音麦语音管理(需要有独立的动态创建脚本)

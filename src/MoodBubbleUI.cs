@@ -14,6 +14,7 @@ using Game.Script.Launcher.SelbeTor;
 using Game.Scripts;
 using Game.Scripts.UI;
 using Table;
+using TableData = Game.Script.Launcher.SelbeTor.TableData;
 using UnityEngine;
 using UnityEngine.UI;
 using WebSocketSharp;

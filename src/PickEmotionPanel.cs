@@ -1,10 +1,12 @@
 using System.Collections.Generic;
 using Game.Script;
 using Table;
+using Framework.Tool;
 using UnityEngine;
 using UnityEngine.UI;
 using Button = UnityEngine.UI.Button;
 using Image = UnityEngine.UI.Image;
+using Launcher = Game.Script.Launcher;
 
 public class PickEmotionPanel : MonoBehaviour
 {

@@ -1,12 +1,10 @@
 using Framework.Tool;
 using Game.Script.Launcher.SelbeTor;
-using Game.Scripts.Audio.GameSound;
-using Game.Scripts.CustomComponent;
 using Game.Scripts.Entity;
-using Game.Scripts.Room.RoomState;
 using Msg;
 using UnityEngine;
 using UnityEngine.UI;
+using SelbeTor = Game.Script.Launcher.SelbeTor;
 
 /// <summary>
 /// 玩家聊天系统(语音聊天及文字聊天)

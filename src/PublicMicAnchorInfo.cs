@@ -3,11 +3,13 @@ using Framework.Voice;
 using Game.Script.Launcher.SelbeTor;
 using UnityEngine;
 using UnityEngine.UI;
-using Game.Scripts.Entity.PlayerRoomCom;
+using static Game.Scripts.Entity.PlayerRoomCom;
 using DG.Tweening;
 using Game.UI.Setting;
 using Msg;
 using Table;
+using Framework.Tool;
+using TableData = Game.Script.Launcher.SelbeTor.TableData;
 
 /// <summary>
 /// 公众麦主播信息处理类

@@ -7,6 +7,7 @@ using Game.Scripts.UI;
 using Msg;
 using UnityEngine;
 using UnityEngine.UI;
+using SelbeTor = Game.Script.Launcher.SelbeTor;
 
 /// <summary>
 /// Shows the hosts on the public mic as a strip of info items kept in step with the PlayerRoomCom

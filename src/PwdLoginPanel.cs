@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using DG.Tweening;
-using Framework.Tool.Guid;
 using Game.Script.Launcher.SelbeTor;
 using Game.Scripts.Account;
-using Game.Scripts.Reporter;
 using Game.Scripts.UI;
 using UnityEngine;
 using UnityEngine.UI;

@@ -3,6 +3,7 @@ using UnityEngine.UI;
 using DG.Tweening;
 using UnityEngine.Events;
 using Game.Script.Launcher;
+using SelbeTor = Game.Script.Launcher.SelbeTor;
 
 /// <summary>
 /// Bottom sheet asking for confirmation; it slides up in 0.15s and down in 0.1s, and the confirm

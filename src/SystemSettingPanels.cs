@@ -4,6 +4,7 @@ using Game.Scripts.UI;
 using Msg;
 using UnityEngine;
 using UnityEngine.UI;
+using SelbeTor = Game.Script.Launcher.SelbeTor;
 
 #region 关于我们
 

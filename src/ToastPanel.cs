@@ -4,6 +4,7 @@ using DG.Tweening;
 using Game.Script;
 using UnityEngine;
 using UnityEngine.UI;
+using Launcher = Game.Script.Launcher;
 
 /// <summary>
 /// 这是游戏中展示提示信息的面板

@@ -21,7 +21,7 @@ namespace Msg {
   /// One friend entry: nested basePlayer, alias and tag strings, integer relation, 64-bit
   /// Brtimestamp, and nested location and label messages, numbered 1 to 7 on the wire.
   /// </summary>
-  public sealed class friendPlayer : pb::IMessage<friendPlayer> {
+  public sealed partial class friendPlayer : pb::IMessage<friendPlayer> {
     private static readonly pb::MessageParser<friendPlayer> _parser = new pb::MessageParser<friendPlayer>(() => new friendPlayer());
     /// <summary>
     /// Stays null until an unknown tag is read or merged in; every method checks it for null before
@@ -396,7 +396,7 @@ namespace Msg {
   /// Where a friend is: an online flag, a scene identifier string and optional spaceDetails,
   /// numbered 1 to 3.
   /// </summary>
-  public sealed class location : pb::IMessage<location> {
+  public sealed partial class location : pb::IMessage<location> {
     private static readonly pb::MessageParser<location> _parser = new pb::MessageParser<location>(() => new location());
     private pb::UnknownFieldSet _unknownFields;
 
@@ -612,7 +612,7 @@ namespace Msg {
   /// Identifies a space by two strings, spaceId as field 1 and spaceName as field 2, both
   /// defaulting to "".
   /// </summary>
-  public sealed class spaceDetails : pb::IMessage<spaceDetails> {
+  public sealed partial class spaceDetails : pb::IMessage<spaceDetails> {
     private static readonly pb::MessageParser<spaceDetails> _parser = new pb::MessageParser<spaceDetails>(() => new spaceDetails());
     private pb::UnknownFieldSet _unknownFields;
 
@@ -782,7 +782,7 @@ namespace Msg {
   /// <summary>
   /// Request for a user's friend list carrying one uid string as field 1.
   /// </summary>
-  public sealed class getMyFriendsReq : pb::IMessage<getMyFriendsReq> {
+  public sealed partial class getMyFriendsReq : pb::IMessage<getMyFriendsReq> {
     private static readonly pb::MessageParser<getMyFriendsReq> _parser = new pb::MessageParser<getMyFriendsReq>(() => new getMyFriendsReq());
     private pb::UnknownFieldSet _unknownFields;
 

@@ -385,7 +385,7 @@ namespace Msg {
       set {
         // Null is rejected with ArgumentNullException. An unset string reads back as empty, never
         // null.
-        sign_ = pb::Preconditions.CheckNotNull(value, "value");
+        sign_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -416,7 +416,7 @@ namespace Msg {
     public string Sign {
       get { return sign_; }
       set {
-        sign_ = pb::Preconditions.CheckNotNull(value, "value");
+        sign_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -456,21 +456,21 @@ namespace Msg {
     public string Sign {
       get { return sign_; }
       set {
-        sign_ = pb::Preconditions.CheckNotNull(value, "value");
+        sign_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Account {
       get { return account_; }
       set {
-        account_ = pb::Preconditions.CheckNotNull(value, "value");
+        account_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Pwd {
       get { return pwd_; }
       set {
-        pwd_ = pb::Preconditions.CheckNotNull(value, "value");
+        pwd_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -497,21 +497,21 @@ namespace Msg {
     public string Account {
       get { return account_; }
       set {
-        account_ = pb::Preconditions.CheckNotNull(value, "value");
+        account_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Pwd {
       get { return pwd_; }
       set {
-        pwd_ = pb::Preconditions.CheckNotNull(value, "value");
+        pwd_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -542,14 +542,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Nickname {
       get { return nickname_; }
       set {
-        nickname_ = pb::Preconditions.CheckNotNull(value, "value");
+        nickname_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -603,7 +603,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -654,14 +654,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Nickname {
       get { return nickname_; }
       set {
-        nickname_ = pb::Preconditions.CheckNotNull(value, "value");
+        nickname_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -706,7 +706,7 @@ namespace Msg {
     public string Bio {
       get { return bio_; }
       set {
-        bio_ = pb::Preconditions.CheckNotNull(value, "value");
+        bio_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -740,14 +740,14 @@ namespace Msg {
     public string Emoji {
       get { return emoji_; }
       set {
-        emoji_ = pb::Preconditions.CheckNotNull(value, "value");
+        emoji_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Content {
       get { return content_; }
       set {
-        content_ = pb::Preconditions.CheckNotNull(value, "value");
+        content_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -767,14 +767,14 @@ namespace Msg {
     public string Sign {
       get { return sign_; }
       set {
-        sign_ = pb::Preconditions.CheckNotNull(value, "value");
+        sign_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Phone {
       get { return phone_; }
       set {
-        phone_ = pb::Preconditions.CheckNotNull(value, "value");
+        phone_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -825,7 +825,7 @@ namespace Msg {
     public string Sign {
       get { return sign_; }
       set {
-        sign_ = pb::Preconditions.CheckNotNull(value, "value");
+        sign_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -836,21 +836,21 @@ namespace Msg {
     public string Code {
       get { return code_; }
       set {
-        code_ = pb::Preconditions.CheckNotNull(value, "value");
+        code_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Phone {
       get { return phone_; }
       set {
-        phone_ = pb::Preconditions.CheckNotNull(value, "value");
+        phone_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Rid {
       get { return rid_; }
       set {
-        rid_ = pb::Preconditions.CheckNotNull(value, "value");
+        rid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -884,7 +884,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -898,7 +898,7 @@ namespace Msg {
     public string Token {
       get { return token_; }
       set {
-        token_ = pb::Preconditions.CheckNotNull(value, "value");
+        token_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -918,21 +918,21 @@ namespace Msg {
     public string Sign {
       get { return sign_; }
       set {
-        sign_ = pb::Preconditions.CheckNotNull(value, "value");
+        sign_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Token {
       get { return token_; }
       set {
-        token_ = pb::Preconditions.CheckNotNull(value, "value");
+        token_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Rid {
       get { return rid_; }
       set {
-        rid_ = pb::Preconditions.CheckNotNull(value, "value");
+        rid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -959,7 +959,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -986,21 +986,21 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string SceneIndex {
       get { return sceneIndex_; }
       set {
-        sceneIndex_ = pb::Preconditions.CheckNotNull(value, "value");
+        sceneIndex_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string ExtraUid {
       get { return extraUid_; }
       set {
-        extraUid_ = pb::Preconditions.CheckNotNull(value, "value");
+        extraUid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -1174,7 +1174,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -1237,7 +1237,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -1264,7 +1264,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -1311,7 +1311,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -1338,7 +1338,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -1399,7 +1399,7 @@ namespace Msg {
     public string Roomid {
       get { return roomid_; }
       set {
-        roomid_ = pb::Preconditions.CheckNotNull(value, "value");
+        roomid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -1414,7 +1414,7 @@ namespace Msg {
     public string ChangeMember {
       get { return changeMember_; }
       set {
-        changeMember_ = pb::Preconditions.CheckNotNull(value, "value");
+        changeMember_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -1444,7 +1444,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -1505,28 +1505,28 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Roomid {
       get { return roomid_; }
       set {
-        roomid_ = pb::Preconditions.CheckNotNull(value, "value");
+        roomid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Content {
       get { return content_; }
       set {
-        content_ = pb::Preconditions.CheckNotNull(value, "value");
+        content_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Msgid {
       get { return msgid_; }
       set {
-        msgid_ = pb::Preconditions.CheckNotNull(value, "value");
+        msgid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -1553,7 +1553,7 @@ namespace Msg {
     public string Msgid {
       get { return msgid_; }
       set {
-        msgid_ = pb::Preconditions.CheckNotNull(value, "value");
+        msgid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -1573,21 +1573,21 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Content {
       get { return content_; }
       set {
-        content_ = pb::Preconditions.CheckNotNull(value, "value");
+        content_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Nickname {
       get { return nickname_; }
       set {
-        nickname_ = pb::Preconditions.CheckNotNull(value, "value");
+        nickname_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -1614,14 +1614,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string TargetId {
       get { return targetId_; }
       set {
-        targetId_ = pb::Preconditions.CheckNotNull(value, "value");
+        targetId_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -1661,14 +1661,14 @@ namespace Msg {
     public string ApplyId {
       get { return applyId_; }
       set {
-        applyId_ = pb::Preconditions.CheckNotNull(value, "value");
+        applyId_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string OriginId {
       get { return originId_; }
       set {
-        originId_ = pb::Preconditions.CheckNotNull(value, "value");
+        originId_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -1688,14 +1688,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string ApplyId {
       get { return applyId_; }
       set {
-        applyId_ = pb::Preconditions.CheckNotNull(value, "value");
+        applyId_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -1749,152 +1749,15 @@ namespace Msg {
   }
 
   public sealed partial class friendPlayer : pb::IMessage<friendPlayer> {
-    public static pb::MessageParser<friendPlayer> Parser { get { return _parser; } }
-
-    public static pbr::MessageDescriptor Descriptor {
-      get { return global::Msg.ReleaseReflection.Descriptor.MessageTypes[42]; }
-    }
-
-    pbr::MessageDescriptor pb::IMessage.Descriptor {
-      get { return Descriptor; }
-    }
-
-    public global::Msg.basePlayer Base {
-      get { return base_; }
-      set {
-        base_ = value;
-      }
-    }
-
-    public string Alias {
-      get { return alias_; }
-      set {
-        alias_ = pb::Preconditions.CheckNotNull(value, "value");
-      }
-    }
-
-    public string TagName {
-      get { return tagName_; }
-      set {
-        tagName_ = pb::Preconditions.CheckNotNull(value, "value");
-      }
-    }
-
-    public int Relation {
-      get { return relation_; }
-      set {
-        relation_ = value;
-      }
-    }
-
-    public long Brtimestamp {
-      get { return brtimestamp_; }
-      set {
-        brtimestamp_ = value;
-      }
-    }
-
-    /// <summary>
-    /// Null when absent. Reading Location.Online without a check throws.
-    /// </summary>
-    public global::Msg.location Location {
-      get { return location_; }
-      set {
-        location_ = value;
-      }
-    }
-
-    public global::Msg.label Tag {
-      get { return tag_; }
-      set {
-        tag_ = value;
-      }
-    }
-
   }
 
   public sealed partial class location : pb::IMessage<location> {
-    public static pb::MessageParser<location> Parser { get { return _parser; } }
-
-    public static pbr::MessageDescriptor Descriptor {
-      get { return global::Msg.ReleaseReflection.Descriptor.MessageTypes[43]; }
-    }
-
-    pbr::MessageDescriptor pb::IMessage.Descriptor {
-      get { return Descriptor; }
-    }
-
-    public bool Online {
-      get { return online_; }
-      set {
-        online_ = value;
-      }
-    }
-
-    public string Sceneid {
-      get { return sceneid_; }
-      set {
-        sceneid_ = pb::Preconditions.CheckNotNull(value, "value");
-      }
-    }
-
-    /// <summary>
-    /// Second level of nesting, under location. Both levels can be null independently.
-    /// </summary>
-    public global::Msg.spaceDetails Spd {
-      get { return spd_; }
-      set {
-        spd_ = value;
-      }
-    }
-
   }
 
   public sealed partial class spaceDetails : pb::IMessage<spaceDetails> {
-    public static pb::MessageParser<spaceDetails> Parser { get { return _parser; } }
-
-    public static pbr::MessageDescriptor Descriptor {
-      get { return global::Msg.ReleaseReflection.Descriptor.MessageTypes[44]; }
-    }
-
-    pbr::MessageDescriptor pb::IMessage.Descriptor {
-      get { return Descriptor; }
-    }
-
-    public string SpaceId {
-      get { return spaceId_; }
-      set {
-        spaceId_ = pb::Preconditions.CheckNotNull(value, "value");
-      }
-    }
-
-    public string SpaceName {
-      get { return spaceName_; }
-      set {
-        spaceName_ = pb::Preconditions.CheckNotNull(value, "value");
-      }
-    }
-
   }
 
   public sealed partial class getMyFriendsReq : pb::IMessage<getMyFriendsReq> {
-    public static pb::MessageParser<getMyFriendsReq> Parser { get { return _parser; } }
-
-    public static pbr::MessageDescriptor Descriptor {
-      get { return global::Msg.ReleaseReflection.Descriptor.MessageTypes[45]; }
-    }
-
-    pbr::MessageDescriptor pb::IMessage.Descriptor {
-      get { return Descriptor; }
-    }
-
-    public string Uid {
-      get { return uid_; }
-      set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
-      }
-    }
-
   }
 
   public sealed partial class getMyFriendsResp : pb::IMessage<getMyFriendsResp> {
@@ -1938,14 +1801,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string TargetId {
       get { return targetId_; }
       set {
-        targetId_ = pb::Preconditions.CheckNotNull(value, "value");
+        targetId_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -1999,14 +1862,14 @@ namespace Msg {
     public string TriggerId {
       get { return triggerId_; }
       set {
-        triggerId_ = pb::Preconditions.CheckNotNull(value, "value");
+        triggerId_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string TriggerString {
       get { return triggerString_; }
       set {
-        triggerString_ = pb::Preconditions.CheckNotNull(value, "value");
+        triggerString_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -2026,21 +1889,21 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Emoji {
       get { return emoji_; }
       set {
-        emoji_ = pb::Preconditions.CheckNotNull(value, "value");
+        emoji_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Content {
       get { return content_; }
       set {
-        content_ = pb::Preconditions.CheckNotNull(value, "value");
+        content_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -2080,7 +1943,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -2107,14 +1970,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string TargetId {
       get { return targetId_; }
       set {
-        targetId_ = pb::Preconditions.CheckNotNull(value, "value");
+        targetId_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -2161,7 +2024,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -2229,14 +2092,14 @@ namespace Msg {
     public string MesId {
       get { return mesId_; }
       set {
-        mesId_ = pb::Preconditions.CheckNotNull(value, "value");
+        mesId_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string MesContent {
       get { return mesContent_; }
       set {
-        mesContent_ = pb::Preconditions.CheckNotNull(value, "value");
+        mesContent_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -2297,14 +2160,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Content {
       get { return content_; }
       set {
-        content_ = pb::Preconditions.CheckNotNull(value, "value");
+        content_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -2354,14 +2217,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string MesId {
       get { return mesId_; }
       set {
-        mesId_ = pb::Preconditions.CheckNotNull(value, "value");
+        mesId_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -2406,7 +2269,7 @@ namespace Msg {
     public string MesId {
       get { return mesId_; }
       set {
-        mesId_ = pb::Preconditions.CheckNotNull(value, "value");
+        mesId_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -2426,14 +2289,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string MesId {
       get { return mesId_; }
       set {
-        mesId_ = pb::Preconditions.CheckNotNull(value, "value");
+        mesId_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -2483,7 +2346,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -2510,21 +2373,21 @@ namespace Msg {
     public string SceneName {
       get { return sceneName_; }
       set {
-        sceneName_ = pb::Preconditions.CheckNotNull(value, "value");
+        sceneName_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string SceneIndex {
       get { return sceneIndex_; }
       set {
-        sceneIndex_ = pb::Preconditions.CheckNotNull(value, "value");
+        sceneIndex_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string ExtraId {
       get { return extraId_; }
       set {
-        extraId_ = pb::Preconditions.CheckNotNull(value, "value");
+        extraId_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -2544,7 +2407,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -2593,14 +2456,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Sceneid {
       get { return sceneid_; }
       set {
-        sceneid_ = pb::Preconditions.CheckNotNull(value, "value");
+        sceneid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -2647,7 +2510,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -2694,14 +2557,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Index {
       get { return index_; }
       set {
-        index_ = pb::Preconditions.CheckNotNull(value, "value");
+        index_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -2775,7 +2638,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -2918,7 +2781,7 @@ namespace Msg {
     public string Mid {
       get { return mid_; }
       set {
-        mid_ = pb::Preconditions.CheckNotNull(value, "value");
+        mid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -2960,7 +2823,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -3044,7 +2907,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -3092,14 +2955,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Content {
       get { return content_; }
       set {
-        content_ = pb::Preconditions.CheckNotNull(value, "value");
+        content_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -3139,14 +3002,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Mcid {
       get { return mcid_; }
       set {
-        mcid_ = pb::Preconditions.CheckNotNull(value, "value");
+        mcid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -3186,7 +3049,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -3213,7 +3076,7 @@ namespace Msg {
     public string Groundid {
       get { return groundid_; }
       set {
-        groundid_ = pb::Preconditions.CheckNotNull(value, "value");
+        groundid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -3247,7 +3110,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -3281,7 +3144,7 @@ namespace Msg {
     public string Groundid {
       get { return groundid_; }
       set {
-        groundid_ = pb::Preconditions.CheckNotNull(value, "value");
+        groundid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -3379,7 +3242,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -3491,7 +3354,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -3622,7 +3485,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -3699,7 +3562,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -3777,7 +3640,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -3821,14 +3684,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Content {
       get { return content_; }
       set {
-        content_ = pb::Preconditions.CheckNotNull(value, "value");
+        content_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -3868,14 +3731,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Content {
       get { return content_; }
       set {
-        content_ = pb::Preconditions.CheckNotNull(value, "value");
+        content_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -3895,7 +3758,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -3949,7 +3812,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -3976,14 +3839,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Roomid {
       get { return roomid_; }
       set {
-        roomid_ = pb::Preconditions.CheckNotNull(value, "value");
+        roomid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -4010,14 +3873,14 @@ namespace Msg {
     public string Agoratoken {
       get { return agoratoken_; }
       set {
-        agoratoken_ = pb::Preconditions.CheckNotNull(value, "value");
+        agoratoken_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Roomid {
       get { return roomid_; }
       set {
-        roomid_ = pb::Preconditions.CheckNotNull(value, "value");
+        roomid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -4037,28 +3900,28 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Banuid {
       get { return banuid_; }
       set {
-        banuid_ = pb::Preconditions.CheckNotNull(value, "value");
+        banuid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Banreason {
       get { return banreason_; }
       set {
-        banreason_ = pb::Preconditions.CheckNotNull(value, "value");
+        banreason_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Evidencestr {
       get { return evidencestr_; }
       set {
-        evidencestr_ = pb::Preconditions.CheckNotNull(value, "value");
+        evidencestr_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -4098,7 +3961,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -4145,7 +4008,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -4169,7 +4032,7 @@ namespace Msg {
     public string Fbio {
       get { return fbio_; }
       set {
-        fbio_ = pb::Preconditions.CheckNotNull(value, "value");
+        fbio_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -4199,14 +4062,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Reason {
       get { return reason_; }
       set {
-        reason_ = pb::Preconditions.CheckNotNull(value, "value");
+        reason_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -4246,14 +4109,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Content {
       get { return content_; }
       set {
-        content_ = pb::Preconditions.CheckNotNull(value, "value");
+        content_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -4303,14 +4166,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Starid {
       get { return starid_; }
       set {
-        starid_ = pb::Preconditions.CheckNotNull(value, "value");
+        starid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -4367,14 +4230,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Starid {
       get { return starid_; }
       set {
-        starid_ = pb::Preconditions.CheckNotNull(value, "value");
+        starid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -4421,14 +4284,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Mid {
       get { return mid_; }
       set {
-        mid_ = pb::Preconditions.CheckNotNull(value, "value");
+        mid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -4468,21 +4331,21 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Mid {
       get { return mid_; }
       set {
-        mid_ = pb::Preconditions.CheckNotNull(value, "value");
+        mid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Sid {
       get { return sid_; }
       set {
-        sid_ = pb::Preconditions.CheckNotNull(value, "value");
+        sid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -4529,14 +4392,14 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
     public string Starid {
       get { return starid_; }
       set {
-        starid_ = pb::Preconditions.CheckNotNull(value, "value");
+        starid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -4583,7 +4446,7 @@ namespace Msg {
     public string Uid {
       get { return uid_; }
       set {
-        uid_ = pb::Preconditions.CheckNotNull(value, "value");
+        uid_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 

@@ -10,7 +10,7 @@ using System.Collections.Concurrent;
 using Framework.Base;
 using Framework.Event.Args;
 using Framework.Log;
-using Game.Script.Launcher.SelbeTor.Init;
+using static Game.Script.Launcher.SelbeTor.Init;
 using Game.Scripts.Account;
 
 namespace Framework.Net
@@ -170,6 +170,17 @@ namespace Framework.Net
             _client?.Dispose();
         }
         
+        /// <summary>
+        /// Closes the connection. The tables are shared by all instances, so a restarted game must
+        /// not find this one's handlers and packets in them.
+        /// </summary>
+        private void OnDestroy()
+        {
+            Close();
+            _handlerDic.Clear();
+            _packetQueue.Clear();
+        }
+
         /// <summary>
         /// 连接断开
         /// </summary>

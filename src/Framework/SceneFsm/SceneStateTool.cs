@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Framework.Event.Args;
 using Framework.Exceptions;
 using Framework.Log;
-using Framework.Main;
 using Framework.Net;
 using Game.Scripts.UI;
 using Logical;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Framework.Log;
-using Framework.Main;
 using Game.Script;
 using Game.Scripts.Base;
 using Game.Scripts.UI;

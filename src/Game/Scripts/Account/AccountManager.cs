@@ -11,6 +11,7 @@ using Game.Scripts.UI;
 using Msg;
 using UnityEngine;
 using WebSocketSharp;
+using SelbeTor = Game.Script.Launcher.SelbeTor;
 
 namespace Game.Scripts.Account
 {

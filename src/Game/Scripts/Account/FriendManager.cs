@@ -5,10 +5,11 @@ using Framework.Log;
 using Framework.Net;
 using Framework.Tool;
 using Game.Script.Launcher.SelbeTor;
-using Game.Script.Launcher.Logical;
+using Logical;
 using Game.Scripts.Account.Events;
 using JetBrains.Annotations;
 using Msg;
+using SelbeTor = Game.Script.Launcher.SelbeTor;
 
 namespace Game.Scripts.Account
 {

@@ -5,6 +5,7 @@ using Framework.Tool;
 using Game.Script.Launcher.SelbeTor;
 using Game.Scripts.Entity;
 using Msg;
+using SelbeTor = Game.Script.Launcher.SelbeTor;
 
 namespace Game.Scripts.Account
 {

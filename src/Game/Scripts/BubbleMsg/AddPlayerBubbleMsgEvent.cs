@@ -3,7 +3,6 @@ using Framework.Event;
 using Framework.Event.Args;
 using Framework.Tool;
 using Game.Script.Launcher.SelbeTor;
-using Game.Script.Launcher.Logical;
 using Game.Scripts.Entity;
 using UnityEngine;
 using UnityEngine.EventSystems;

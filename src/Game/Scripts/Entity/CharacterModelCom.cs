@@ -1,7 +1,6 @@
 using Framework.ECS;
 using Framework.Tool;
-using Game.Script.Launcher.SelbeTor.Init;
-using accessory = Msg.accessory;
+using static Game.Script.Launcher.SelbeTor.Init;
 using UnityEngine;
 
 namespace Game.Scripts.Entity

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Framework.ECS;
-using Game.Script.Launcher.SelbeTor.Init;
+using static Game.Script.Launcher.SelbeTor.Init;
 using Game.Scripts.Entity;
 using UnityEngine;
 using Msg;

@@ -6,7 +6,6 @@ using Framework.Event.Args;
 using Framework.Net;
 using Framework.Tool;
 using Game.Script.Launcher.SelbeTor;
-using Game.Scripts.Logical.StatusMachine.GameStatus;
 using Game.Scripts.Tools;
 using Msg;
 using UnityEngine;

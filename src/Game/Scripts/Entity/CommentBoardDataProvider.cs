@@ -3,6 +3,7 @@ using Framework.Net;
 using Framework.Tool;
 using Framework.Log;
 using Msg;
+using Launcher = Game.Script.Launcher;
 
 #nullable enable
 

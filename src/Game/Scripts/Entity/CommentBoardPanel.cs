@@ -11,6 +11,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
+using Launcher = Game.Script.Launcher;
 
 namespace Game.Scripts.Entity
 {

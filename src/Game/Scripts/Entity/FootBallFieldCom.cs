@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Framework.ECS;
 using Framework.Voice;
-using Game.Script.Manger;
 using Game.Scripts.Entity;
 using UnityEngine;
 using basePlayer = Msg.basePlayer;

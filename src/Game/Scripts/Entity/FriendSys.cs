@@ -10,6 +10,7 @@ using Framework.Tool;
 using Game.Script.Launcher;
 using Game.Scripts.Account;
 using Msg;
+using SelbeTor = Game.Script.Launcher.SelbeTor;
 
 namespace Game.Scripts.Entity
 {

@@ -5,6 +5,7 @@ using Framework.Net;
 using Game.Script.Launcher;
 using Msg;
 using UnityEngine.Events;
+using SelbeTor = Game.Script.Launcher.SelbeTor;
 
 namespace Game.Scripts.Entity
 {

@@ -8,6 +8,7 @@ using Game.Script.Launcher;
 using LitJson;
 using Msg;
 using UnityEngine;
+using SelbeTor = Game.Script.Launcher.SelbeTor;
 
 namespace Game.Scripts.Entity
 {

@@ -5,6 +5,7 @@ using Framework.Tool;
 using Game.Script.Launcher;
 using Logical;
 using UnityEngine.Events;
+using SelbeTor = Game.Script.Launcher.SelbeTor;
 
 namespace Game.Scripts.Entity
 {

@@ -8,6 +8,7 @@ using Game.Scripts.Tools;
 using Msg;
 using UnityEngine;
 using UnityEngine.Events;
+using SelbeTor = Game.Script.Launcher.SelbeTor;
 
 namespace Game.Scripts.Entity
 {

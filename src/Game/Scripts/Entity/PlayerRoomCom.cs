@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using Framework.ECS;
 using Framework.Voice;
-using Game.Script.Launcher.SelbeTor.Init;
-using Game.Script.Manger;
+using static Game.Script.Launcher.SelbeTor.Init;
 using Game.Scripts.Entity;
 using Game.Scripts.Ground;
 
@@ -31,7 +30,7 @@ namespace Game.Scripts.Entity
             TeamRoomMember member = new TeamRoomMember(uid);
             // The local account is added at the end and every other member at the front, so the
             // local player stays last.
-            if (uid.Equals(Account.Uid))
+            if (uid.Equals(Game.Script.Launcher.SelbeTor.Init.Account.Uid))
             {
                 TeamRoomMemberPool.Add(member);
             }

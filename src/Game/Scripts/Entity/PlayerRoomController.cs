@@ -5,7 +5,7 @@ using Framework.Event.Args;
 using Framework.Log;
 using Framework.Net;
 using Framework.Voice;
-using Framework.Voice.VoiceComponent;
+using static Framework.Voice.VoiceComponent;
 using Game.Script.Launcher.SelbeTor;
 using Game.Scripts.Tools;
 using UnityEngine;

@@ -6,6 +6,7 @@ using Framework.Log;
 using Game.Scripts.Tools;
 using Game.Scripts.Entity;
 using Logical;
+using Launcher = Game.Script.Launcher;
 
 namespace Game.Scripts.Ground
 {

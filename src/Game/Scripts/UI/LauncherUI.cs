@@ -4,6 +4,7 @@ using Game.Script.Launcher.SelbeTor;
 using Game.Scripts.UI;
 using UnityEngine;
 using UnityEngine.UI;
+using Launcher = Game.Script.Launcher;
 
 namespace Game.Scripts.UI
 {

@@ -3,14 +3,12 @@ using DG.Tweening;
 using Framework.Event.Args;
 using Framework.Tool;
 using Game.Script.Launcher.SelbeTor;
-using Game.Script.Launcher.Logical;
 using Game.Scripts.BubbleMsg;
 using Game.Scripts.Entity;
-using Game.Scripts.UI.SystemUI;
-using Global;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
+using SelbeTor = Game.Script.Launcher.SelbeTor;
 
 namespace Game.Scripts.UI
 {

@@ -12,6 +12,7 @@ using Framework.Event.Args;
 using LitJson;
 using Msg;
 using UnityEngine.Networking;
+using Launcher = Game.Script.Launcher;
 
 namespace Game.Scripts.UI
 {

@@ -1,0 +1,28 @@
+namespace Framework.Event.Args
+{
+    public class LoginEvent : BaseEventArgs
+    {
+        public bool isNeedCreate;
+        public LoginType LoginType;
+
+        public override void OnRecycle()
+        {
+        }
+    }
+
+    public class LoginFailEvent : BaseEventArgs
+    {
+        public LoginType LoginLoginType;
+        public int ErrorCode;
+
+        public LoginFailEvent(LoginType loginType, int errorCode)
+        {
+            LoginLoginType = loginType;
+            ErrorCode = errorCode;
+        }
+
+        public override void OnRecycle()
+        {
+        }
+    }
+}

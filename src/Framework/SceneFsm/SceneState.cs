@@ -1,0 +1,13 @@
+namespace Framework.SceneFsm
+{
+    public enum SceneState
+    {
+        None,
+        LauncherState,
+        LoginState,
+        LoadingState,
+        HomeState,
+        SquareState,
+        CoffeeShop
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for EasyTouch Controls: the joystick's move events (raised by the player's `stick` command) and ETCInput's axis transforms.
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.Events;
+
+public class ETCJoystick : MonoBehaviour
+{
+    public UnityEvent onMoveStart = new();
+    public UnityEvent<Vector2> onMove = new();
+    public UnityEvent onMoveEnd = new();
+}
+
+public static class ETCInput
+{
+    static readonly Dictionary<string, Transform> directTransforms = new();
+    public static void SetAxisDirecTransform(string axisName, Transform transform) => directTransforms[axisName] = transform;
+}
+
+namespace HedgehogTeam.EasyTouch
+{
+    public class EasyTouch : MonoBehaviour { }
+}

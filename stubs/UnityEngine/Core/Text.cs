@@ -1,0 +1,75 @@
+// Stand-in for Unity's core text types (Font, CharacterInfo, TextGenerator): plain metrics, full-width CJK, half-width Latin.
+using System;
+namespace UnityEngine
+{
+    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+    public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
+    public enum HorizontalWrapMode { Wrap, Overflow }
+    public enum VerticalWrapMode { Truncate, Overflow }
+
+    public struct CharacterInfo
+    {
+        public int index, size, advance;
+        public FontStyle style;
+    }
+
+    public sealed class Font : Object
+    {
+        public Font() { }
+        public Font(string name) => this.name = name;
+        public int fontSize { get; set; } = 14;
+        public bool dynamic => true;
+        internal static int Advance(char c, int size) => c < 0x2E80 ? (size + 1) / 2 : size;
+        public bool GetCharacterInfo(char ch, out CharacterInfo info, int size = 0, FontStyle style = FontStyle.Normal)
+        {
+            if (size <= 0) size = fontSize;
+            info = new CharacterInfo { index = ch, size = size, style = style, advance = Advance(ch, size) };
+            return true;
+        }
+        public void RequestCharactersInTexture(string characters, int size = 0, FontStyle style = FontStyle.Normal) { }
+    }
+
+    public struct TextGenerationSettings
+    {
+        public Font font;
+        public Color color;
+        public int fontSize;
+        public float lineSpacing;
+        public bool richText;
+        public float scaleFactor;
+        public FontStyle fontStyle;
+        public TextAnchor textAnchor;
+        public bool alignByGeometry, resizeTextForBestFit, updateBounds, generateOutOfBounds;
+        public int resizeTextMinSize, resizeTextMaxSize;
+        public VerticalWrapMode verticalOverflow;
+        public HorizontalWrapMode horizontalOverflow;
+        public Vector2 generationExtents, pivot;
+    }
+
+    public sealed class TextGenerator
+    {
+        public int lineCount { get; private set; }
+        static float Scale(TextGenerationSettings s) => s.scaleFactor > 0 ? s.scaleFactor : 1;
+        static int Size(TextGenerationSettings s) => s.fontSize > 0 ? s.fontSize : 14;
+        public float GetPreferredWidth(string str, TextGenerationSettings s)
+        {
+            float w = 0, line = 0;
+            foreach (var c in str ?? "") { if (c == '\n') line = 0; else line += Font.Advance(c, Size(s)); w = Math.Max(w, line); }
+            return w * Scale(s);
+        }
+        // Lines as the text wraps within generationExtents.x (unless it overflows horizontally).
+        public float GetPreferredHeight(string str, TextGenerationSettings s)
+        {
+            float max = s.horizontalOverflow == HorizontalWrapMode.Wrap && s.generationExtents.x > 0 ? s.generationExtents.x / Scale(s) : float.MaxValue, line = 0;
+            var n = 1;
+            foreach (var c in str ?? "")
+            {
+                var a = Font.Advance(c, Size(s));
+                if (c == '\n' || line + a > max) { n++; line = c == '\n' ? 0 : a; } else line += a;
+            }
+            lineCount = n;
+            return n * Size(s) * (s.lineSpacing > 0 ? s.lineSpacing : 1) * Scale(s);
+        }
+        public bool Populate(string str, TextGenerationSettings s) { GetPreferredHeight(str, s); return true; }
+    }
+}
