@@ -85,11 +85,11 @@ public class ConfirmItem : MonoBehaviour
         public UnityAction cancel;
         public bool isShowCancel = true;
     
-        public ConfirmPanelConfig(string title,UnityAction action,UnityAction cancel = null,bool isShowCancel =true)
+        public ConfirmPanelConfig(string title,UnityAction onYesCallback,UnityAction onNoCallback = null,bool isShowCancel =true)
         {
             this.title = title;
-            this.action = action;
-            this.cancel = cancel;
+            this.action = onYesCallback;
+            this.cancel = onNoCallback;
             this.isShowCancel = isShowCancel;
         }
     }

@@ -7,7 +7,6 @@ using Game.Scripts.Account;
 using Game.Scripts.Account.Events;
 using Game.Scripts.UI;
 using Logical;
-using Template;
 using UnityEngine;
 using UnityEngine.UI;
 using Framework.Net;

@@ -51,7 +51,7 @@ public class PublicMicAnchorInfo : MonoBehaviour
 
         uid = nationalRoomMember.Uid;
         name = nationalRoomMember.NickName;
-        _playerNameItem.Init(name);
+        _playerNameItem.Init(name, null);
         CharacterModelConfig data = TableData.CharacterModelConfigs.Get(nationalRoomMember.ModelID);
         Sprite newHead =
             Singleton<AssetLoad>.Instance.Load<Sprite>(

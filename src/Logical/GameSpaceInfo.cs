@@ -1,5 +1,6 @@
 using Framework.Tool;
 using Game.Script.Launcher.SelbeTor;
+using Game.Scripts.Entity;
 
 namespace Logical
 {
@@ -31,6 +32,18 @@ namespace Logical
         public bool IsSquareSence() => _townId == "02";
 
         public bool IsCoffeeShopSence() => _townId == "03";
+
+        /// <summary>
+        /// True while the own player is playing on the football pitch.
+        /// </summary>
+        public bool IsFootBallField() =>
+            Init.EcsWorld.GetPlayerEntity()?.GetComponent<PlaceCom>()?.CurPlayerPlace == PlaceCom.PlayerPlace.FootBall;
+
+        /// <summary>
+        /// Whether a trip to the space may be offered: the same check as CheckTownIdAndSpaceId.
+        /// </summary>
+        public bool CheckCanTryEnter(string townId, string spaceId, out string msg) =>
+            CheckTownIdAndSpaceId(townId, spaceId, out msg);
 
         /// <summary>
         /// False, with the reason in msg, for a town that does not exist or the space the player

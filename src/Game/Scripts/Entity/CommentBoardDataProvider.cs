@@ -175,7 +175,7 @@ namespace Game.Scripts.Entity
 						OnLoadMore?.Invoke(newData, IsEnd);
 					}
 				}
-			}, isOnlyOnce: true));
+			}, autoDisConnect: true));
 			// The listener is registered before the send, so a fast reply is not missed.
 			IsFetching = true;
 			Launcher.SelbeTor.Init.Net.Send(req);

@@ -208,7 +208,7 @@ namespace Game.Scripts.Entity
 				if (data.Code != 200)
 					return;
 				_onlineCountText.text = $"{data.SceneCount} 人在线";
-			}, isOnlyOnce: true);
+			}, autoDisConnect: true);
 			Launcher.SelbeTor.Init.Net.Send(req);
 		}
 

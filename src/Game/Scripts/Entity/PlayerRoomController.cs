@@ -608,8 +608,8 @@ namespace Game.Scripts.Entity
                     if (state.Key == member.Uid)
                     {
                         member.MemberState = state.Value
-                            ? PlayerRoomCom.MemberVoiceState.SpeechState
-                            : PlayerRoomCom.MemberVoiceState.SilenceState;
+                            ? PlayerRoomCom.MemberVoiceState.Talking
+                            : PlayerRoomCom.MemberVoiceState.DoNothing;
                     }
                 }
             }
@@ -1006,9 +1006,9 @@ namespace Game.Scripts.Entity
             // Once the stage is empty, it is left.
             if (playerRoomCom.NationalAnchorMemberPool.Count > 0)
             {
-                // Retries happen on every tick after None, JoinFail or Exited. Joining, Joined and
+                // Retries happen on every tick after DoNothing, JoinFail or Exited. Joining, Joined and
                 // the exit states do not trigger another join.
-                if (playerRoomCom.NationalVoiceRoomState == PlayerRoomCom.VoiceRoomState.None ||
+                if (playerRoomCom.NationalVoiceRoomState == PlayerRoomCom.VoiceRoomState.DoNothing ||
                     playerRoomCom.NationalVoiceRoomState == PlayerRoomCom.VoiceRoomState.JoinFail ||
                     playerRoomCom.NationalVoiceRoomState == PlayerRoomCom.VoiceRoomState.Exited)
                 {
@@ -1101,8 +1101,8 @@ namespace Game.Scripts.Entity
                     if (state.Key == member.Uid)
                     {
                         member.MemberState = state.Value
-                            ? PlayerRoomCom.MemberVoiceState.SpeechState
-                            : PlayerRoomCom.MemberVoiceState.SilenceState;
+                            ? PlayerRoomCom.MemberVoiceState.Talking
+                            : PlayerRoomCom.MemberVoiceState.DoNothing;
                     }
                 }
             }
