@@ -72,10 +72,8 @@ namespace UnityEngine
             }
             var src = original as GameObject ?? ((Component)original).gameObject;
             var map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
-            var root = Copy(src, map);
+            var root = Part(src, map);
             root.name = src.name + "(Clone)";
-            foreach (var (a, b) in map.ToArray())
-                if (a is Component ca && a is not Transform) CopyFields(ca, (Component)b, map);
             var t = root.transform;
             if (at is { } w) { t.SetParent(parent, false); t.position = w.p; t.rotation = w.r; }
             else
@@ -89,6 +87,14 @@ namespace UnityEngine
             foreach (var c in comps) Fill(c);
             foreach (var c in comps) Engine.Enter(c, false);
             return map[original];
+        }
+        // A copy outside the scene, its references inside it mapped to the copy.
+        static GameObject Part(GameObject src, Dictionary<Object, Object> map)
+        {
+            var root = Copy(src, map);
+            foreach (var (a, b) in map.ToArray())
+                if (a is Component ca && a is not Transform) CopyFields(ca, (Component)b, map);
+            return root;
         }
         static GameObject Copy(GameObject s, Dictionary<Object, Object> map)
         {
@@ -178,11 +184,15 @@ namespace UnityEngine
                 if (t == null) Debug.LogError($"Prefab {path}: no component type {line}");
                 else go.AddComponent(t);
             }
-            foreach (var (field, other) in links)
+            // `child field = path`: the field holds a child of the root made from that prefab.
+            foreach (var (link, other) in links)
             {
+                var part = link.StartsWith("child ");
+                var field = part ? link[6..].Trim() : link;
                 var hit = go.comps.SelectMany(c => Serialized(c.GetType()).Where(f => f.Name == field).Select(f => (c, f))).FirstOrDefault();
                 if (hit.f == null) { Debug.LogError($"Prefab {path}: no field {field}"); continue; }
                 var target = Load(other); var ft = hit.f.FieldType;
+                if (part) { target = Part(target, new(ReferenceEqualityComparer.Instance)); target.name = hit.f.Name; target.transform.SetParent(go.transform, false); }
                 hit.f.SetValue(hit.c, ft == typeof(GameObject) ? target : target.GetComponent(ft) ?? target.AddComponent(ft));
             }
             return go;
