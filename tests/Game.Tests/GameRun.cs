@@ -42,6 +42,38 @@ namespace Game.Tests
 
         public bool Shows(string text, float seconds = 10) => TextPlayer.RunUntil(() => TextPlayer.Screen().Contains(text), seconds);
 
+        /// <summary>Says yes to the privacy prompt of a first launch and waits for the login page.</summary>
+        public void OpenLoginPage()
+        {
+            Assert.True(Shows("PrivacyPanel/yesBtn"));
+            Do("tap PrivacyPanel/yesBtn");
+            Assert.True(Shows("LoginPanel/verificationCodeButton"));
+        }
+
+        /// <summary>From a first launch, logs the phone number in with the SMS code the server printed.</summary>
+        public void LoginBySms(string phone)
+        {
+            OpenLoginPage();
+            Do("tap LoginPanel/verificationCodeButton");
+            Do("type _phoneNumberInput " + phone);
+            Do("tap _getCodeBtn");
+            Assert.True(Shows("重新发送("));
+            Do("type _verificationCodeInput " + Server.CodeFor("+86" + phone));
+            Do("tap _fakeAgreeBtn");
+            Do("tap _loginBtn");
+        }
+
+        /// <summary>From a first launch, logs a new phone number in, makes its character and waits for the home space.</summary>
+        public void LoginNewPlayer(string phone, string name)
+        {
+            LoginBySms(phone);
+            Assert.True(Shows("新居民登记"));
+            Do("tap confirmPlayerModel");
+            Do("type playerName " + name);
+            Do("tap ConfirmNamePanel/confirmBtn");
+            Assert.True(Shows("GamePanel/"));
+        }
+
         public void Dispose()
         {
             Engine.Reset();

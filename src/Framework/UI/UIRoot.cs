@@ -17,7 +17,7 @@ namespace Framework.UI
         /// <summary>
         /// Panels that stay open across scene changes.
         /// </summary>
-        private static readonly string[] KeptPanels = { "ToastPanel", "ConfirmPanel", "BlackMaskPanel", "LoadingPanel" };
+        private static readonly string[] KeptPanels = { "ToastPanel", "ConfirmPanel", "BlackMaskPanel" };
 
         private readonly Dictionary<Type, UIBase> _panels = new Dictionary<Type, UIBase>();
 
