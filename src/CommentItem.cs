@@ -184,11 +184,9 @@ public class CommentItem : ItemUIBase
             if (data.Code == 200)
             {
                 SelbeTorInit.Event.FireNow(new DelCommentEvent(_curMes.MesId, Index));
-                SelbeTorInit.UIToast.Toast("删除了留言");
             }
             else
             {
-                SelbeTorInit.UIToast.ToastErrorCode(data.Code);
                 HappyLog.error($"sceneDetailsResp NETCODE:{data.Code}");
             }
         }, true);

@@ -1,11 +1,27 @@
 // Part of the game server stand-in: editing the own player, account deletion and feedback.
 using System;
+using System.Collections.Generic;
 using Msg;
 
 namespace GameServer
 {
     public partial class Server
     {
+        readonly List<string> _feedback = new List<string>();
+        readonly HashSet<string> _deletionAsked = new HashSet<string>();
+
+        /// <summary>The feedback texts received, oldest first.</summary>
+        public List<string> Feedback()
+        {
+            lock (_lock) return new List<string>(_feedback);
+        }
+
+        /// <summary>Whether the player of that uid asked for the account's deletion.</summary>
+        public bool DeletionAsked(string uid)
+        {
+            lock (_lock) return _deletionAsked.Contains(uid);
+        }
+
         void ProfileHandlers()
         {
             On<modifyBasePlayerReq>((c, m) =>
@@ -24,13 +40,15 @@ namespace GameServer
 
             On<DeleteAccountReq>((c, m) =>
             {
-                Console.WriteLine($"Account deletion asked by {c.Account.Uid}: {m.Reason}");
+                Console.WriteLine($"Account deletion asked by {c.Account.Uid}");
+                _deletionAsked.Add(c.Account.Uid);
                 Send(c, new DeleteAccountResp { Code = 200 });
             });
 
             On<ReportReq>((c, m) =>
             {
                 Console.WriteLine($"Feedback from {c.Account.Uid}: {m.Content}");
+                _feedback.Add(m.Content);
                 Send(c, new ReportResp { Code = 200 });
             });
         }

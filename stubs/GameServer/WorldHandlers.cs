@@ -13,7 +13,7 @@ namespace GameServer
             On<enterSceneReq>((c, m) =>
             {
                 var a = c.Account;
-                var id = m.SceneIndex == "01" && m.ExtraUid == "" ? a.Uid : m.ExtraUid;
+                var id = m.SceneIndex != "01" ? "" : m.ExtraUid == "" ? a.Uid : m.ExtraUid;   // one square, one coffee shop
                 if (!(m.SceneIndex is "01" or "02" or "03") || m.SceneIndex == "01" && _accounts.GetValueOrDefault(id)?.Base == null)
                 {
                     Send(c, new enterSceneResp { Code = 4406 });
@@ -65,8 +65,8 @@ namespace GameServer
 
             On<sceneDetailsReq>((c, m) =>
             {
-                var town = m.Sceneid == "" ? c.Space?.Town : m.Sceneid;
-                Send(c, new sceneDetailsResp { Code = 200, SceneCount = _spaces.Values.Where(s => s.Town == town).Sum(s => s.Members.Count) });
+                var n = m.Sceneid == "" ? c.Space?.Members.Count ?? 0 : _spaces.Values.Where(s => s.Town == m.Sceneid).Sum(s => s.Members.Count);   // no town: one's own space
+                Send(c, new sceneDetailsResp { Code = 200, SceneCount = n });
             });
         }
     }

@@ -7,6 +7,7 @@ namespace Framework.Config
     [System.Serializable]
     public class LaunchConfig
     {
+        public int versionCode;
         public string downloadMsg;
         public string downloadURL;
     }

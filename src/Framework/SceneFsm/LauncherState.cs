@@ -1,17 +1,22 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using Framework.Config;
 using Framework.Event;
 using Framework.Event.Args;
 using Framework.Log;
 using Framework.SceneFsm.Fsm;
 using Game.Scripts.Account;
 using Game.Script.Launcher.SelbeTor;
+using UnityEngine;
+using UnityEngine.Networking;
 
 namespace Framework.SceneFsm
 {
     /// <summary>
-    /// The start: on the first launch the privacy terms must be accepted; then the game connects,
-    /// and once the server's sign comes the pre-login heartbeat starts and LoginState follows.
+    /// The start: a build older than the launch config names stops at UpdateVersionPanel; on the
+    /// first launch the privacy terms must be accepted; then the game connects, and once the
+    /// server's sign comes the pre-login heartbeat starts and LoginState follows.
     /// </summary>
     public class LauncherState : SceneStateBase
     {
@@ -29,6 +34,39 @@ namespace Framework.SceneFsm
             HappyLog.Debug("EnterLauncher!");
             LogInLoading("启动游戏");
             _signUnSubscribe = Init.Event.Subscribe<NetReceiveSignEvent>(OnReceiveSign);
+            Init.StartCoroutine(CheckVersion());
+        }
+
+        /// <summary>
+        /// A build older than the launch config names stops at UpdateVersionPanel; where no config
+        /// can be had the start goes on.
+        /// </summary>
+        private IEnumerator CheckVersion()
+        {
+            if (!string.IsNullOrEmpty(AppConst.LaunchConfigUrl))
+            {
+                var request = UnityWebRequest.Get(AppConst.LaunchConfigUrl);
+                yield return request.SendWebRequest();
+                LaunchConfig config = null;
+                try
+                {
+                    config = JsonUtility.FromJson<LaunchConfig>(request.downloadHandler.text);
+                }
+                catch (ArgumentException e)
+                {
+                    HappyLog.error("启动配置获取失败!" + (request.error ?? e.Message));
+                }
+                if (request.result == UnityWebRequest.Result.Success && config != null && config.versionCode > 104)
+                {
+                    Init.UIRoot.Show<UpdateVersionPanel>(new Dictionary<string, object> { { "LaunchConfig", config } });
+                    yield break;
+                }
+            }
+            AskPrivacy();
+        }
+
+        private void AskPrivacy()
+        {
             if (Init.KV.GetInt(KV_PRIVACY_AGREED, 0) == 1)
             {
                 Connect();

@@ -184,15 +184,17 @@ namespace UnityEngine
                 if (t == null) Debug.LogError($"Prefab {path}: no component type {line}");
                 else go.AddComponent(t);
             }
-            // `child field = path`: the field holds a child of the root made from that prefab.
-            foreach (var (link, other) in links)
+            // `child field = path [as name]`: the field holds a child of the root made from that prefab,
+            // named after the field, or the name given.
+            foreach (var (link, spec) in links)
             {
+                var other = spec.Split(" as ")[0]; var name = spec.Contains(" as ") ? spec.Split(" as ")[1] : null;
                 var part = link.StartsWith("child ");
                 var field = part ? link[6..].Trim() : link;
                 var hit = go.comps.SelectMany(c => Serialized(c.GetType()).Where(f => f.Name == field).Select(f => (c, f))).FirstOrDefault();
                 if (hit.f == null) { Debug.LogError($"Prefab {path}: no field {field}"); continue; }
                 var target = Load(other); var ft = hit.f.FieldType;
-                if (part) { target = Part(target, new(ReferenceEqualityComparer.Instance)); target.name = hit.f.Name; target.transform.SetParent(go.transform, false); }
+                if (part) { target = Part(target, new(ReferenceEqualityComparer.Instance)); target.name = name ?? hit.f.Name; target.transform.SetParent(go.transform, false); }
                 hit.f.SetValue(hit.c, ft == typeof(GameObject) ? target : target.GetComponent(ft) ?? target.AddComponent(ft));
             }
             return go;

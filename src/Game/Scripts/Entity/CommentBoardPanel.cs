@@ -101,7 +101,6 @@ namespace Game.Scripts.Entity
 				{
 					case Status.Top:
 						HappyLog.Debug("Top");
-						if (_messageBoardDataProvider.IsEnd) return;
 						_messageBoardDataProvider.LoadMore();
 						break;
 					case Status.Scrolling:
@@ -168,13 +167,13 @@ namespace Game.Scripts.Entity
 
 		/// <summary>
 		/// Cuts the name to at most 9 bytes in the default encoding and adds "..." when it is
-		/// longer. With a multi-byte encoding the cut can fall inside a character.
+		/// longer. A character the cut splits is dropped.
 		/// </summary>
 		private string SubName(string subName)
 		{
 			byte[] nameByte = System.Text.Encoding.Default.GetBytes(subName);
 
-			string showName = System.Text.Encoding.Default.GetString(nameByte, 0, nameByte.Length > 9 ? 9 : nameByte.Length);
+			string showName = System.Text.Encoding.Default.GetString(nameByte, 0, nameByte.Length > 9 ? 9 : nameByte.Length).TrimEnd('\uFFFD');
 
 			if (nameByte.Length > 9)
 			{

@@ -36,6 +36,7 @@ namespace Game.Scripts.Ground
 				characterMoveCom.characterPos = relativePos;
 				// r is scaled by 1000 like the positions and used as the yaw.
 				characterMoveCom.characterRot = new Vector3(0, DataMapper.MapPos2Float(r),0);
+				entity.GetGameObject().transform.eulerAngles = characterMoveCom.characterRot;
 			}
 			
 			HappyLog.Debug(string.Format("创建People {0} {1} {2}", uid, relativePos, DataMapper.MapPos2Float(r)));

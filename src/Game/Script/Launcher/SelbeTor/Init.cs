@@ -80,6 +80,7 @@ namespace Game.Script.Launcher.SelbeTor
             UIRoot.Show<ToastPanel>();
             UIRoot.Show<ConfirmPanel>();
             UIRoot.Show<LauncherUI>();
+            Instantiate(Resources.Load<GameObject>("Prefab/UI/BlackMaskPanel"), uiRoot.transform).name = "BlackMaskPanel";
 
             Tables = gameObject.AddComponent<Table.TableData>();
             Tables.LoadJson();
