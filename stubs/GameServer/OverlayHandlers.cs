@@ -25,7 +25,7 @@ namespace GameServer
             On<SendBubbleReq>((c, m) =>
             {
                 Send(c, new SendBubbleResp { Code = 200 });
-                SendSpace(c.Space, new BubblePush { Uid = c.Account.Uid, Content = m.Content });
+                SendSpace(c.Space, new BubblePush { Uid = c.Account.Uid, Content = m.Content }, c);
             });
 
             On<ReportForBanReq>((c, m) =>

@@ -88,6 +88,9 @@ namespace Game.Tests
             Assert.True(game.Shows("GamePanel/MapBut"));
             Assert.True(TextPlayer.RunUntil(() => !blackMask.activeSelf, 2));
 
+            var at = Camera.main.WorldToScreenPoint(Avatar(uid).position);   // the head menu opens on the own avatar
+            game.Do($"touch {at.x} {at.y}");
+            Assert.True(game.Shows("userHomeButton_Game"));
             game.Do("tap userHomeButton_Game");
             Assert.True(game.Shows("回我的小屋"));
             game.Do("tap ConfirmItem(Clone)/_confirmBtn");
@@ -132,12 +135,12 @@ namespace Game.Tests
             peer.Enter("01", uid);
             Assert.True(game.Shows($"Character({peer.Uid})"));
 
-            game.Do("stick 1 1 0.5");
+            game.Do("stick 1 1 0.5");   // off the spawn: the gesture judges the path against the origin
             var stick = GameETCJoystick.Init.ETCJ;
             stick.onMoveStart.Invoke();
             Assert.True(TextPlayer.RunUntil(() =>
             {
-                stick.onMove.Invoke(new Vector2(Mathf.Cos(Time.time * 10), Mathf.Sin(Time.time * 10)));
+                stick.onMove.Invoke(new Vector2(Mathf.Cos(Time.time * 10), -Mathf.Sin(Time.time * 10)));   // clockwise
                 return Avatar(uid).GetComponentInChildren<HeartEffect>() != null;
             }, 5));
             peer.Wait<statusPush>(p => p.Uid == uid && p.ActionStatus == (int)CharacterAniStateEnum.WhirlOpen);

@@ -448,6 +448,7 @@ namespace Framework.SceneFsm
 
         public static void FireExitSceneEvent()
         {
+            Init.Event.FireNow(new ExitSceneEvent());
         }
 
         public static void ClearSceneUIPanel()

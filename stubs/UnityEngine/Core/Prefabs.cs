@@ -180,12 +180,13 @@ namespace UnityEngine
                 if (line.Length == 0 || line[0] == '#') continue;
                 var eq = line.IndexOf('=');
                 if (eq > 0) { links.Add((line[..eq].Trim(), line[(eq + 1)..].Trim())); continue; }
+                if (line == "inactive") { go.activeSelfValue = false; continue; } // the root is kept inactive
                 var t = FindType(line);
                 if (t == null) Debug.LogError($"Prefab {path}: no component type {line}");
                 else go.AddComponent(t);
             }
             // `child field = path [as name]`: the field holds a child of the root made from that prefab,
-            // named after the field, or the name given.
+            // named after the field, or the name given; a name `a/b` puts it under the earlier child a.
             foreach (var (link, spec) in links)
             {
                 var other = spec.Split(" as ")[0]; var name = spec.Contains(" as ") ? spec.Split(" as ")[1] : null;
@@ -194,7 +195,7 @@ namespace UnityEngine
                 var hit = go.comps.SelectMany(c => Serialized(c.GetType()).Where(f => f.Name == field).Select(f => (c, f))).FirstOrDefault();
                 if (hit.f == null) { Debug.LogError($"Prefab {path}: no field {field}"); continue; }
                 var target = Load(other); var ft = hit.f.FieldType;
-                if (part) { target = Part(target, new(ReferenceEqualityComparer.Instance)); target.name = name ?? hit.f.Name; target.transform.SetParent(go.transform, false); }
+                if (part) { target = Part(target, new(ReferenceEqualityComparer.Instance)); target.name = Path.GetFileName(name ?? hit.f.Name); target.transform.SetParent(name != null && name.Contains('/') ? go.transform.Find(Path.GetDirectoryName(name)) : go.transform, false); }
                 hit.f.SetValue(hit.c, ft == typeof(GameObject) ? target : target.GetComponent(ft) ?? target.AddComponent(ft));
             }
             return go;
