@@ -623,8 +623,8 @@ namespace Game.Scripts.Entity
             {
                 if (DetectionListenRangeByNationalRoom(out var roomID))
                 {
-                    // A join is attempted only when nationalRoomID is null.
-                    if (playerRoomCom.nationalRoomID == null)
+                    // A join is attempted only when no public room is held.
+                    if (string.IsNullOrEmpty(playerRoomCom.nationalRoomID))
                     {
                         JoinNationalRoom(roomID);
                     }
