@@ -2,6 +2,7 @@ extern alias server;
 using System;
 using System.IO;
 using Framework.Event.Args;
+using Msg;
 using Game.Script.Launcher.SelbeTor;
 using UnityEngine;
 using Xunit;
@@ -70,6 +71,20 @@ namespace Game.Tests
                 Assert.True(TextPlayer.RunUntil(() => log.ToString().Contains("收到心跳"), 3));
             }
             finally { Console.SetOut(console); }
+        }
+
+        [Fact]
+        public void SameAccountLoggedInElsewhereGetsPong4404AndIsLoggedOut()
+        {
+            using var game = new GameRun();
+            game.LoginNewPlayer("13800000009", "小九");
+            using var other = new Peer(game.Port);
+            other.Send(new phoneNumberReq { Phone = "+8613800000009" });
+            other.Wait<phoneNumberResp>();
+            other.Send(new verifyCodeReq { Phone = "+8613800000009", Code = game.Server.CodeFor("+8613800000009") });
+            Assert.Equal(200, other.Wait<verifyCodeResq>().Code);
+            Assert.True(game.Shows("LoginPanel/verificationCodeButton", 20));
+            Assert.DoesNotContain("GamePanel/", game.Screen);
         }
 
         [Fact]
