@@ -9,6 +9,7 @@ using Msg;
 using System.Collections;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;
@@ -99,8 +100,7 @@ public class FriendListPanel : UIBase
         {
             _totalFriendCount.text = "我的好友 " + Init.FriendManager.FriendsCount;
             _onlineFriendCount.text = Init.FriendManager.OnlineFriendsCount + " 人在线";
-            // This line counts all online friends, not the list for this place.
-            _onlineFriendDesc.GetComponent<Text>().text = $"{Init.FriendManager.OnlineFriendsCount} 位好友在{_friendPath}";
+            if (!showMyFriend) _onlineFriendDesc.GetComponent<Text>().text = $"{((List<friendPlayer>) CurPanelData["Players"]).Count(p => Init.FriendManager.GetEntityIDIsMyFriend(p.Base.Uid))} 位好友在{_friendPath}";
             list = Init.FriendManager._friendPlayers;
 
             for (var i = 0; i < _content.transform.childCount; i++)

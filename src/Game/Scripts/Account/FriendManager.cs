@@ -53,6 +53,8 @@ namespace Game.Scripts.Account
         public void AddMember(friendPlayer player)
         {
             _friendPlayers.Add(player);
+            FriendsCount++;
+            if (player.Location != null && player.Location.Online) OnlineFriendsCount++;
         }
 
         public void RemoveMember(friendPlayer player)

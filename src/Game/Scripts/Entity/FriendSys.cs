@@ -180,7 +180,7 @@ namespace Game.Scripts.Entity
             clientData.ApplyId = applyId;
             clientData.Apply = isYes;
 
-            // A response listener is added for each reply and is only released in Destroy.
+            // A response listener is added for each reply and released when the response comes.
             unListens.Add(SelbeTor.Init.Net.Listen<followUApplyResp>(data =>
             {
                 if (data.Code != 200)
@@ -190,7 +190,7 @@ namespace Game.Scripts.Entity
                 }
 
                 HappyLog.Debug("我成功回复了 " + applyId + " 发起的好友申请！");
-            }));
+            }, true));
 
             HappyLog.Debug("我尝试回复 " + applyId + " 发起的好友申请 " + isYes);
             SelbeTor.Init.Net.Send(clientData);
@@ -203,7 +203,7 @@ namespace Game.Scripts.Entity
             clientData.Uid = uid;
             clientData.TargetId = targetUid;
 
-            // A response listener is added for each request and is only released in Destroy.
+            // A response listener is added for each request and released when the response comes.
             unListens.Add(SelbeTor.Init.Net.Listen<followUResp>(data =>
             {
                 if (data.Code != 200)
@@ -213,7 +213,7 @@ namespace Game.Scripts.Entity
                 }
 
                 HappyLog.Debug("我成功向 " + targetUid + " 发起了好友申请！");
-            }));
+            }, true));
 
             HappyLog.Debug("我尝试向 " + targetUid + " 发起好友申请");
             SelbeTor.Init.Net.Send(clientData);
