@@ -37,7 +37,7 @@ namespace Game.Tests
             // The first portrait is the peer's, a stranger's, so it opens the add-friend panel.
             game.Do($"tap {Bar}memberBar/memberHeadPortraitMountPoint/MemberPortraitInfo(Clone)/profileBut");
             Assert.True(game.Shows(Action + "addFriendOperationDescribe \"向他发送好友申请\""));
-            game.Do($"tap {Action}sendFriendApplyBut");
+            game.Do($"tap {Action}addFriendOperateBar/sendFriendApplyBut");
             var ask = peer.Wait<followUPush>();
             Assert.Equal(uid, ask.OriginId);
             peer.Send(new followUApplyReq { Uid = peer.Uid, ApplyId = ask.ApplyId, Apply = true });
@@ -57,8 +57,9 @@ namespace Game.Tests
 
             peer.Send(new followUReq { Uid = peer.Uid, TargetId = uid });
             Assert.Equal(200, peer.Wait<followUResp>().Code);
-            Assert.True(game.Shows(Action + "agreeFriendApplyBut"));
-            game.Do($"tap {Action}neglectFriendApplyBut");
+            Assert.True(game.Shows(Action + "applyFriendOperateBar/agreeFriendApplyBut"));
+            Assert.DoesNotContain("sendFriendApplyBut", game.Screen);
+            game.Do($"tap {Action}applyFriendOperateBar/neglectFriendApplyBut");
             Assert.Contains(peer.Wait<followUApplyPush>().NewRelationList, f => f.Base.Uid == uid && f.Relation == 5);
             TextPlayer.RunFrames(0.3f);
             Assert.False(Init.FriendManager.GetEntityIDIsMyFriend(peer.Uid));
@@ -66,8 +67,8 @@ namespace Game.Tests
 
             peer.Send(new followUReq { Uid = peer.Uid, TargetId = uid });
             Assert.Equal(200, peer.Wait<followUResp>().Code);
-            Assert.True(game.Shows(Action + "agreeFriendApplyBut"));
-            game.Do($"tap {Action}agreeFriendApplyBut");
+            Assert.True(game.Shows(Action + "applyFriendOperateBar/agreeFriendApplyBut"));
+            game.Do($"tap {Action}applyFriendOperateBar/agreeFriendApplyBut");
             Assert.True(game.Shows("和阿丙成为了好友"));
             Assert.Contains(peer.Wait<followUApplyPush>().NewRelationList, f => f.Base.Uid == uid && f.Relation == 1);
             Assert.True(Init.FriendManager.GetEntityIDIsMyFriend(peer.Uid));
@@ -81,8 +82,8 @@ namespace Game.Tests
             var uid = Init.Account.Uid;
             using var peer = TeamUp(game, "13800002702", "阿丁");
             peer.Send(new followUReq { Uid = peer.Uid, TargetId = uid });
-            Assert.True(game.Shows(Action + "agreeFriendApplyBut"));
-            game.Do($"tap {Action}agreeFriendApplyBut");
+            Assert.True(game.Shows(Action + "applyFriendOperateBar/agreeFriendApplyBut"));
+            game.Do($"tap {Action}applyFriendOperateBar/agreeFriendApplyBut");
             Assert.True(game.Shows("和阿丁成为了好友"));
 
             // The peer stands in the player's home, so the sheet's place card names it and the peer.
