@@ -93,8 +93,9 @@ public class ConfirmFootBallPanel : UIBase
         _bg.SetActive(false);
         //隐藏的时候解除按钮锁定
         LockBtn(false);
-        // The default positions, ±126 on x and 63 on y, undo the centring done by ChangBtnPos.
-        // Buttons that ChangBtnPos hid are not reactivated here.
+        // The default positions, ±126 on x and 63 on y, and both buttons shown undo ChangBtnPos.
+        _redBtn.gameObject.SetActive(true);
+        _blueBtn.gameObject.SetActive(true);
         _redBtn.transform.GetComponent<RectTransform>().anchoredPosition = new Vector2( 126, 63);
         _blueBtn.transform.GetComponent<RectTransform>().anchoredPosition = new Vector2(-126, 63);
     }
@@ -127,6 +128,7 @@ public class ConfirmFootBallPanel : UIBase
     {
         //关闭自己
         Launcher.SelbeTor.Init.UIRoot.Hide<ConfirmFootBallPanel>();
+        Launcher.SelbeTor.Init.UIRoot.Show<PlayerChatSystem>();
     }
     
     private void LockBtn(bool isLock)

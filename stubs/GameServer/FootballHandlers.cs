@@ -8,7 +8,7 @@ namespace GameServer
 {
     public partial class Server
     {
-        // Codes: 4901 the team is full (or already playing), 4902 not on the pitch, 4903 on the pitch.
+        // Codes: 4901 the team is full, 4902 not on the pitch, 4903 on the pitch.
         // The pitch in server units (Unity metres * 1000, X = Unity x, Y = Unity z): centre (CX, CY), where the
         // client drops the ball after a goal; side lines at X CX -/+ HalfWid, goal lines at Y CY -/+ HalfLen. Red
         // starts on the low side and scores past the high goal line, blue the other way. A player within 1 m of
@@ -53,7 +53,7 @@ namespace GameServer
                 var t = m.Red ? _red : _blue;
                 if (t.Count >= 3 || Team.Contains(c))
                 {
-                    Send(c, new EnterSoccerGroundResp { Code = 4901 });
+                    Send(c, new EnterSoccerGroundResp { Code = Team.Contains(c) ? 4903 : 4901 });
                     return;
                 }
                 RoomLeave(c);

@@ -153,6 +153,7 @@ namespace Game.Scripts.Entity
             else
             {
                 Init.UIToast.ToastErrorCode(resp.Code);
+                Init.UIRoot.Show<PlayerChatSystem>();
             }
             Init.UIRoot.Hide<ConfirmFootBallPanel>();
         }
@@ -188,6 +189,7 @@ namespace Game.Scripts.Entity
             else
             {
                 Init.UIToast.ToastErrorCode(resp.Code);
+                Init.Event.FireNow(new FootBallMoveLockEvent(false));
             }
         }
 

@@ -72,14 +72,14 @@ namespace Game.Scripts.Entity
                     Init.Event.FireNow(new Framework.Event.Args.HeartEffectTriggerEvent(item.Uid,item.PerformanceStatus));
                 }
             }
-            IEntity footBallEntity = Init.EcsWorld.GetEntityByNetID(push.Ball.Uid);
+            IEntity footBallEntity = Init.EcsWorld.GetEntityByNetID(FootBallControll.FootBallName);
             if (footBallEntity == null)
             {
                 Vector3 Pos = new Vector3(DataMapper.MapPos2Float(push.Ball.PosX),0.32f, DataMapper.MapPos2Float(push.Ball.PosY));
-                // The ball is created at the pushed position, then looked up again by its UID to
-                // get its components.
-                Init.EcsWorld.CreateEntity((int)ExportTypeEnum.FoorBall, Pos, push.Ball.Uid);
-                footBallEntity = Init.EcsWorld.GetEntityByNetID(push.Ball.Uid);
+                // The ball is created at the pushed position under the name FootBallControll finds it by,
+                // then looked up again to get its components.
+                Init.EcsWorld.CreateEntity((int)ExportTypeEnum.FoorBall, Pos, FootBallControll.FootBallName);
+                footBallEntity = Init.EcsWorld.GetEntityByNetID(FootBallControll.FootBallName);
             }
             
             FootBallCom ballCom = footBallEntity.GetComponent<FootBallCom>();

@@ -1,0 +1,133 @@
+using System.Linq;
+using agora_gaming_rtc;
+using Framework.Event.Args;
+using Game.Script.Launcher.SelbeTor;
+using Game.Scripts.Entity;
+using Msg;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class FootballTests
+    {
+        const string Choice = "ConfirmFootBallPanel/", Strip = "FootBallChatPanel/_itemParent/PlayerIconItem(Clone)/";
+
+        static Transform Avatar(string uid) => Init.EcsWorld.GetEntityByNetID(uid)?.GetGameObject().transform;
+
+        /// <summary>Logs in, goes to the square, where its scene holds the pitch, and walks up to the pitch.</summary>
+        static void WalkToThePitch(GameRun game, string phone, string name)
+        {
+            game.LoginNewPlayer(phone, name);
+            Init.Event.Fire(new GoToSpaceCommand("02", "", "广场"));
+            Assert.True(game.Shows("GamePanel/MapBut") && game.Shows($"Player({Init.Account.Uid})"));
+            new GameObject("FootBallField").AddComponent<FootBallField>().transform.position = new Vector3(8.14f, 0, 49.3f);
+            Assert.DoesNotContain("PlayerInteractionPanel/", game.Screen);
+            game.Do("stick 0 1 8");
+            Assert.True(game.Shows("PlayerInteractionPanel/_enterBtn"));
+        }
+
+        static Peer OnTheTeam(GameRun game, string phone, string name, bool red)
+        {
+            var peer = new Peer(game.Port).Login(game.Server, phone, name);
+            peer.Enter("02");
+            peer.Send(new EnterSoccerGroundReq { Uid = peer.Uid, Red = red });
+            Assert.Equal(200, peer.Wait<EnterSoccerGroundResp>().Code);
+            return peer;
+        }
+
+        static void Kick(Peer peer, float x, float z) =>
+            peer.Send(new SoccerMoveReq { Uid = peer.Uid, Sm = new SoccerMove { PosX = (int)(x * 1000), PosY = (int)(z * 1000) } });
+
+        [Fact]
+        public void TwoPlayersOnOppositeTeamsTalkMoveScoreAndOneLeavesThePitchAndItsStands()
+        {
+            using var game = new GameRun();
+            WalkToThePitch(game, "13800003601", "小明");
+            var uid = Init.Account.Uid;
+            using var peer = OnTheTeam(game, "13800003602", "阿乙", true);
+
+            // From the stands the player sees the one on the pitch run.
+            Assert.True(TextPlayer.RunUntil(() => Avatar(peer.Uid) != null, 5));
+            Kick(peer, 9, 44);
+            Kick(peer, 10, 44);
+            Assert.True(TextPlayer.RunUntil(() => Vector3.Distance(Avatar(peer.Uid).position, new Vector3(10, 0, 44)) < 0.1f, 5));
+
+            game.Do("tap PlayerInteractionPanel/_enterBtn");
+            Assert.True(game.Shows(Choice + "_blueBtn"));
+            game.Do($"tap {Choice}_blueBtn");
+            Assert.True(game.Shows(Strip + "_name \"小明\""));
+            Assert.Contains(Strip + "_name \"阿乙\"", game.Screen);
+            Assert.False(Init.UIRoot.GetTargetPanelIsOpen<ConfirmFootBallPanel>());
+            Assert.False(Init.UIRoot.GetTargetPanelIsOpen<PlayerChatSystem>());
+
+            // The strip is the team's voice channel: a member who speaks gets the speaking mark.
+            var team = Init.EcsWorld.GetPlayerEntity().GetComponent<FootBallFieldCom>().FootBallFieldTeam;
+            var speaker = new AudioVolumeInfo { uid = (uint)team[peer.Uid].BasePlayer.Voiceid, volume = 100, channelId = "soccerground" };
+            var mark = Init.UIRoot.GetComponentsInChildren<PlayerIconItem>().Single(i => i.FootBallFileldTeamInfo.BasePlayer.Uid == peer.Uid).transform.Find("_voiceBg").gameObject;
+            Assert.True(TextPlayer.RunUntil(() =>
+            {
+                IRtcEngine.GetEngine("").OnVolumeIndication(new[] { speaker }, 1, 100);
+                return mark.activeSelf;
+            }, 5));
+
+            // Moves show on both screens.
+            game.Do("stick -1 0 0.5");
+            Assert.True(peer.Wait<SoccerMovePush>(p => p.Pids.Contains(uid) && p.Sms[0].PosX < 5000).Sms[0].PosX < 5000);
+            Kick(peer, 8, 45);
+            Assert.True(TextPlayer.RunUntil(() => Vector3.Distance(Avatar(peer.Uid).position, new Vector3(8, 0, 45)) < 0.1f, 5));
+
+            // Running the ball over the blue goal line.
+            var ball = Init.EcsWorld.GetEntityByNetID(FootBallControll.FootBallName).GetGameObject().transform;
+            Kick(peer, 8.14f, 48.5f);
+            Assert.True(TextPlayer.RunUntil(() => Vector3.Distance(ball.position, new Vector3(8.14f, 0.32f, 52.3f)) < 0.01f, 5));
+            foreach (var z in new[] { 51.5f, 54.5f, 57.5f }) Kick(peer, 8.14f, z);
+            Assert.True(game.Shows("球进了!"));
+
+            game.Do("tap PlayerInteractionPanel/_enterBtn");
+            Assert.True(game.Shows("是否退出足球场?"));
+            game.Do("tap ConfirmItem(Clone)/_confirmBtn");
+            Assert.True(TextPlayer.RunUntil(() => !game.Screen.Contains("FootBallChatPanel/"), 5));
+            Assert.True(Init.UIRoot.GetTargetPanelIsOpen<PlayerChatSystem>());
+            Assert.Equal(15.64f, Avatar(uid).position.x, 1);
+            Assert.Equal(PlaceCom.PlayerPlace.FootBallScope, Init.EcsWorld.GetPlayerEntity().GetComponent<PlaceCom>().CurPlayerPlace);
+
+            // Going away from the stands hides the button and the match.
+            game.Do("stick 1 0 2");
+            Assert.True(TextPlayer.RunUntil(() => !game.Screen.Contains("PlayerInteractionPanel/") && Avatar(peer.Uid) == null, 5));
+        }
+
+        [Fact]
+        public void AFullSideIsRefusedAndAClosedChoiceBringsTheChatBack()
+        {
+            using var game = new GameRun();
+            WalkToThePitch(game, "13800003701", "小明");
+            var team = Init.EcsWorld.GetPlayerEntity().GetComponent<FootBallFieldCom>().FootBallFieldTeam;
+            using var first = OnTheTeam(game, "13800003702", "阿乙", true);
+            using var second = OnTheTeam(game, "13800003703", "阿丙", true);
+            Assert.True(TextPlayer.RunUntil(() => team.Count == 2, 5));
+
+            game.Do("tap PlayerInteractionPanel/_enterBtn");
+            Assert.True(game.Shows(Choice + "_redBtn"));
+            using var third = OnTheTeam(game, "13800003704", "阿丁", true);
+            game.Do($"tap {Choice}_redBtn");
+            Assert.True(game.Shows("球场已满,过一会再来吧!"));
+            Assert.False(Init.UIRoot.GetTargetPanelIsOpen<ConfirmFootBallPanel>());
+            Assert.True(Init.UIRoot.GetTargetPanelIsOpen<PlayerChatSystem>());
+
+            // With red full only blue is offered; closing the choice brings the chat back.
+            game.Do("tap PlayerInteractionPanel/_enterBtn");
+            Assert.True(game.Shows(Choice + "_blueBtn"));
+            Assert.DoesNotContain(Choice + "_redBtn", game.Screen);
+            game.Do($"tap {Choice}_closeBtn");
+            Assert.True(Init.UIRoot.GetTargetPanelIsOpen<PlayerChatSystem>());
+
+            // Once a red player has gone, red is offered again.
+            third.Dispose();
+            Assert.True(TextPlayer.RunUntil(() => team.Count == 2, 5));
+            game.Do("tap PlayerInteractionPanel/_enterBtn");
+            Assert.True(game.Shows(Choice + "_redBtn"));
+            Assert.Contains(Choice + "_blueBtn", game.Screen);
+        }
+    }
+}
