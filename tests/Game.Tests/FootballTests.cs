@@ -98,7 +98,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AFullSideIsRefusedAndAClosedChoiceBringsTheChatBack()
+        public void AFullSideIsRefusedAClosedChoiceBringsTheChatBackAndARefusedLeaveUnlocksTheMoves()
         {
             using var game = new GameRun();
             WalkToThePitch(game, "13800003701", "小明");
@@ -122,12 +122,21 @@ namespace Game.Tests
             game.Do($"tap {Choice}_closeBtn");
             Assert.True(Init.UIRoot.GetTargetPanelIsOpen<PlayerChatSystem>());
 
+            // A refused leave (the exit button locks the moves first) unlocks them again.
+            Init.Event.FireNow(new FootBallMoveLockEvent(true));
+            Init.Event.FireNow(new EQSoccerGroundReqEvent(false, false));
+            Assert.True(game.Shows("你不在球场上"));
+
             // Once a red player has gone, red is offered again.
             third.Dispose();
             Assert.True(TextPlayer.RunUntil(() => team.Count == 2, 5));
             game.Do("tap PlayerInteractionPanel/_enterBtn");
             Assert.True(game.Shows(Choice + "_redBtn"));
             Assert.Contains(Choice + "_blueBtn", game.Screen);
+            game.Do($"tap {Choice}_redBtn");
+            Assert.True(game.Shows("FootBallChatPanel/"));
+            game.Do("stick 1 0 0.5");
+            first.Wait<SoccerMovePush>(p => p.Pids.Contains(Init.Account.Uid));
         }
     }
 }
