@@ -9,15 +9,12 @@ namespace Framework.Tool
     {
         public GameObject LoadAsset(string path, Transform originParent = null)
         {
-            return Object.Instantiate(Resources.Load<GameObject>(path), originParent);
+            return Singleton<PrefabsLoad>.Instance.Load(path, originParent);
         }
 
         public void DestroyObj(GameObject obj)
         {
-            if (obj != null)
-            {
-                Object.Destroy(obj);
-            }
+            Singleton<PrefabsLoad>.Instance.UnLoad(obj);
         }
     }
 }
