@@ -13,8 +13,6 @@ namespace Game.Tests
     {
         const string Choice = "ConfirmFootBallPanel/", Strip = "FootBallChatPanel/_itemParent/PlayerIconItem(Clone)/";
 
-        static Transform Avatar(string uid) => Init.EcsWorld.GetEntityByNetID(uid)?.GetGameObject().transform;
-
         /// <summary>Logs in, goes to the square, where its scene holds the pitch, and walks up to the pitch.</summary>
         static void WalkToThePitch(GameRun game, string phone, string name)
         {
@@ -48,10 +46,10 @@ namespace Game.Tests
             using var peer = OnTheTeam(game, "13800003602", "阿乙", true);
 
             // From the stands the player sees the one on the pitch run.
-            Assert.True(TextPlayer.RunUntil(() => Avatar(peer.Uid) != null, 5));
+            Assert.True(TextPlayer.RunUntil(() => WorldTests.Avatar(peer.Uid) != null, 5));
             Kick(peer, 9, 44);
             Kick(peer, 10, 44);
-            Assert.True(TextPlayer.RunUntil(() => Vector3.Distance(Avatar(peer.Uid).position, new Vector3(10, 0, 44)) < 0.1f, 5));
+            Assert.True(TextPlayer.RunUntil(() => Vector3.Distance(WorldTests.Avatar(peer.Uid).position, new Vector3(10, 0, 44)) < 0.1f, 5));
 
             game.Do("tap PlayerInteractionPanel/_enterBtn");
             Assert.True(game.Shows(Choice + "_blueBtn"));
@@ -75,7 +73,7 @@ namespace Game.Tests
             game.Do("stick -1 0 0.5");
             Assert.True(peer.Wait<SoccerMovePush>(p => p.Pids.Contains(uid) && p.Sms[0].PosX < 5000).Sms[0].PosX < 5000);
             Kick(peer, 8, 45);
-            Assert.True(TextPlayer.RunUntil(() => Vector3.Distance(Avatar(peer.Uid).position, new Vector3(8, 0, 45)) < 0.1f, 5));
+            Assert.True(TextPlayer.RunUntil(() => Vector3.Distance(WorldTests.Avatar(peer.Uid).position, new Vector3(8, 0, 45)) < 0.1f, 5));
 
             // Running the ball over the blue goal line.
             var ball = Init.EcsWorld.GetEntityByNetID(FootBallControll.FootBallName).GetGameObject().transform;
@@ -89,12 +87,12 @@ namespace Game.Tests
             game.Do("tap ConfirmItem(Clone)/_confirmBtn");
             Assert.True(TextPlayer.RunUntil(() => !game.Screen.Contains("FootBallChatPanel/"), 5));
             Assert.True(Init.UIRoot.GetTargetPanelIsOpen<PlayerChatSystem>());
-            Assert.Equal(15.64f, Avatar(uid).position.x, 1);
+            Assert.Equal(15.64f, WorldTests.Avatar(uid).position.x, 1);
             Assert.Equal(PlaceCom.PlayerPlace.FootBallScope, Init.EcsWorld.GetPlayerEntity().GetComponent<PlaceCom>().CurPlayerPlace);
 
             // Going away from the stands hides the button and the match.
             game.Do("stick 1 0 2");
-            Assert.True(TextPlayer.RunUntil(() => !game.Screen.Contains("PlayerInteractionPanel/") && Avatar(peer.Uid) == null, 5));
+            Assert.True(TextPlayer.RunUntil(() => !game.Screen.Contains("PlayerInteractionPanel/") && WorldTests.Avatar(peer.Uid) == null, 5));
         }
 
         [Fact]

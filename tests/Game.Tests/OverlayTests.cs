@@ -30,7 +30,7 @@ namespace Game.Tests
         /// <summary>Taps the screen where the avatar of uid stands.</summary>
         static void TouchAvatar(GameRun game, string uid)
         {
-            var p = Camera.main.WorldToScreenPoint(Init.EcsWorld.GetEntityByNetID(uid).GetGameObject().transform.position);
+            var p = Camera.main.WorldToScreenPoint(WorldTests.Avatar(uid).position);
             game.Do($"touch {p.x} {p.y}");
         }
 

@@ -13,7 +13,7 @@ namespace Game.Tests
 {
     public class WorldTests
     {
-        static Transform Avatar(string uid) => Init.EcsWorld.GetEntityByNetID(uid).GetGameObject().transform;
+        internal static Transform Avatar(string uid) => Init.EcsWorld.GetEntityByNetID(uid)?.GetGameObject().transform;
 
         static Animator Body(string uid) => Init.EcsWorld.GetEntityByNetID(uid).GetComponent<CharacterModelCom>().body.GetComponent<Animator>();
 
