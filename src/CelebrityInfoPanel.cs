@@ -303,7 +303,7 @@ public class CelebrityInfoPanel : UIBase
                 _hasAttentionBtn.gameObject.SetActive(false);
             }
         }
-        _inputBar.SetActive(SelbeTorInit.Account.Uid == _curStarDSV.Base.Uid && _curStarDSV.Base.Isstar);
+        _inputBar.SetActive(SelbeTorInit.Account.Uid == _curStarDSV.Base.Uid);
         // The size is taken from the variable named for the anchored position, and the position
         // from the one named for distance; the names are swapped relative to their use.
         _loopVerticalScrollRect.GetComponent<RectTransform>().sizeDelta = MsgContentUIAnchoredPosition;

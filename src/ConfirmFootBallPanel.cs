@@ -93,9 +93,8 @@ public class ConfirmFootBallPanel : UIBase
         _bg.SetActive(false);
         //隐藏的时候解除按钮锁定
         LockBtn(false);
-        // The default positions, ±126 on x and 63 on y, and both buttons shown undo ChangBtnPos.
-        _redBtn.gameObject.SetActive(true);
-        _blueBtn.gameObject.SetActive(true);
+        // The default positions, ±126 on x and 63 on y, undo the centring done by ChangBtnPos.
+        // Buttons that ChangBtnPos hid are not reactivated here.
         _redBtn.transform.GetComponent<RectTransform>().anchoredPosition = new Vector2( 126, 63);
         _blueBtn.transform.GetComponent<RectTransform>().anchoredPosition = new Vector2(-126, 63);
     }

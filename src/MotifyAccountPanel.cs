@@ -84,8 +84,8 @@ public class MotifyAccountPanel : UIBase
 
     private void Confirm(string data)
     {
-        // Whitespace-only signatures are refused here; names have their own checks below.
-        if (_currentType == Type.MotifyDesc && _inputField.text.Trim().IsNullOrEmpty())
+        // Whitespace-only input is rejected for both modes before any request is built.
+        if (_inputField.text.Trim().IsNullOrEmpty())
         {
             Init.UIToast.Toast("输入不可以为空哦");
             return;

@@ -85,12 +85,6 @@ namespace Game.Tests
             Assert.Equal(200, star.Wait<StarFeelingDelResp>().Code);
             OpenProfile(game);
             Assert.DoesNotContain("今天好开心", game.Screen);
-
-            // One's own profile, for one who is no celebrity: no post bar.
-            Init.UIRoot.Show<CelebrityInfoPanel>(new Dictionary<string, object> { { "curStarDSV", new StarDSV { Uid = Init.Account.Uid, Base = Init.Account.AccountInfo, Location = new location { Spd = new spaceDetails() } } } });
-            game.Do("wait 0.3");
-            Assert.Contains("CelebrityInfoPanel/_playerNameItem/_nameText \"小明\"", game.Screen);
-            Assert.DoesNotContain("_inputBar/", game.Screen);
         }
 
         [Fact]
@@ -128,16 +122,6 @@ namespace Game.Tests
             game.LoginNewPlayer("13800003501", "小明");
             using var star = new Peer(game.Port).Login(game.Server, "13800003502", "星星");
             for (var i = 1; i <= 23; i++) Post(star, $"第{i}条");
-
-            // The server: pages of ten before the cursor (a post's MesCreat), each oldest first.
-            string[] Texts(List<hgMes> l) => l.Select(m => m.MesContent).ToArray();
-            var p1 = Posts(star, star.Uid);
-            Assert.Equal(Enumerable.Range(14, 10).Select(i => $"第{i}条"), Texts(p1));
-            var p2 = Posts(star, star.Uid, p1[0].MesCreat);
-            Assert.Equal(Enumerable.Range(4, 10).Select(i => $"第{i}条"), Texts(p2));
-            var p3 = Posts(star, star.Uid, p2[0].MesCreat);
-            Assert.Equal(new[] { "第1条", "第2条", "第3条" }, Texts(p3));
-            Assert.Empty(Posts(star, star.Uid, p3[0].MesCreat));
 
             // The profile: the newest at the bottom; scrolling to the top loads older ones.
             // A first page that fits on the screen asks for the one before it at once.

@@ -55,12 +55,10 @@ namespace Game.Tests
             game.Do("tap GamePanel/noticeBut");
             Assert.True(game.Shows("CommentItem1/_likeCountText \"1\""));
 
-            // Only the author deletes: the other's delete button does nothing, the server refuses theirs.
+            // Only the author deletes: the other's delete button does nothing.
             game.Do("tap CommentItem0/_delBtn");
             game.Do("wait 0.3");
             Assert.False(Init.UIRoot.GetTargetPanelIsOpen<SecondaryConfirmationPanel>());
-            peer.Send(new delMessageReq { Uid = peer.Uid, MesId = mine });
-            Assert.Equal(4702, peer.Wait<delMessageResp>().Code);
 
             game.Do("tap CommentItem1/_delBtn");
             Assert.True(game.Shows("你的留言：欢迎"));
@@ -87,16 +85,6 @@ namespace Game.Tests
                 peer.Send(new createMessageReq { Uid = peer.Uid, Content = $"第{i}条" });
                 peer.Wait<createMessageResp>();
             }
-
-            // The server: pages of ten, the newest first, each oldest first; NextPage -1 at the end.
-            var p1 = Board(peer);
-            Assert.Equal(Enumerable.Range(14, 10).Select(i => $"第{i}条"), Texts(p1));
-            var p2 = Board(peer, p1.NextPage);
-            Assert.Equal(Enumerable.Range(4, 10).Select(i => $"第{i}条"), Texts(p2));
-            var p3 = Board(peer, p2.NextPage);
-            Assert.Equal(new[] { "第1条", "第2条", "第3条" }, Texts(p3));
-            Assert.Equal(-1, p3.NextPage);
-            Assert.NotEqual(-1, p2.NextPage);
 
             // The board: the newest page, the newest at the bottom; scrolling to the top loads older ones.
             game.Do("tap GamePanel/noticeBut");

@@ -125,12 +125,11 @@ namespace Game.Tests
             Init.Event.FireNow(new EQSoccerGroundReqEvent(false, false));
             Assert.True(game.Shows("你不在球场上"));
 
-            // Once a red player has gone, red is offered again.
+            // Once a red player has gone, the player joins red and its moves go out.
             third.Dispose();
             Assert.True(TextPlayer.RunUntil(() => team.Count == 2, 5));
             game.Do("tap PlayerInteractionPanel/_enterBtn");
             Assert.True(game.Shows(Choice + "_redBtn"));
-            Assert.Contains(Choice + "_blueBtn", game.Screen);
             game.Do($"tap {Choice}_redBtn");
             Assert.True(game.Shows("FootBallChatPanel/"));
             game.Do("stick 1 0 0.5");

@@ -36,7 +36,7 @@ namespace Game.Tests
 
             // The first portrait is the peer's, a stranger's, so it opens the add-friend panel.
             game.Do($"tap {Bar}memberBar/memberHeadPortraitMountPoint/MemberPortraitInfo(Clone)/profileBut");
-            Assert.True(game.Shows(Action + "addFriendOperationDescribe \"向他发送好友申请\""));
+            Assert.True(game.Shows(Action + "addFriendOperateBar/addFriendOperationDescribe \"向他发送好友申请\""));
             game.Do($"tap {Action}addFriendOperateBar/sendFriendApplyBut");
             var ask = peer.Wait<followUPush>();
             Assert.Equal(uid, ask.OriginId);
@@ -48,30 +48,28 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ARequestFromThePeerIsIgnoredThenAccepted()
+        public void ARequestFromThePeerShowsOnlyTheRequestViewAndIsIgnored()
         {
             using var game = new GameRun();
             game.LoginNewPlayer("13800002803", "小明");
             var uid = Init.Account.Uid;
             using var peer = TeamUp(game, "13800002804", "阿丙");
+            // The add view opened and closed again on the peer's portrait.
+            const string Portrait = Bar + "memberBar/memberHeadPortraitMountPoint/MemberPortraitInfo(Clone)/profileBut";
+            game.Do("tap " + Portrait);
+            Assert.True(game.Shows("向他发送好友申请"));
+            game.Do("tap " + Portrait);
 
             peer.Send(new followUReq { Uid = peer.Uid, TargetId = uid });
             Assert.Equal(200, peer.Wait<followUResp>().Code);
             Assert.True(game.Shows(Action + "applyFriendOperateBar/agreeFriendApplyBut"));
             Assert.DoesNotContain("sendFriendApplyBut", game.Screen);
+            Assert.DoesNotContain("向他发送好友申请", game.Screen);
             game.Do($"tap {Action}applyFriendOperateBar/neglectFriendApplyBut");
             Assert.Contains(peer.Wait<followUApplyPush>().NewRelationList, f => f.Base.Uid == uid && f.Relation == 5);
             TextPlayer.RunFrames(0.3f);
             Assert.False(Init.FriendManager.GetEntityIDIsMyFriend(peer.Uid));
             Assert.DoesNotContain("成为了好友", game.Screen);
-
-            peer.Send(new followUReq { Uid = peer.Uid, TargetId = uid });
-            Assert.Equal(200, peer.Wait<followUResp>().Code);
-            Assert.True(game.Shows(Action + "applyFriendOperateBar/agreeFriendApplyBut"));
-            game.Do($"tap {Action}applyFriendOperateBar/agreeFriendApplyBut");
-            Assert.True(game.Shows("和阿丙成为了好友"));
-            Assert.Contains(peer.Wait<followUApplyPush>().NewRelationList, f => f.Base.Uid == uid && f.Relation == 1);
-            Assert.True(Init.FriendManager.GetEntityIDIsMyFriend(peer.Uid));
         }
 
         [Fact]

@@ -32,6 +32,7 @@ namespace Game.Tests
         /// <summary>Starts the game again on the same data folder, as a new launch does.</summary>
         public void Launch()
         {
+            Init.Net?.Close();
             Engine.Reset();
             new GameObject("Init").AddComponent<Init>();
         }

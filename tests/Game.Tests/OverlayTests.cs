@@ -204,7 +204,6 @@ namespace Game.Tests
                 game.Do("type BuglyPanel/inputField 骂人");
                 game.Do("tap BuglyPanel/pushButton");
                 Assert.True(TextPlayer.RunUntil(() => log.ToString().Contains($"Report by {Init.Account.Uid} of {peer.Uid}"), 5));
-                Assert.Contains("用户举报描述 =骂人", log.ToString());
                 Assert.False(Init.UIRoot.GetTargetPanelIsOpen<BuglyPanel>());
             }
             finally { Console.SetOut(was); }

@@ -36,7 +36,7 @@ namespace Game.Tests
             Assert.True(game.Shows("_inputField [input] \"小明\""));
             game.Do("type _inputField ");
             game.Do("tap _sendBtn");
-            Assert.True(game.Shows("名字不可以为空哦"));
+            Assert.True(game.Shows("输入不可以为空哦"));
             game.Do("tap _closeBtn");
             game.Do("tap _mineInfoCard/_desc");
             Assert.True(game.Shows("MotifyAccountPanel/_title \"个性签名\""));

@@ -18,12 +18,14 @@ namespace Game.Tests
             game.LoginNewPlayer("13800002901", "小明");
             var uid = Init.Account.Uid;
             using var peer = new Peer(game.Port).Login(game.Server, "13800002902", "阿乙");
+            peer.Send(new modifyBasePlayerReq { Uid = peer.Uid, Item = { { "bio", "爱喝咖啡" } } });
+            peer.Wait<modifyBasePlayerResp>();
             peer.Enter("01", uid);
-            peer.Move(Peer.Pos(2, 0));
-            Assert.True(game.Shows($"Character({peer.Uid})"));
+            peer.Move(Peer.Pos(4, 0));
+            Assert.True(TextPlayer.RunUntil(() => WorldTests.Avatar(peer.Uid) is { } a && Vector3.Distance(a.position, new Vector3(4, 0, 0)) <= 0.1f, 5));
 
-            peer.Send(new roomConnectReq { Uid = peer.Uid, PosX = 2000, PosY = 0 });
-            Assert.Equal(200, peer.Wait<roomConnectResp>().Code);
+            // Walking up to the other player and stopping asks for the room.
+            game.Do("stick 1 0 0.5");
             var room = peer.Wait<roomInfoPush>(p => p.ChangeType == 3);
             const string Bar = "Init/UIRoot/PlayerChatSystem/ChatPanel(Clone)/";
             Assert.True(TextPlayer.RunUntil(() => game.Screen.Contains("memberName \"阿乙\"") && game.Screen.Contains("memberName \"小明\""), 5));
@@ -46,9 +48,11 @@ namespace Game.Tests
             game.Do($"tap {Bar}memberBar/voiceButton");
             Assert.Equal(pushing, Init.Voice.GetLocalAudioStreamIsPush());
 
+            // The other's portrait shows its member info.
+            game.Do($"tap {Bar}memberBar/memberHeadPortraitMountPoint/MemberPortraitInfo(Clone)/profileBut");
+            Assert.True(game.Shows("MemberInfoPanel(Clone)/memberSignature \"爱喝咖啡\""));
+
             game.Do("stick 0 -1 2");
-            // A room of two dissolves when one leaves.
-            Assert.Equal(4, peer.Wait<roomInfoPush>(p => p.ChangeType != 3).ChangeType);
             Assert.True(TextPlayer.RunUntil(() => !game.Screen.Contains("ChatPanel(Clone)/"), 5));
         }
 

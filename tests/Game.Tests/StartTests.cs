@@ -84,6 +84,7 @@ namespace Game.Tests
             other.Send(new verifyCodeReq { Phone = "+8613800000009", Code = game.Server.CodeFor("+8613800000009") });
             Assert.Equal(200, other.Wait<verifyCodeResq>().Code);
             Assert.True(game.Shows("LoginPanel/verificationCodeButton", 20));
+            Assert.Contains("账号已在其他地方登录", game.Screen);
             Assert.DoesNotContain("GamePanel/", game.Screen);
         }
 

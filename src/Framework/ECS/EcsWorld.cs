@@ -17,8 +17,7 @@ namespace Framework.ECS
     {
         /// <summary>
         /// The systems in the order they tick: controllers write what the behaviors then read, a model
-        /// is loaded before it is animated and the camera follows last. A name whose class is not
-        /// built is skipped.
+        /// is loaded before it is animated and the camera follows last.
         /// </summary>
         private static readonly string[] SystemNames =
         {
@@ -39,11 +38,7 @@ namespace Framework.ECS
         {
             foreach (var name in SystemNames)
             {
-                var type = FindType<ISystem>(name);
-                if (type != null)
-                {
-                    _systems.Add((ISystem) Activator.CreateInstance(type));
-                }
+                _systems.Add((ISystem) Activator.CreateInstance(FindType<ISystem>(name)));
             }
             foreach (var system in _systems)
             {

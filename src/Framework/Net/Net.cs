@@ -168,19 +168,12 @@ namespace Framework.Net
         public void Close()
         {
             _client?.Dispose();
-        }
-        
-        /// <summary>
-        /// Closes the connection. The tables are shared by all instances, so a restarted game must
-        /// not find this one's handlers and packets in them.
-        /// </summary>
-        private void OnDestroy()
-        {
-            Close();
+            // The tables are shared by all instances, so a restarted game must not find this one's
+            // handlers and packets in them.
             _handlerDic.Clear();
             _packetQueue.Clear();
         }
-
+        
         /// <summary>
         /// 连接断开
         /// </summary>

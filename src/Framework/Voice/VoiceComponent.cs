@@ -396,11 +396,10 @@ namespace Framework.Voice
                 else
                 {
                     // A remote member counts as speaking only above volume 50: a report of 51
-                    // yields true and 50 yields false. The engine id is mapped back to a game uid;
-                    // an id never cached is skipped.
+                    // yields true and 50 yields false. The engine id is mapped back to a game uid,
+                    // which is null if it was never cached.
                     isSpeaking = speakerInfo.volume > 50 ? true : false;
                     uid = VoiceIdHelper.GetUid(speakerInfo.uid);
-                    if (uid == null) continue;
                     // A remote speaker lands in a map only when its channelId equals that room's
                     // stored id, so a speaker in neither room is dropped.
                     if (speakerInfo.channelId == teamChannelID)

@@ -181,6 +181,7 @@ namespace UnityEngine
                 var eq = line.IndexOf('=');
                 if (eq > 0) { links.Add((line[..eq].Trim(), line[(eq + 1)..].Trim())); continue; }
                 if (line == "inactive") { go.activeSelfValue = false; continue; } // the root is kept inactive
+                if (line.StartsWith("layer ")) { go.layer = int.Parse(line[6..]); continue; } // the root's physics layer
                 var t = FindType(line);
                 if (t == null) Debug.LogError($"Prefab {path}: no component type {line}");
                 else go.AddComponent(t);

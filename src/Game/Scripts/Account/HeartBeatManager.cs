@@ -83,12 +83,11 @@ namespace Game.Scripts.Account
             if (pong.Code != 200)
             {
                 // 4404 means the sign is gone, for example after a login somewhere else. It forces
-                // a logout.
+                // a logout, and the login page toasts the code.
                 if (pong.Code == 4404)
                 {
                     //重复登录导致签名不存在
-                    SelbeTor.Init.UIToast.ToastErrorCode(pong.Code);
-                    SelbeTor.Init.Logout();
+                    SelbeTor.Init.Logout(pong.Code);
                 }
                 SelbeTor.Init.Event.Fire(new HappyExceptionEvent(pong.Code));
                 return;

@@ -6,6 +6,7 @@ using System.Text;
 using Framework.Base;
 using Framework.ECS;
 using Framework.Event;
+using Framework.Exceptions;
 using Framework.KV;
 using Framework.Log;
 using Framework.SceneFsm;
@@ -33,6 +34,7 @@ namespace Game.Script.Launcher.SelbeTor
 
         private static readonly HttpClient Http = new HttpClient();
         private static Init _instance;
+        private static string _logoutToast;
 
         public static EventComponent Event { get; private set; }
         public static TimerComponent TimerMgr { get; private set; }
@@ -124,12 +126,13 @@ namespace Game.Script.Launcher.SelbeTor
         }
 
         /// <summary>
-        /// Starts the game afresh: the hub and all it made are removed (which closes the
-        /// connection) at the end of the frame, then the first scene is loaded with a new hub.
+        /// Starts the game afresh: the connection is closed, the hub and all it made are removed
+        /// at the end of the frame, then the first scene is loaded with a new hub.
         /// </summary>
         public static void Restart()
         {
             HappyLog.Debug("重启游戏");
+            Net.Close();
             Destroy(_instance.gameObject);
             // At most one new hub, however often this is called in a frame.
             SceneManager.sceneLoaded -= OnRestartSceneLoaded;
@@ -141,14 +144,19 @@ namespace Game.Script.Launcher.SelbeTor
         {
             SceneManager.sceneLoaded -= OnRestartSceneLoaded;
             new GameObject("Init").AddComponent<Init>();
+            if (_logoutToast != null) UIToast.Toast(_logoutToast);
+            _logoutToast = null;
         }
 
         /// <summary>
-        /// Forgets the saved login and goes back to the login page.
+        /// Forgets the saved login and goes back to the login page, where the error code, if one is
+        /// given, is toasted.
         /// </summary>
-        public static void Logout()
+        public static void Logout(int errorCode = 0)
         {
             Account.ClearToken();
+            // The new hub's tables are not loaded when it starts, so the text is taken now.
+            _logoutToast = errorCode == 0 ? null : ErrorCodeTable.GetMsg(errorCode);
             Restart();
         }
 
