@@ -7,7 +7,7 @@ namespace GameServer
 {
     public partial class Server
     {
-        // Codes: 4405 no such player, 4701 no such post, 4702 not its author, 4801 not a celebrity.
+        // Codes: 4405 no such player, 4701 no such post, 4702 not its author, 4801 not a celebrity, 4802 a post without text.
         // Posts come in pages of 10, oldest first within a page: Lastindex 1999999999 asks for the newest,
         // any other value for the ones posted before that MesCreat (ms, unique).
         void CelebrityHandlers()
@@ -43,9 +43,10 @@ namespace GameServer
             On<StarFeelingReq>((c, m) =>
             {
                 var a = c.Account;
+                var code = !a.Star ? 4801 : string.IsNullOrWhiteSpace(m.Content) ? 4802 : 200;
                 var p = NewPost(a, m.Content);
-                if (a.Star) a.Posts.Add(p);
-                Send(c, a.Star ? new StarFeelingResp { Code = 200, SingleMes = p.Mes(a.Uid) } : new StarFeelingResp { Code = 4801 });
+                if (code == 200) a.Posts.Add(p);
+                Send(c, code == 200 ? new StarFeelingResp { Code = 200, SingleMes = p.Mes(a.Uid) } : new StarFeelingResp { Code = code });
             });
 
             // Only the author's own posts are searched.
