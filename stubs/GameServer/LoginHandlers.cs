@@ -37,9 +37,10 @@ namespace GameServer
                 Send(c, new verifyCodeResq { Code = 200, Uid = a.Uid, NeedCreate = a.Base == null, Token = token });
             }, false);
 
+            // The password login knows the one review account.
             On<guestReq>((c, m) =>
             {
-                if (m.Account != ReviewAccount || m.Pwd != ReviewPassword)
+                if (m.Account != "18888888888" || m.Pwd != "1234")
                 {
                     Send(c, new guestResp { Code = 4401 });
                     return;

@@ -46,8 +46,6 @@ namespace GameServer
 
     public partial class Server
     {
-        public string ReviewAccount = Environment.GetEnvironmentVariable("REVIEW_ACCOUNT") ?? "18888888888";
-        public string ReviewPassword = Environment.GetEnvironmentVariable("REVIEW_PASSWORD") ?? "1234";
         // Nicknames, comma-separated: the celebrities, and the super clients who rule the public mic.
         public static HashSet<string> Celebrities = Names("CELEBRITIES"), SuperClients = Names("SUPER_CLIENTS");
         static HashSet<string> Names(string env) => new((Environment.GetEnvironmentVariable(env) ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries));
