@@ -121,14 +121,13 @@ namespace GameServer
         // Where the team players and the ball are (the first one a player gets makes its ball).
         SoccerMatchPush Match() => new SoccerMatchPush
         {
-            SpsvList = { Team.Select(o => new SoccerPlayerSimpleView { Uid = o.Account.Uid, Position = o.Account.Pos(), ActionStatus = o.Account.Action, PerformanceStatus = 5 }) },
+            SpsvList = { Team.Select(o => new SoccerPlayerSimpleView { Uid = o.Account.Uid, Position = o.Account.Pos(), ActionStatus = o.Account.Action, PerformanceStatus = o.Account.Heart }) },
             Ball = new EasyPos { Uid = Ball, PosX = _bx, PosY = _by }
         };
 
         SoccerPlayer PlayerOf(Client o) => new SoccerPlayer { Player = o.Account.Dsv(), Isred = _red.Contains(o) };
 
-        // PerformanceStatus 5 keeps the heart effect hidden.
-        Spectator SpectatorOf(Client o) => new Spectator { Uid = o.Account.Uid, Position = o.Account.Pos(), ActionStatus = o.Account.Action, PerformanceStatus = 5 };
+        Spectator SpectatorOf(Client o) => new Spectator { Uid = o.Account.Uid, Position = o.Account.Pos(), ActionStatus = o.Account.Action, PerformanceStatus = o.Account.Heart };
 
         void GroundLeave(Client c)
         {

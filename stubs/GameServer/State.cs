@@ -10,7 +10,7 @@ namespace GameServer
     {
         public string Uid;
         public basePlayer Base;   // null until a character is made
-        public int X, Y, Z, Rot, Action;
+        public int X, Y, Z, Rot, Action, Heart = 5;               // Heart: the heart effect's status, 4 shown, 5 hidden
         public bool Lma;
         public Room Room;                                         // the team room
         public string Mic;                                        // the public mic whose range the player entered

@@ -22,6 +22,7 @@ namespace GameServer
                 Leave(c);
                 c.Next = SpaceOf(m.SceneIndex, id);
                 a.X = a.Y = a.Z = a.Rot = a.Action = 0;
+                a.Heart = 5;
                 Send(c, new enterSceneResp { Code = 200 });
             });
 
@@ -50,7 +51,8 @@ namespace GameServer
 
             On<statusReq>((c, m) =>
             {
-                if (m.ActionStatus is 0 or 1) c.Account.Action = m.ActionStatus;   // idle / run; the rest are moments
+                if (m.ActionStatus is 0 or 1) c.Account.Action = m.ActionStatus;        // idle / run
+                else if (m.ActionStatus is 4 or 5) c.Account.Heart = m.ActionStatus;   // the heart shown / hidden; leave and come are moments
                 Send(c, new statusResp { Code = 200 });
                 SendSpace(c.Space, new statusPush { Uid = c.Account.Uid, ActionStatus = m.ActionStatus }, c);
             });
