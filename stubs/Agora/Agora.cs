@@ -10,12 +10,7 @@ namespace agora_gaming_rtc
 
     public struct ChannelMediaOptions
     {
-        public bool autoSubscribeAudio, autoSubscribeVideo, publishLocalAudio, publishLocalVideo;
-        public ChannelMediaOptions(bool autoSubscribeAudio, bool autoSubscribeVideo, bool publishLocalAudio, bool publishLocalVideo)
-        {
-            this.autoSubscribeAudio = autoSubscribeAudio; this.autoSubscribeVideo = autoSubscribeVideo;
-            this.publishLocalAudio = publishLocalAudio; this.publishLocalVideo = publishLocalVideo;
-        }
+        public ChannelMediaOptions(bool autoSubscribeAudio, bool autoSubscribeVideo, bool publishLocalAudio, bool publishLocalVideo) { }
     }
 
     public delegate void OnVolumeIndicationHandler(AudioVolumeInfo[] speakers, int speakerNumber, int totalVolume);

@@ -82,8 +82,6 @@ namespace DG.Tweening
             To(target, () => target.localScale, v => target.localScale = v, endValue, duration, Vector3.LerpUnclamped);
         public static Tweener DOAnchorPos(this RectTransform target, Vector2 endValue, float duration, bool snapping = false) =>
             To(target, () => target.anchoredPosition, v => target.anchoredPosition = v, endValue, duration, Vector2.LerpUnclamped);
-        public static Tweener DOAnchorPosY(this RectTransform target, float endValue, float duration, bool snapping = false) =>
-            To(target, () => target.anchoredPosition.y, y => target.anchoredPosition = new Vector2(target.anchoredPosition.x, y), endValue, duration, Mathf.LerpUnclamped);
         public static Tweener DOFade(this Image target, float endValue, float duration) =>
             To(target, () => target.color.a, a => { var c = target.color; c.a = a; target.color = c; }, endValue, duration, Mathf.LerpUnclamped);
         // Shakes around the start position with a fading sine of `strength`, ending where it began.

@@ -1,5 +1,4 @@
-// Stand-in for EasyTouch Controls: the joystick's move events (raised by the player's `stick` command) and ETCInput's axis transforms.
-using System.Collections.Generic;
+// Stand-in for EasyTouch Controls: the joystick's move events (raised by the player's `stick` command) and ETCInput (its axis transforms are not kept).
 using UnityEngine;
 using UnityEngine.Events;
 
@@ -12,8 +11,7 @@ public class ETCJoystick : MonoBehaviour
 
 public static class ETCInput
 {
-    static readonly Dictionary<string, Transform> directTransforms = new();
-    public static void SetAxisDirecTransform(string axisName, Transform transform) => directTransforms[axisName] = transform;
+    public static void SetAxisDirecTransform(string axisName, Transform transform) { }
 }
 
 namespace HedgehogTeam.EasyTouch

@@ -3,8 +3,7 @@ namespace UnityEngine.Android
 {
     public struct Permission
     {
-        public const string Microphone = "android.permission.RECORD_AUDIO", Camera = "android.permission.CAMERA";
-        public const string ExternalStorageRead = "android.permission.READ_EXTERNAL_STORAGE", ExternalStorageWrite = "android.permission.WRITE_EXTERNAL_STORAGE";
+        public const string Microphone = "android.permission.RECORD_AUDIO";
         public static bool HasUserAuthorizedPermission(string permission) => true;
         public static void RequestUserPermission(string permission) { }
     }

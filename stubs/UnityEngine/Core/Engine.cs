@@ -44,7 +44,6 @@ namespace UnityEngine
         }
         // Scene root objects in creation order.
         public static IEnumerable<GameObject> RootObjects => objects.Where(g => !g.destroyed && g.transform.parent == null).ToArray();
-        internal static int RootIndex(GameObject g) => objects.Where(o => !o.destroyed && o.transform.parent == null).ToList().IndexOf(g);
 
         // Runs one frame; deltaTime defaults to the real time since the last frame (at most 0.1 s).
         public static void Frame(float deltaTime = -1)
@@ -159,7 +158,6 @@ namespace UnityEngine
         internal static void Destroy(Object o, float t)
         {
             if (o is null || o.destroyed) return;
-            o.destroyPending = true;
             pending.Add((o, Time.time + t));
         }
         internal static void DestroyNow(Object o)

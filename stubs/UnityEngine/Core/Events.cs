@@ -6,8 +6,6 @@ namespace UnityEngine.Events
     public delegate void UnityAction();
     public delegate void UnityAction<T0>(T0 arg0);
     public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
-    public delegate void UnityAction<T0, T1, T2>(T0 arg0, T1 arg1, T2 arg2);
-    public delegate void UnityAction<T0, T1, T2, T3>(T0 arg0, T1 arg1, T2 arg2, T3 arg3);
 
     [Serializable]
     public abstract class UnityEventBase
@@ -17,7 +15,6 @@ namespace UnityEngine.Events
         protected void Remove(Delegate d) { var i = calls.LastIndexOf(d); if (i >= 0) calls.RemoveAt(i); }
         protected IEnumerable<T> Calls<T>() where T : Delegate { foreach (var d in calls.ToArray()) yield return (T)d; }
         public void RemoveAllListeners() => calls.Clear();
-        public int GetPersistentEventCount() => 0;
     }
     [Serializable] public class UnityEvent : UnityEventBase
     {
@@ -30,11 +27,5 @@ namespace UnityEngine.Events
         public void AddListener(UnityAction<T0> call) => Add(call);
         public void RemoveListener(UnityAction<T0> call) => Remove(call);
         public void Invoke(T0 a) { foreach (var c in Calls<UnityAction<T0>>()) c(a); }
-    }
-    [Serializable] public class UnityEvent<T0, T1> : UnityEventBase
-    {
-        public void AddListener(UnityAction<T0, T1> call) => Add(call);
-        public void RemoveListener(UnityAction<T0, T1> call) => Remove(call);
-        public void Invoke(T0 a, T1 b) { foreach (var c in Calls<UnityAction<T0, T1>>()) c(a, b); }
     }
 }

@@ -2,10 +2,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text.Encodings.Web;
 using System.Text.Json;
 namespace UnityEngine
 {
@@ -18,7 +16,6 @@ namespace UnityEngine
             var root = Parse(json);
             return Populate(root, Activator.CreateInstance(type, true));
         }
-        public static void FromJsonOverwrite(string json, object objectToOverwrite) => Populate(Parse(json), objectToOverwrite);
         static JsonElement Parse(string json)
         {
             if (string.IsNullOrWhiteSpace(json)) throw new ArgumentException("JSON parse error: The document is empty.");
@@ -68,50 +65,6 @@ namespace UnityEngine
                 case JsonValueKind.Object when Nested(t): return Populate(v, cur ?? Activator.CreateInstance(t, true));
             }
             return Skip;
-        }
-
-        public static string ToJson(object obj) => ToJson(obj, false);
-        public static string ToJson(object obj, bool prettyPrint)
-        {
-            if (obj == null) return "";
-            var s = new MemoryStream();
-            using (var w = new Utf8JsonWriter(s, new JsonWriterOptions { Indented = prettyPrint, IndentSize = 4, Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping }))
-                WriteObject(w, obj);
-            return System.Text.Encoding.UTF8.GetString(s.ToArray());
-        }
-        static void WriteObject(Utf8JsonWriter w, object o)
-        {
-            w.WriteStartObject();
-            foreach (var f in Fields(o.GetType()))
-                if (Writable(f.FieldType)) { w.WritePropertyName(f.Name); Write(w, f.GetValue(o), f.FieldType); }
-            w.WriteEndObject();
-        }
-        static bool Writable(Type t) => t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || typeof(Object).IsAssignableFrom(t) || Nested(t)
-            || ListItem(t) is { } i && ListItem(i) == null && Writable(i);
-        static void Write(Utf8JsonWriter w, object v, Type t)
-        {
-            switch (v)
-            {
-                case string s: w.WriteStringValue(s); return;
-                case bool b: w.WriteBooleanValue(b); return;
-                case Enum: w.WriteNumberValue(Convert.ToInt64(v)); return;
-                case float f: w.WriteNumberValue(f); return;
-                case double d: w.WriteNumberValue(d); return;
-                case decimal m: w.WriteNumberValue(m); return;
-                case char c: w.WriteNumberValue(c); return;
-                case ulong u: w.WriteNumberValue(u); return;
-                case IConvertible when t.IsPrimitive: w.WriteNumberValue(Convert.ToInt64(v)); return;
-                case Object u: w.WriteStartObject(); w.WriteNumber("instanceID", u.GetInstanceID()); w.WriteEndObject(); return;
-            }
-            if (t == typeof(string)) w.WriteStringValue("");
-            else if (typeof(Object).IsAssignableFrom(t)) { w.WriteStartObject(); w.WriteNumber("instanceID", 0); w.WriteEndObject(); }
-            else if (ListItem(t) is { } it)
-            {
-                w.WriteStartArray();
-                if (v != null) foreach (var x in (IEnumerable)v) Write(w, x, it);
-                w.WriteEndArray();
-            }
-            else WriteObject(w, v ?? Activator.CreateInstance(t, true));
         }
     }
 }

@@ -21,8 +21,6 @@ namespace UnityEngine
             return x;
         }
         public Vector3 MultiplyPoint3x4(Vector3 v) => new(Row(0, v) + this[0, 3], Row(1, v) + this[1, 3], Row(2, v) + this[2, 3]);
-        public Vector3 MultiplyPoint(Vector3 v) { var w = Row(3, v) + this[3, 3]; return MultiplyPoint3x4(v) / (w == 0 ? 1 : w); }
-        public Vector3 MultiplyVector(Vector3 v) => new(Row(0, v), Row(1, v), Row(2, v));
         float Row(int r, Vector3 v) => this[r, 0] * v.x + this[r, 1] * v.y + this[r, 2] * v.z;
         // Gauss-Jordan inverse.
         public Matrix4x4 inverse

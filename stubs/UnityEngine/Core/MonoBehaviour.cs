@@ -7,7 +7,6 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal bool awoken, started, onEnabled;
-        public bool useGUILayout { get; set; } = true;
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             if (routine == null) throw new NullReferenceException("routine is null");
@@ -21,11 +20,8 @@ namespace UnityEngine
             c.Step();
             return c;
         }
-        public Coroutine StartCoroutine(string methodName) => StartCoroutine((IEnumerator)Messages.Find(GetType(), methodName)?.Invoke(this, null));
         public void StopCoroutine(Coroutine c) { if (c != null && c.owner == this) c.done = true; }
-        public void StopCoroutine(IEnumerator r) { foreach (var c in Engine.coroutines) if (c.owner == this && c.root == r) c.done = true; }
         public void StopAllCoroutines() => Engine.StopCoroutines(this);
-        public static void print(object message) => Debug.Log(message);
     }
 
     public class YieldInstruction { }
@@ -33,13 +29,12 @@ namespace UnityEngine
     public sealed class Coroutine : YieldInstruction
     {
         internal readonly MonoBehaviour owner;
-        internal readonly IEnumerator root;
         readonly Stack<IEnumerator> stack = new();
         internal object wait;
         internal float until;
         internal int frame;
         internal bool done;
-        internal Coroutine(MonoBehaviour owner, IEnumerator r) { this.owner = owner; root = r; stack.Push(r); }
+        internal Coroutine(MonoBehaviour owner, IEnumerator r) { this.owner = owner; stack.Push(r); }
 
         // Ready in the given phase: 0 after Update, 1 after a fixed step, 2 at the end of the frame.
         internal bool Ready(int phase) => wait switch
@@ -81,7 +76,7 @@ namespace UnityEngine
     public sealed class WaitForSeconds : YieldInstruction { internal float seconds; public WaitForSeconds(float seconds) => this.seconds = seconds; }
     public sealed class WaitForEndOfFrame : YieldInstruction { }
     public sealed class WaitForFixedUpdate : YieldInstruction { }
-    public class WaitForSecondsRealtime : YieldInstruction { public float waitTime { get; set; } public WaitForSecondsRealtime(float time) => waitTime = time; }
+    public class WaitForSecondsRealtime : YieldInstruction { public float waitTime { get; set; } }
 
     public abstract class CustomYieldInstruction : IEnumerator
     {
@@ -90,27 +85,12 @@ namespace UnityEngine
         public bool MoveNext() => keepWaiting;
         public virtual void Reset() { }
     }
-    public sealed class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> f;
-        public WaitUntil(Func<bool> predicate) => f = predicate;
-        public override bool keepWaiting => !f();
-    }
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> f;
-        public WaitWhile(Func<bool> predicate) => f = predicate;
-        public override bool keepWaiting => f();
-    }
 
     public class AsyncOperation : YieldInstruction
     {
         internal bool done;
-        internal float progressValue;
         public bool isDone => done;
-        public float progress => done ? 1 : progressValue;
         public bool allowSceneActivation { get; set; } = true;
-        public int priority { get; set; }
         public event Action<AsyncOperation> completed;
         internal void Complete() { done = true; completed?.Invoke(this); }
     }

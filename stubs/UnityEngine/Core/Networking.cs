@@ -12,7 +12,6 @@ namespace UnityEngine.Networking
     {
         public byte[] data { get; internal set; } = Array.Empty<byte>();
         public string text => Encoding.UTF8.GetString(data);
-        public bool isDone { get; internal set; }
         public void Dispose() { }
     }
     public sealed class DownloadHandlerBuffer : DownloadHandler { }
@@ -22,44 +21,32 @@ namespace UnityEngine.Networking
         public string contentType { get; set; }
         public void Dispose() { }
     }
-    public sealed class UploadHandlerRaw : UploadHandler { public UploadHandlerRaw(byte[] data) => this.data = data; }
 
-    public class UnityWebRequestAsyncOperation : AsyncOperation { public UnityWebRequest webRequest { get; internal set; } }
+    public class UnityWebRequestAsyncOperation : AsyncOperation { }
 
     public class UnityWebRequest : IDisposable
     {
-        public enum Result { InProgress, Success, ConnectionError, ProtocolError, DataProcessingError }
-        public const string kHttpVerbGET = "GET", kHttpVerbPOST = "POST";
+        public enum Result { InProgress, Success, ConnectionError, ProtocolError }
+        public const string kHttpVerbGET = "GET";
         static readonly HttpClient http = new();
         readonly Dictionary<string, string> headers = new();
-        Dictionary<string, string> responseHeaders = new();
         public string url { get; set; }
         public string method { get; set; } = kHttpVerbGET;
         public int timeout { get; set; }
         public DownloadHandler downloadHandler { get; set; }
         public UploadHandler uploadHandler { get; set; }
-        public long responseCode { get; private set; }
         public string error { get; private set; }
         public Result result { get; private set; }
-        public bool isDone => result != Result.InProgress;
         public bool isHttpError => result == Result.ProtocolError;
         public bool isNetworkError => result == Result.ConnectionError;
-        public float downloadProgress => isDone ? 1 : 0;
-        public UnityWebRequest() { }
         public UnityWebRequest(string url, string method = kHttpVerbGET) { this.url = url; this.method = method; }
         public UnityWebRequest(string url, string method, DownloadHandler d, UploadHandler u) : this(url, method) { downloadHandler = d; uploadHandler = u; }
         public static UnityWebRequest Get(string uri) => new(uri, kHttpVerbGET, new DownloadHandlerBuffer(), null);
-        public static UnityWebRequest Post(string uri, string postData) =>
-            new(uri, kHttpVerbPOST, new DownloadHandlerBuffer(), new UploadHandlerRaw(Encoding.UTF8.GetBytes(postData ?? "")) { contentType = "application/x-www-form-urlencoded" });
-        public void SetRequestHeader(string name, string value) => headers[name] = value;
-        public string GetResponseHeader(string name) => responseHeaders.TryGetValue(name, out var v) ? v : null;
-        public Dictionary<string, string> GetResponseHeaders() => responseHeaders;
-        public void Abort() { }
         public void Dispose() { }
 
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
-            var op = new UnityWebRequestAsyncOperation { webRequest = this };
+            var op = new UnityWebRequestAsyncOperation();
             downloadHandler ??= new DownloadHandlerBuffer();
             Task.Run(async () =>
             {
@@ -86,10 +73,6 @@ namespace UnityEngine.Networking
                         using var resp = await http.SendAsync(msg, cts.Token);
                         code = (long)resp.StatusCode;
                         body = await resp.Content.ReadAsByteArrayAsync();
-                        var rh = new Dictionary<string, string>();
-                        foreach (var h in resp.Headers) rh[h.Key] = string.Join(", ", h.Value);
-                        foreach (var h in resp.Content.Headers) rh[h.Key] = string.Join(", ", h.Value);
-                        responseHeaders = rh;
                         if (code >= 400) { res = Result.ProtocolError; err = $"HTTP/1.1 {code} {resp.ReasonPhrase}"; }
                     }
                 }
@@ -98,8 +81,8 @@ namespace UnityEngine.Networking
                 catch (Exception) { res = Result.ConnectionError; err = "Cannot connect to destination host"; }
                 Engine.Post(() =>
                 {
-                    responseCode = code; error = err; result = res;
-                    downloadHandler.data = body ?? Array.Empty<byte>(); downloadHandler.isDone = true;
+                    error = err; result = res;
+                    downloadHandler.data = body ?? Array.Empty<byte>();
                     op.Complete();
                 });
             });

@@ -10,10 +10,9 @@ namespace UnityEngine
         int id = ++nextId;
         internal Object Copy() { var o = (Object)MemberwiseClone(); o.id = ++nextId; return o; }
         string _name = "";
-        internal bool destroyed, destroyPending, dying;
+        internal bool destroyed, dying;
         public virtual string name { get => _name; set => _name = value; }
         public HideFlags hideFlags { get; set; }
-        public int GetInstanceID() => id;
         static bool Dead(Object o) => o is null || o.destroyed;
         public static implicit operator bool(Object o) => !Dead(o);
         public static bool operator ==(Object a, Object b) => Dead(a) ? Dead(b) : ReferenceEquals(a, b);
@@ -24,14 +23,10 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original) where T : Object => (T)Prefabs.Clone(original, null, false, null);
         public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Prefabs.Clone(original, parent, false, null);
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object => (T)Prefabs.Clone(original, parent, worldPositionStays, null);
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Prefabs.Clone(original, null, false, (position, rotation));
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object => (T)Prefabs.Clone(original, parent, false, (position, rotation));
         public static Object Instantiate(Object original) => Prefabs.Clone(original, null, false, null);
         public static void Destroy(Object obj) => Engine.Destroy(obj, 0);
         public static void Destroy(Object obj, float t) => Engine.Destroy(obj, t);
-        public static void DestroyImmediate(Object obj) => Engine.DestroyNow(obj);
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) => Engine.DestroyNow(obj);
         public static void DontDestroyOnLoad(Object obj)
         {
             var go = obj as GameObject ?? (obj as Component)?.gameObject;
@@ -46,7 +41,7 @@ namespace UnityEngine
                 .ToArray();
     }
 
-    public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSave = 52, HideAndDontSave = 61 }
+    public enum HideFlags { None = 0, HideAndDontSave = 61 }
 
     public class Component : Object
     {
@@ -54,17 +49,11 @@ namespace UnityEngine
         public GameObject gameObject => go;
         public Transform transform => go?.transform;
         public override string name { get => go?.name; set => go.name = value; }
-        public string tag { get => go.tag; set => go.tag = value; }
-        public bool CompareTag(string t) => go.CompareTag(t);
         public T GetComponent<T>() => go.GetComponent<T>();
-        public Component GetComponent(Type t) => go.GetComponent(t);
-        public bool TryGetComponent<T>(out T c) => go.TryGetComponent(out c);
         public T[] GetComponents<T>() => go.GetComponents<T>();
-        public Component[] GetComponents(Type t) => go.GetComponents(t);
         public T GetComponentInChildren<T>(bool includeInactive = false) => go.GetComponentInChildren<T>(includeInactive);
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => go.GetComponentsInChildren<T>(includeInactive);
         public T GetComponentInParent<T>() => go.GetComponentInParent<T>();
-        public T[] GetComponentsInParent<T>(bool includeInactive = false) => go.GetComponentsInParent<T>(includeInactive);
     }
 
     public class Behaviour : Component
@@ -82,12 +71,7 @@ namespace UnityEngine
         public int layer { get; set; }
         public Transform transform { get; internal set; }
         public GameObject gameObject => this;
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, true) { }
-        public GameObject(string name, params Type[] components) : this(name, true)
-        {
-            foreach (var t in components) AddComponent(t);
-        }
         internal GameObject(string name, bool scene)
         {
             this.name = name; inScene = scene;
@@ -104,18 +88,13 @@ namespace UnityEngine
             activeSelfValue = value;
             Engine.SyncTree(this);
         }
-        public bool CompareTag(string t) => tag == t;
-        public SceneManagement.Scene scene => SceneManagement.SceneManager.GetActiveScene();
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public Component AddComponent(Type t) => Engine.AddComponent(this, t);
 
         IEnumerable<Component> Live => comps.Where(c => !c.destroyed);
         public T GetComponent<T>() => Live.OfType<T>().FirstOrDefault();
         public Component GetComponent(Type t) => Live.FirstOrDefault(t.IsInstanceOfType);
-        public Component GetComponent(string type) => Live.FirstOrDefault(c => c.GetType().Name == type);
-        public bool TryGetComponent<T>(out T c) { c = GetComponent<T>(); return c != null; }
         public T[] GetComponents<T>() => Live.OfType<T>().ToArray();
-        public Component[] GetComponents(Type t) => Live.Where(t.IsInstanceOfType).ToArray();
         internal IEnumerable<GameObject> Tree(bool inactive)
         {
             if (!inactive && !activeInHierarchy) yield break;
@@ -133,21 +112,5 @@ namespace UnityEngine
                 if (includeInactive || t.go.activeInHierarchy) r.AddRange(t.go.Live.OfType<T>());
             return r.ToArray();
         }
-        public static GameObject Find(string name)
-        {
-            var live = Engine.objects.Where(g => !g.destroyed && g.activeInHierarchy);
-            if (!name.Contains('/')) return live.FirstOrDefault(g => g.name == name);
-            var path = name.TrimStart('/');
-            var first = path.Split('/')[0];
-            foreach (var g in live.Where(g => g.transform.parent == null && g.name == first))
-            {
-                var t = path.Length == first.Length ? g.transform : g.transform.Find(path.Substring(first.Length + 1));
-                if (t != null && t.go.activeInHierarchy) return t.go;
-            }
-            return null;
-        }
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
-        public static GameObject FindGameObjectWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
-        public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.objects.Where(g => !g.destroyed && g.activeInHierarchy && g.tag == tag).ToArray();
     }
 }

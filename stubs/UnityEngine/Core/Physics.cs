@@ -4,25 +4,19 @@ using System.Collections.Generic;
 using System.Linq;
 namespace UnityEngine
 {
-    public enum QueryTriggerInteraction { UseGlobal, Ignore, Collide }
-    [Flags] public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
-    public enum ForceMode { Force, Acceleration = 5, Impulse = 1, VelocityChange = 2 }
+    public enum QueryTriggerInteraction { UseGlobal, Collide }
+    [Flags] public enum CollisionFlags { None = 0, Below = 4 }
 
     public struct RaycastHit
     {
-        public Vector3 point { get; set; }
-        public Vector3 normal { get; set; }
-        public float distance { get; set; }
         public Collider collider { get; internal set; }
         public Transform transform => collider?.transform;
-        public Rigidbody rigidbody => collider?.attachedRigidbody;
     }
 
     public abstract class Collider : Component
     {
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
-        public Rigidbody attachedRigidbody => GetComponentInParent<Rigidbody>();
         public abstract Vector3 ClosestPoint(Vector3 p);
         internal float Scale { get { var s = transform.lossyScale; return Math.Max(Math.Abs(s.x), Math.Max(Math.Abs(s.y), Math.Abs(s.z))); } }
         internal Vector3 Round(Vector3 c, float r, Vector3 p) { var d = p - c; return d.magnitude <= r ? p : c + d.normalized * r; }
@@ -70,14 +64,7 @@ namespace UnityEngine
         public Vector3 center { get; set; }
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2;
-        public float slopeLimit { get; set; } = 45;
-        public float stepOffset { get; set; } = 0.3f;
-        public float skinWidth { get; set; } = 0.08f;
-        public float minMoveDistance { get; set; } = 0.001f;
-        public bool detectCollisions { get; set; } = true;
         public bool isGrounded { get; private set; }
-        public Vector3 velocity { get; private set; }
-        public CollisionFlags collisionFlags { get; private set; }
         public override Vector3 ClosestPoint(Vector3 p) => CapsuleCollider.Capsule(this, center, radius, height, 1, p);
         // Moves freely; only the ground stops it: the capsule's bottom stays at y >= 0.
         public CollisionFlags Move(Vector3 motion)
@@ -87,38 +74,17 @@ namespace UnityEngine
             isGrounded = p.y + bottom <= 1e-4f;
             if (isGrounded) p.y = -bottom;
             t.position = p;
-            velocity = Time.deltaTime > 0 ? (p - start) / Time.deltaTime : Vector3.zero;
-            return collisionFlags = isGrounded ? CollisionFlags.Below : CollisionFlags.None;
+            return isGrounded ? CollisionFlags.Below : CollisionFlags.None;
         }
-        public bool SimpleMove(Vector3 speed) { Move((speed + Physics.gravity) * Time.deltaTime); return isGrounded; }
     }
 
-    public enum RigidbodyConstraints { None = 0, FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126 }
-
-    public class Rigidbody : Component
-    {
-        public Vector3 velocity { get; set; }
-        public Vector3 angularVelocity { get; set; }
-        public float mass { get; set; } = 1;
-        public float drag { get; set; }
-        public bool useGravity { get; set; } = true;
-        public bool isKinematic { get; set; }
-        public RigidbodyConstraints constraints { get; set; }
-        public Vector3 position { get => transform.position; set => transform.position = value; }
-        public Quaternion rotation { get => transform.rotation; set => transform.rotation = value; }
-        public void MovePosition(Vector3 p) => transform.position = p;
-        public void MoveRotation(Quaternion r) => transform.rotation = r;
-        public void AddForce(Vector3 f, ForceMode mode = ForceMode.Force) =>
-            velocity += mode switch { ForceMode.Impulse => f / mass, ForceMode.VelocityChange => f, ForceMode.Acceleration => f * Time.fixedDeltaTime, _ => f * Time.fixedDeltaTime / mass };
-    }
+    public class Rigidbody : Component { }
 
     public static class Physics
     {
         public const int DefaultRaycastLayers = ~(1 << 2), AllLayers = -1, IgnoreRaycastLayer = 1 << 2;
         public static bool autoSyncTransforms { get; set; }
         public static bool queriesHitTriggers { get; set; } = true;
-        public static Vector3 gravity { get; set; } = new(0, -9.81f, 0);
-        public static void SyncTransforms() { }
 
         static GameObject ground;
         static Collider GroundCollider => (ground ??= new GameObject("Ground", false)).GetComponent<Ground>() ?? ground.AddComponent<Ground>();
@@ -136,22 +102,8 @@ namespace UnityEngine
 
         public static RaycastHit[] RaycastAll(Ray ray, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal) =>
             All(layerMask, q).Select(c => Cast(c, ray, maxDistance, 0)).Where(h => h.HasValue).Select(h => h.Value).ToArray();
-        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal) =>
-            RaycastAll(new Ray(origin, direction), maxDistance, layerMask, q);
-        public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal)
-        {
-            var all = RaycastAll(ray, maxDistance, layerMask, q);
-            hit = all.OrderBy(h => h.distance).FirstOrDefault();
-            return all.Length > 0;
-        }
-        public static bool Raycast(Ray ray, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) => Raycast(ray, out _, maxDistance, layerMask);
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) =>
-            Raycast(new Ray(origin, direction), out hit, maxDistance, layerMask);
-        // Colliders already overlapping the sphere at the start come back with distance 0 and point zero, as in Unity.
         public static RaycastHit[] SphereCastAll(Vector3 origin, float radius, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal) =>
             All(layerMask, q).Select(c => Cast(c, new Ray(origin, direction), maxDistance, radius)).Where(h => h.HasValue).Select(h => h.Value).ToArray();
-        public static RaycastHit[] SphereCastAll(Ray ray, float radius, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) =>
-            SphereCastAll(ray.origin, radius, ray.direction, maxDistance, layerMask);
 
         // Sphere tracing along the ray; a radius > 0 sweeps a sphere.
         static RaycastHit? Cast(Collider c, Ray ray, float max, float radius)
@@ -160,11 +112,7 @@ namespace UnityEngine
             for (var i = 0; i < 200 && t <= max; i++)
             {
                 var p = ray.GetPoint(t); var cp = c.ClosestPoint(p); var d = (p - cp).magnitude - radius;
-                if (d <= 1e-4f)
-                {
-                    if (t == 0 && radius > 0) return new RaycastHit { collider = c, normal = -ray.direction };
-                    return new RaycastHit { collider = c, point = radius > 0 ? cp : p, distance = t, normal = c is Ground ? Vector3.up : -ray.direction };
-                }
+                if (d <= 1e-4f) return new RaycastHit { collider = c };
                 if (float.IsInfinity(max) && t > 1e4f) break;
                 t += d;
             }

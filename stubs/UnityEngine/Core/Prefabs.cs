@@ -205,7 +205,6 @@ namespace UnityEngine
     public static class Resources
     {
         internal static readonly Dictionary<string, Object> cache = new();
-        public static Object Load(string path) => Load(path, typeof(Object));
         public static T Load<T>(string path) where T : Object => Load(path, typeof(T)) as T;
         public static Object Load(string path, Type t)
         {
@@ -223,11 +222,5 @@ namespace UnityEngine
             if (o != null) o.name = Path.GetFileName(path);
             return cache[key] = o;
         }
-        public static ResourceRequest LoadAsync(string path) => LoadAsync(path, typeof(Object));
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object => LoadAsync(path, typeof(T));
-        public static ResourceRequest LoadAsync(string path, Type t) { var r = new ResourceRequest { asset = Load(path, t) }; r.Complete(); return r; }
-        public static AsyncOperation UnloadUnusedAssets() { var r = new AsyncOperation(); r.Complete(); return r; }
-        public static void UnloadAsset(Object asset) { }
     }
-    public class ResourceRequest : AsyncOperation { public Object asset { get; internal set; } }
 }

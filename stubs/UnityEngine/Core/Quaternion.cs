@@ -38,15 +38,6 @@ namespace UnityEngine
             if (Dot(a, b) < 0) b = new(-b.x, -b.y, -b.z, -b.w);
             return new Quaternion(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t, a.w + (b.w - a.w) * t).normalized;
         }
-        public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
-        {
-            t = Mathf.Clamp01(t); var d = Dot(a, b);
-            if (d < 0) { b = new(-b.x, -b.y, -b.z, -b.w); d = -d; }
-            if (d > 0.9995f) return LerpUnclamped(a, b, t);
-            var th = MathF.Acos(d); float sa = MathF.Sin((1 - t) * th) / MathF.Sin(th), sb = MathF.Sin(t * th) / MathF.Sin(th);
-            return new(a.x * sa + b.x * sb, a.y * sa + b.y * sb, a.z * sa + b.z * sb, a.w * sa + b.w * sb);
-        }
-        public static Quaternion RotateTowards(Quaternion a, Quaternion b, float maxDeg) { var ang = Angle(a, b); return ang == 0 ? b : Slerp(a, b, MathF.Min(1, maxDeg / ang)); }
         public static Quaternion LookRotation(Vector3 forward) => LookRotation(forward, Vector3.up);
         public static Quaternion LookRotation(Vector3 forward, Vector3 up)
         {
@@ -55,12 +46,6 @@ namespace UnityEngine
             if (r.sqrMagnitude < 1e-12f) r = Vector3.Cross(MathF.Abs(f.y) < 0.9f ? Vector3.up : Vector3.right, f);
             r = r.normalized; var u = Vector3.Cross(f, r);
             return FromBasis(r, u, f);
-        }
-        public static Quaternion FromToRotation(Vector3 a, Vector3 b)
-        {
-            a = a.normalized; b = b.normalized; var c = Vector3.Cross(a, b); var d = Vector3.Dot(a, b);
-            if (d < -0.999999f) { var ax = Vector3.Cross(Vector3.right, a); if (ax.sqrMagnitude < 1e-6f) ax = Vector3.Cross(Vector3.up, a); return AngleAxis(180, ax); }
-            return new Quaternion(c.x, c.y, c.z, 1 + d).normalized;
         }
         // r, u, f are the rotated x, y, z axes (matrix columns).
         internal static Quaternion FromBasis(Vector3 r, Vector3 u, Vector3 f)
@@ -81,8 +66,6 @@ namespace UnityEngine
             var u = new Vector3(q.x, q.y, q.z); var t = Vector3.Cross(u, v) * 2;
             return v + t * q.w + Vector3.Cross(u, t);
         }
-        public static bool operator ==(Quaternion a, Quaternion b) => Dot(a, b) > 0.999999f;
-        public static bool operator !=(Quaternion a, Quaternion b) => !(a == b);
         public bool Equals(Quaternion o) => x == o.x && y == o.y && z == o.z && w == o.w;
         public override bool Equals(object o) => o is Quaternion q && Equals(q);
         public override int GetHashCode() => HashCode.Combine(x, y, z, w);

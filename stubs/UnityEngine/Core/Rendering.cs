@@ -9,7 +9,6 @@ namespace UnityEngine
         public Vector3 origin;
         Vector3 dir;
         public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; dir = direction.normalized; }
-        public Vector3 direction { get => dir; set => dir = value.normalized; }
         public Vector3 GetPoint(float d) => origin + dir * d;
         public override string ToString() => $"Origin: {origin}, Dir: {dir}";
     }
@@ -18,18 +17,11 @@ namespace UnityEngine
     {
         public float fieldOfView { get; set; } = 60;
         public float nearClipPlane { get; set; } = 0.3f;
-        public float farClipPlane { get; set; } = 1000;
         public bool orthographic { get; set; }
         public float orthographicSize { get; set; } = 5;
-        public float depth { get; set; }
-        public int cullingMask { get; set; } = -1;
-        public int pixelWidth => Screen.width;
-        public int pixelHeight => Screen.height;
         public float aspect => (float)Screen.width / Screen.height;
-        public Rect pixelRect => new(0, 0, Screen.width, Screen.height);
         public static Camera main => Engine.objects.Where(g => !g.destroyed && g.activeInHierarchy && g.tag == "MainCamera")
             .Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null && c.enabled);
-        public static Camera[] allCameras => Object.FindObjectsOfType<Camera>();
 
         // Half extents of the view at distance 1 (perspective) or absolute (orthographic).
         Vector2 Half => orthographic ? new(orthographicSize * aspect, orthographicSize) : new(MathF.Tan(fieldOfView * Mathf.Deg2Rad / 2) * aspect, MathF.Tan(fieldOfView * Mathf.Deg2Rad / 2));
@@ -58,28 +50,11 @@ namespace UnityEngine
         public Ray ScreenPointToRay(Vector3 p) => ViewportPointToRay(ScreenToViewportPoint(p));
     }
 
-    public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
-
     public sealed class Canvas : Behaviour
     {
-        public RenderMode renderMode { get; set; }
-        public Camera worldCamera { get; set; }
-        public int sortingOrder { get; set; }
-        public bool overrideSorting { get; set; }
         public float scaleFactor { get; set; } = 1;
-        public float referencePixelsPerUnit { get; set; } = 100;
-        public bool isRootCanvas => transform.parent == null || transform.parent.GetComponentInParent<Canvas>() == null;
-        public Canvas rootCanvas { get { var c = this; foreach (var p in GetComponentsInParent<Canvas>()) c = p; return c; } }
         public static event Action willRenderCanvases;
         public static void ForceUpdateCanvases() => willRenderCanvases?.Invoke();
-    }
-
-    public sealed class CanvasGroup : Behaviour
-    {
-        public float alpha { get; set; } = 1;
-        public bool interactable { get; set; } = true;
-        public bool blocksRaycasts { get; set; } = true;
-        public bool ignoreParentGroups { get; set; }
     }
 
     public static class RectTransformUtility
@@ -92,45 +67,29 @@ namespace UnityEngine
         }
         public static bool RectangleContainsScreenPoint(RectTransform rect, Vector2 screenPoint, Camera cam = null) =>
             ScreenPointToLocalPointInRectangle(rect, screenPoint, cam, out var p) && rect.rect.Contains(p);
-        public static Vector2 WorldToScreenPoint(Camera cam, Vector3 worldPoint) => cam == null ? worldPoint : cam.WorldToScreenPoint(worldPoint);
     }
 
-    public enum LightType { Spot, Directional, Point, Area }
     public sealed class Light : Behaviour
     {
-        public LightType type { get; set; } = LightType.Directional;
         public float intensity { get; set; } = 1;
-        public Color color { get; set; } = Color.white;
-        public float range { get; set; } = 10;
     }
 
     public sealed class Animator : Behaviour
     {
         readonly Dictionary<string, object> p = new();
-        public float speed { get; set; } = 1;
-        public bool applyRootMotion { get; set; }
-        public string state { get; private set; }
         T Get<T>(string n) => p.TryGetValue(n, out var v) && v is T t ? t : default;
         public void SetBool(string name, bool value) => p[name] = value;
         public bool GetBool(string name) => Get<bool>(name);
         public void SetFloat(string name, float value) => p[name] = value;
         public float GetFloat(string name) => Get<float>(name);
-        public void SetInteger(string name, int value) => p[name] = value;
-        public int GetInteger(string name) => Get<int>(name);
-        public void SetTrigger(string name) => p[name] = true;
-        public void ResetTrigger(string name) => p.Remove(name);
-        public void Play(string stateName, int layer = -1, float normalizedTime = 0) => state = stateName;
-        public void CrossFade(string stateName, float duration, int layer = -1) => state = stateName;
     }
 
     public sealed class ParticleSystem : Component
     {
         public struct MinMaxCurve
         {
-            public ParticleSystemCurveMode mode;
-            public float constant, constantMin, constantMax;
-            public MinMaxCurve(float c) { mode = ParticleSystemCurveMode.Constant; constant = constantMin = constantMax = c; }
-            public MinMaxCurve(float min, float max) { mode = ParticleSystemCurveMode.TwoConstants; constant = max; constantMin = min; constantMax = max; }
+            public float constantMin, constantMax;
+            public MinMaxCurve(float c) { constantMin = constantMax = c; }
             public static implicit operator MinMaxCurve(float c) => new(c);
         }
         public struct MainModule
@@ -139,24 +98,14 @@ namespace UnityEngine
             public MinMaxCurve startLifetime { get => s.lifetime; set => s.lifetime = value; }
             public MinMaxCurve startSpeed { get => s.speed; set => s.speed = value; }
             public MinMaxCurve startSize { get => s.size; set => s.size = value; }
-            public float duration { get => s.duration; set => s.duration = value; }
-            public bool loop { get => s.loop; set => s.loop = value; }
         }
         public struct EmissionModule
         {
             internal ParticleSystem s;
-            public bool enabled { get => s.emit; set => s.emit = value; }
             public MinMaxCurve rateOverTime { get => s.rate; set => s.rate = value; }
         }
         MinMaxCurve lifetime = 5, speed = 5, size = 1, rate = 10;
-        float duration = 5;
-        bool loop = true, emit = true;
         public MainModule main => new() { s = this };
         public EmissionModule emission => new() { s = this };
-        public bool isPlaying { get; private set; } = true;
-        public void Play(bool withChildren = true) => isPlaying = true;
-        public void Stop(bool withChildren = true) => isPlaying = false;
-        public void Clear(bool withChildren = true) { }
     }
-    public enum ParticleSystemCurveMode { Constant, Curve, TwoCurves, TwoConstants }
 }

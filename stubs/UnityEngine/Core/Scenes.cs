@@ -1,25 +1,14 @@
 // Stand-in for Unity's SceneManager: scenes hold no content; loading clears the objects not kept and adds a Main Camera.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using UnityEngine.Events;
 namespace UnityEngine.SceneManagement
 {
-    public enum LoadSceneMode { Single, Additive }
+    public enum LoadSceneMode { Single }
 
     public struct Scene : IEquatable<Scene>
     {
-        internal string n;
         internal int h;
-        public string name => n;
-        public int handle => h;
-        public int buildIndex => -1;
-        public bool isLoaded => n != null;
-        public string path => n == null ? "" : "Assets/Scenes/" + n + ".unity";
-        public bool IsValid() => n != null;
-        public GameObject[] GetRootGameObjects() => h == SceneManager.GetActiveScene().h ? Engine.RootObjects.ToArray() : Array.Empty<GameObject>();
-        public static bool operator ==(Scene a, Scene b) => a.h == b.h;
-        public static bool operator !=(Scene a, Scene b) => a.h != b.h;
         public bool Equals(Scene o) => h == o.h;
         public override bool Equals(object o) => o is Scene s && Equals(s);
         public override int GetHashCode() => h;
@@ -33,7 +22,6 @@ namespace UnityEngine.SceneManagement
         public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
         public static event UnityAction<Scene> sceneUnloaded;
         public static event UnityAction<Scene, Scene> activeSceneChanged;
-        public static int sceneCount => 1;
         public static Scene GetActiveScene() => active;
         // Loads at the end of the current frame, as Unity does.
         public static void LoadScene(string sceneName, LoadSceneMode mode = LoadSceneMode.Single) => queue.Add((sceneName, mode, null));
@@ -47,7 +35,7 @@ namespace UnityEngine.SceneManagement
         {
             foreach (var q in queue.ToArray())
             {
-                if (q.op != null) { q.op.progressValue = 0.9f; if (!q.op.allowSceneActivation) continue; }
+                if (q.op != null && !q.op.allowSceneActivation) continue;
                 queue.Remove(q);
                 Load(q.name, q.mode);
                 q.op?.Complete();
@@ -56,7 +44,7 @@ namespace UnityEngine.SceneManagement
         static void Load(string name, LoadSceneMode mode)
         {
             var old = active;
-            var s = new Scene { n = name, h = ++handles };
+            var s = new Scene { h = ++handles };
             if (mode == LoadSceneMode.Single)
             {
                 foreach (var g in Engine.RootObjects) if (!g.keep) Engine.DestroyNow(g);
@@ -70,8 +58,7 @@ namespace UnityEngine.SceneManagement
         static void Raise(Action a) { try { a(); } catch (Exception e) { Debug.LogException(e); } }
         internal static void NewScene(string name)
         {
-            active = new Scene { n = name, h = ++handles };
-            Time.levelStart = Time.time;
+            active = new Scene { h = ++handles };
             var cam = new GameObject("Main Camera") { tag = "MainCamera" };
             cam.transform.position = new Vector3(0, 1, -10);
             cam.AddComponent<Camera>();

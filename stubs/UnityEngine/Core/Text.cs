@@ -2,53 +2,39 @@
 using System;
 namespace UnityEngine
 {
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-    public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
-    public enum HorizontalWrapMode { Wrap, Overflow }
-    public enum VerticalWrapMode { Truncate, Overflow }
+    public enum FontStyle { Normal }
+    public enum HorizontalWrapMode { Wrap }
 
     public struct CharacterInfo
     {
-        public int index, size, advance;
-        public FontStyle style;
+        public int advance;
     }
 
     public sealed class Font : Object
     {
-        public Font() { }
         public Font(string name) => this.name = name;
         public int fontSize { get; set; } = 14;
-        public bool dynamic => true;
         internal static int Advance(char c, int size) => c < 0x2E80 ? (size + 1) / 2 : size;
         public bool GetCharacterInfo(char ch, out CharacterInfo info, int size = 0, FontStyle style = FontStyle.Normal)
         {
             if (size <= 0) size = fontSize;
-            info = new CharacterInfo { index = ch, size = size, style = style, advance = Advance(ch, size) };
+            info = new CharacterInfo { advance = Advance(ch, size) };
             return true;
         }
-        public void RequestCharactersInTexture(string characters, int size = 0, FontStyle style = FontStyle.Normal) { }
     }
 
     public struct TextGenerationSettings
     {
-        public Font font;
-        public Color color;
         public int fontSize;
         public float lineSpacing;
-        public bool richText;
         public float scaleFactor;
-        public FontStyle fontStyle;
-        public TextAnchor textAnchor;
-        public bool alignByGeometry, resizeTextForBestFit, updateBounds, generateOutOfBounds;
-        public int resizeTextMinSize, resizeTextMaxSize;
-        public VerticalWrapMode verticalOverflow;
+        public bool generateOutOfBounds;
         public HorizontalWrapMode horizontalOverflow;
-        public Vector2 generationExtents, pivot;
+        public Vector2 generationExtents;
     }
 
     public sealed class TextGenerator
     {
-        public int lineCount { get; private set; }
         static float Scale(TextGenerationSettings s) => s.scaleFactor > 0 ? s.scaleFactor : 1;
         static int Size(TextGenerationSettings s) => s.fontSize > 0 ? s.fontSize : 14;
         public float GetPreferredWidth(string str, TextGenerationSettings s)
@@ -67,9 +53,7 @@ namespace UnityEngine
                 var a = Font.Advance(c, Size(s));
                 if (c == '\n' || line + a > max) { n++; line = c == '\n' ? 0 : a; } else line += a;
             }
-            lineCount = n;
             return n * Size(s) * (s.lineSpacing > 0 ? s.lineSpacing : 1) * Scale(s);
         }
-        public bool Populate(string str, TextGenerationSettings s) { GetPreferredHeight(str, s); return true; }
     }
 }

@@ -71,8 +71,6 @@ namespace UnityEngine.UI
         public virtual float preferredHeight => m_TextComponent == null ? 0 : m_TextComponent.preferredHeight;
         public virtual float flexibleHeight => -1;
         public virtual int layoutPriority => 1;
-        public virtual void CalculateLayoutInputHorizontal() { }
-        public virtual void CalculateLayoutInputVertical() { }
     }
 
     [RequireComponent(typeof(RectTransform))]

@@ -30,18 +30,14 @@ namespace UnityEngine.UI
         public float pixelsPerUnit => GetComponentInParent<Canvas>()?.scaleFactor ?? 1;
         public TextGenerationSettings GetGenerationSettings(Vector2 extents) => new()
         {
-            font = font, color = color, fontSize = fontSize, lineSpacing = 1, richText = true, scaleFactor = pixelsPerUnit,
-            generationExtents = extents, pivot = rectTransform.pivot,
+            fontSize = fontSize, lineSpacing = 1, scaleFactor = pixelsPerUnit,
+            generationExtents = extents,
         };
         public virtual float minWidth => 0;
         public virtual float preferredWidth => new TextGenerator().GetPreferredWidth(m_Text, GetGenerationSettings(Vector2.zero)) / pixelsPerUnit;
-        public virtual float flexibleWidth => -1;
         public virtual float minHeight => 0;
         public virtual float preferredHeight => new TextGenerator().GetPreferredHeight(m_Text, GetGenerationSettings(new Vector2(GetPixelAdjustedRect().size.x, 0))) / pixelsPerUnit;
-        public virtual float flexibleHeight => -1;
         public virtual int layoutPriority => 0;
-        public virtual void CalculateLayoutInputHorizontal() { }
-        public virtual void CalculateLayoutInputVertical() { }
     }
 
     [RequireComponent(typeof(Canvas))]
@@ -54,7 +50,7 @@ namespace UnityEngine.UI
         {
             foreach (var g in graphics)
                 if (g.enabled && g.raycastTarget && g.GetComponentInParent<Canvas>() != null && RectTransformUtility.RectangleContainsScreenPoint(g.rectTransform, point))
-                    results.Add(new RaycastResult { gameObject = g.gameObject, screenPosition = point });
+                    results.Add(new RaycastResult());
         }
     }
 }

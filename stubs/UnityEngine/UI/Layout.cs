@@ -1,4 +1,4 @@
-// Stand-in for Unity UI's layout (ILayoutElement, layout groups, LayoutElement, ContentSizeFitter, LayoutUtility): plain size estimates; only a fitter resizes.
+// Stand-in for Unity UI's layout (ILayoutElement, layout groups, LayoutElement, ContentSizeFitter, LayoutUtility): plain size estimates; nothing resizes.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,13 +9,9 @@ namespace UnityEngine.UI
     {
         float minWidth { get; }
         float preferredWidth { get; }
-        float flexibleWidth { get; }
         float minHeight { get; }
         float preferredHeight { get; }
-        float flexibleHeight { get; }
         int layoutPriority { get; }
-        void CalculateLayoutInputHorizontal();
-        void CalculateLayoutInputVertical();
     }
 
     [RequireComponent(typeof(RectTransform))]
@@ -29,13 +25,9 @@ namespace UnityEngine.UI
         internal abstract float Size(int axis, bool preferred);
         public virtual float minWidth => Size(0, false);
         public virtual float preferredWidth => Size(0, true);
-        public virtual float flexibleWidth => -1;
         public virtual float minHeight => Size(1, false);
         public virtual float preferredHeight => Size(1, true);
-        public virtual float flexibleHeight => -1;
         public virtual int layoutPriority => 0;
-        public virtual void CalculateLayoutInputHorizontal() { }
-        public virtual void CalculateLayoutInputVertical() { }
         internal float Pad(int axis) => axis == 0 ? padding.horizontal : padding.vertical;
     }
 
@@ -78,31 +70,13 @@ namespace UnityEngine.UI
         public virtual bool ignoreLayout { get; set; }
         public virtual float minWidth { get; set; } = -1;
         public virtual float preferredWidth { get; set; } = -1;
-        public virtual float flexibleWidth { get; set; } = -1;
         public virtual float minHeight { get; set; } = -1;
         public virtual float preferredHeight { get; set; } = -1;
-        public virtual float flexibleHeight { get; set; } = -1;
         public virtual int layoutPriority { get; set; } = 1;
-        public virtual void CalculateLayoutInputHorizontal() { }
-        public virtual void CalculateLayoutInputVertical() { }
     }
 
     [RequireComponent(typeof(RectTransform))]
-    public class ContentSizeFitter : UIBehaviour
-    {
-        public enum FitMode { Unconstrained, MinSize, PreferredSize }
-        public FitMode horizontalFit { get; set; }
-        public FitMode verticalFit { get; set; }
-        public virtual void SetLayoutHorizontal() => Fit(0, horizontalFit);
-        public virtual void SetLayoutVertical() => Fit(1, verticalFit);
-        // Sizes the rect to its own min or preferred size along the axis.
-        void Fit(int axis, FitMode mode)
-        {
-            var r = (RectTransform)transform;
-            if (mode != FitMode.Unconstrained)
-                r.SetSizeWithCurrentAnchors((RectTransform.Axis)axis, mode == FitMode.MinSize ? LayoutUtility.GetMinSize(r, axis) : LayoutUtility.GetPreferredSize(r, axis));
-        }
-    }
+    public class ContentSizeFitter : UIBehaviour { }
 
     public static class LayoutUtility
     {

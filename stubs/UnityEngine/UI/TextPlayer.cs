@@ -134,7 +134,7 @@ namespace UnityEngine
             if (wait > 0) Thread.Sleep(TimeSpan.FromSeconds(wait));
         }
 
-        static Touch TouchAt(TouchPhase phase) => new() { position = touchAt, rawPosition = touchAt, phase = phase, tapCount = 1 };
+        static Touch TouchAt(TouchPhase phase) => new() { position = touchAt, phase = phase };
 
         // At a frame start: carries on the command in progress (touch, stick, wait), then runs queued lines until one must wait.
         static void OnFrame()
