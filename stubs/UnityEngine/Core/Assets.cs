@@ -1,12 +1,8 @@
-// Stand-in for Unity's asset types (Sprite, TextAsset): blank data holders.
+// Stand-in for Unity's Sprite asset: a blank data holder.
 namespace UnityEngine
 {
     public sealed class Sprite : Object
     {
         internal Sprite() { }
-    }
-    public class TextAsset : Object
-    {
-        public TextAsset(string text) { }
     }
 }

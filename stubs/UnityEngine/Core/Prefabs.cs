@@ -214,12 +214,7 @@ namespace UnityEngine
             if (typeof(Component).IsAssignableFrom(t)) return Prefabs.Load(path).GetComponent(t);
             var key = t.Name + ":" + path;
             if (cache.TryGetValue(key, out var o)) return o;
-            if (t == typeof(TextAsset))
-            {
-                var f = new[] { ".txt", ".json", ".bytes" }.Select(e => Path.Combine(Engine.ProjectRoot, "Assets", "Resources", path + e)).FirstOrDefault(File.Exists);
-                o = f == null ? null : new TextAsset(File.ReadAllText(f));
-            }
-            else if (!t.IsAbstract) o = (Object)Activator.CreateInstance(t, true);
+            if (!t.IsAbstract) o = (Object)Activator.CreateInstance(t, true);
             if (o != null) o.name = Path.GetFileName(path);
             return cache[key] = o;
         }
