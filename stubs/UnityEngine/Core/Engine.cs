@@ -112,8 +112,7 @@ namespace UnityEngine
             if (t.IsAbstract || !typeof(Component).IsAssignableFrom(t)) { Debug.LogError($"AddComponent asking for invalid type {t.Name}"); return null; }
             if (t.IsDefined(typeof(DisallowMultipleComponent), true) && go.GetComponent(t) != null) return null;
             foreach (RequireComponent r in t.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (var rt in new[] { r.m_Type0, r.m_Type1, r.m_Type2 })
-                    if (rt != null && go.GetComponent(rt) == null) AddComponent(go, rt);
+                if (go.GetComponent(r.m_Type0) == null) AddComponent(go, r.m_Type0);
             var c = (Component)Activator.CreateInstance(t, true);
             go.Attach(c);
             if (go.inScene) Enter(c, true);

@@ -1,10 +1,8 @@
 // Stand-in for Unity's UnityWebRequest: real HTTP through HttpClient, local paths and file:// read from disk; completes on a later frame.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
 using System.Text;
-using System.Threading;
 using System.Threading.Tasks;
 namespace UnityEngine.Networking
 {
@@ -15,39 +13,26 @@ namespace UnityEngine.Networking
         public void Dispose() { }
     }
     public sealed class DownloadHandlerBuffer : DownloadHandler { }
-    public class UploadHandler : IDisposable
-    {
-        public byte[] data { get; protected set; }
-        public string contentType { get; set; }
-        public void Dispose() { }
-    }
 
     public class UnityWebRequestAsyncOperation : AsyncOperation { }
 
     public class UnityWebRequest : IDisposable
     {
         public enum Result { InProgress, Success, ConnectionError, ProtocolError }
-        public const string kHttpVerbGET = "GET";
         static readonly HttpClient http = new();
-        readonly Dictionary<string, string> headers = new();
-        public string url { get; set; }
-        public string method { get; set; } = kHttpVerbGET;
-        public int timeout { get; set; }
-        public DownloadHandler downloadHandler { get; set; }
-        public UploadHandler uploadHandler { get; set; }
+        readonly string url;
+        public DownloadHandler downloadHandler { get; } = new DownloadHandlerBuffer();
         public string error { get; private set; }
         public Result result { get; private set; }
         public bool isHttpError => result == Result.ProtocolError;
         public bool isNetworkError => result == Result.ConnectionError;
-        public UnityWebRequest(string url, string method = kHttpVerbGET) { this.url = url; this.method = method; }
-        public UnityWebRequest(string url, string method, DownloadHandler d, UploadHandler u) : this(url, method) { downloadHandler = d; uploadHandler = u; }
-        public static UnityWebRequest Get(string uri) => new(uri, kHttpVerbGET, new DownloadHandlerBuffer(), null);
+        UnityWebRequest(string url) => this.url = url;
+        public static UnityWebRequest Get(string uri) => new(uri);
         public void Dispose() { }
 
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
             var op = new UnityWebRequestAsyncOperation();
-            downloadHandler ??= new DownloadHandlerBuffer();
             Task.Run(async () =>
             {
                 byte[] body = null; long code = 0; string err = null; var res = Result.Success;
@@ -61,16 +46,7 @@ namespace UnityEngine.Networking
                     }
                     else
                     {
-                        using var msg = new HttpRequestMessage(new HttpMethod(method), url);
-                        if (uploadHandler?.data != null)
-                        {
-                            msg.Content = new ByteArrayContent(uploadHandler.data);
-                            if (uploadHandler.contentType != null) msg.Content.Headers.TryAddWithoutValidation("Content-Type", uploadHandler.contentType);
-                        }
-                        foreach (var h in headers)
-                            if (!msg.Headers.TryAddWithoutValidation(h.Key, h.Value)) msg.Content?.Headers.TryAddWithoutValidation(h.Key, h.Value);
-                        using var cts = timeout > 0 ? new CancellationTokenSource(timeout * 1000) : new CancellationTokenSource();
-                        using var resp = await http.SendAsync(msg, cts.Token);
+                        using var resp = await http.GetAsync(url);
                         code = (long)resp.StatusCode;
                         body = await resp.Content.ReadAsByteArrayAsync();
                         if (code >= 400) { res = Result.ProtocolError; err = $"HTTP/1.1 {code} {resp.ReasonPhrase}"; }
