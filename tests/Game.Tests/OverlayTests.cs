@@ -22,8 +22,7 @@ namespace Game.Tests
             before?.Invoke(peer);
             peer.Enter("01", Init.Account.Uid);
             peer.Move(Peer.Pos(3, 4));
-            Assert.True(TextPlayer.RunUntil(() => Init.EcsWorld.GetEntityByNetID(peer.Uid) is { } e
-                && Vector3.Distance(e.GetGameObject().transform.position, new Vector3(3, 0, 4)) <= 0.1f, 5));
+            Assert.True(TextPlayer.RunUntil(() => WorldTests.StandsAt(peer.Uid, 3, 4), 5));
             return peer;
         }
 

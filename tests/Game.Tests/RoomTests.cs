@@ -22,7 +22,7 @@ namespace Game.Tests
             peer.Wait<modifyBasePlayerResp>();
             peer.Enter("01", uid);
             peer.Move(Peer.Pos(4, 0));
-            Assert.True(TextPlayer.RunUntil(() => WorldTests.Avatar(peer.Uid) is { } a && Vector3.Distance(a.position, new Vector3(4, 0, 0)) <= 0.1f, 5));
+            Assert.True(TextPlayer.RunUntil(() => WorldTests.StandsAt(peer.Uid, 4, 0), 5));
 
             // Walking up to the other player and stopping asks for the room.
             game.Do("stick 1 0 0.5");

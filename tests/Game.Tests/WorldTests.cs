@@ -15,6 +15,9 @@ namespace Game.Tests
     {
         internal static Transform Avatar(string uid) => Init.EcsWorld.GetEntityByNetID(uid)?.GetGameObject().transform;
 
+        /// <summary>True once the avatar of uid stands within 0.1 of (x, 0, z).</summary>
+        internal static bool StandsAt(string uid, float x, float z) => Avatar(uid) is { } a && Vector3.Distance(a.position, new Vector3(x, 0, z)) <= 0.1f;
+
         static Animator Body(string uid) => Init.EcsWorld.GetEntityByNetID(uid).GetComponent<CharacterModelCom>().body.GetComponent<Animator>();
 
         [Fact]
@@ -51,7 +54,7 @@ namespace Game.Tests
             peer.Move(Peer.Pos(3, 4));
             Assert.True(TextPlayer.RunUntil(() => Body(peer.Uid).GetBool("IsWalk"), 5));
             // It walks until it is within 0.1 of the last position given.
-            Assert.True(TextPlayer.RunUntil(() => Vector3.Distance(Avatar(peer.Uid).position, new Vector3(3, 0, 4)) <= 0.1f, 5));
+            Assert.True(TextPlayer.RunUntil(() => StandsAt(peer.Uid, 3, 4), 5));
             Assert.Matches($@"Character\({peer.Uid}\) \(2\.9\d, 0\.00, 3\.9\d\)", game.Screen);
             peer.Status(0);
             Assert.True(TextPlayer.RunUntil(() => !Body(peer.Uid).GetBool("IsWalk"), 5));
