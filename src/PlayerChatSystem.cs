@@ -113,11 +113,14 @@ public class PlayerChatSystem : UIBase
         {
             return;
         }
-        // Unsubscribing before OnDestroy keeps the open event from reaching a panel that is being
-        // torn down; clearing the field lets OpenChatPanel build a new one.
+        // Unsubscribing before OnDestroy keeps the open event and the room's messages from reaching
+        // a panel that is being torn down; clearing the field and the open flag lets OpenChatPanel
+        // build a new one.
         chatPanel.MsgBarOpenEvent -= MsgBarOpenEvent;
+        characterRoomCom._onAddTeamMsg -= OnAddMsg;
         chatPanel.OnDestroy();
         chatPanel = null;
+        isOpenChatPanel = false;
     }
     
     private void OnAddMsg(PlayerRoomCom.RoomMessage roomMessage)

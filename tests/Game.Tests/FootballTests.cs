@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using agora_gaming_rtc;
 using Framework.Event.Args;
@@ -105,13 +107,36 @@ namespace Game.Tests
             using var second = OnTheTeam(game, "13800003703", "阿丙", true);
             Assert.True(TextPlayer.RunUntil(() => team.Count == 2, 5));
 
+            // A player in the stands beside the player shares a team room and its chat.
+            using var mate = new Peer(game.Port).Login(game.Server, "13800003705", "阿戊");
+            mate.Enter("02");
+            var at = WorldTests.Avatar(Init.Account.Uid).position;
+            mate.Move(Peer.Pos(at.x + 1, at.z));
+            Assert.True(TextPlayer.RunUntil(() => WorldTests.StandsAt(mate.Uid, at.x + 1, at.z), 12));
+            mate.Send(new roomConnectReq { Uid = mate.Uid, PosX = (int)((at.x + 1) * 1000), PosY = (int)(at.z * 1000) });
+            var room = mate.Wait<roomInfoPush>(p => p.ChangeType == 3);
+            Assert.True(game.Shows("memberName \"阿戊\""));
+
+            // What the player prints while the choice hides the chat.
+            var printed = new StringWriter();
+            var console = Console.Out;
+            Console.SetOut(printed);
             game.Do("tap PlayerInteractionPanel/_enterBtn");
             Assert.True(game.Shows(Choice + "_redBtn"));
+            Assert.DoesNotContain("ChatPanel(Clone)/", game.Screen);
+            // A team message while the choice hides the chat waits for the chat's return.
+            mate.Send(new talkInRoomReq { Uid = mate.Uid, Roomid = room.Roomid, Content = "嗨", Msgid = "1" });
+            mate.Wait<talkInRoomResp>();
             using var third = OnTheTeam(game, "13800003704", "阿丁", true);
             game.Do($"tap {Choice}_redBtn");
             Assert.True(game.Shows("球场已满,过一会再来吧!"));
             Assert.False(Init.UIRoot.GetTargetPanelIsOpen<ConfirmFootBallPanel>());
             Assert.True(Init.UIRoot.GetTargetPanelIsOpen<PlayerChatSystem>());
+            Assert.True(game.Shows("memberName \"阿戊\""));
+            game.Do("tap PlayerChatSystem/ChatPanel(Clone)/memberBar/chatButton");
+            Assert.True(game.Shows("CharacterMsgInfo(Clone)/msgInfoText \"嗨\""));
+            Console.SetOut(console);
+            Assert.DoesNotContain("Exception", printed.ToString());
 
             // With red full only blue is offered; closing the choice brings the chat back.
             game.Do("tap PlayerInteractionPanel/_enterBtn");
