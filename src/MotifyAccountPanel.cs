@@ -138,8 +138,9 @@ public class MotifyAccountPanel : UIBase
         // "MotifyType" must equal an enum member name, otherwise Enum.Parse throws.
         _currentType = (Type)Enum.Parse(typeof(Type), type);
         // Resets to the fixed default height, since an earlier edit may have left the panel
-        // taller.
+        // taller; the input height it was sized for goes back to the default with it.
         SetHeight(_panelRect, _PANEL_HEIGHT);
+        _inputHeight = _INPUT_HEIGHT;
 
         switch (_currentType)
         {
