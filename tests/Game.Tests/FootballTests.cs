@@ -120,22 +120,26 @@ namespace Game.Tests
             // What the player prints while the choice hides the chat.
             var printed = new StringWriter();
             var console = Console.Out;
-            Console.SetOut(printed);
-            game.Do("tap PlayerInteractionPanel/_enterBtn");
-            Assert.True(game.Shows(Choice + "_redBtn"));
-            Assert.DoesNotContain("ChatPanel(Clone)/", game.Screen);
-            // A team message while the choice hides the chat waits for the chat's return.
-            mate.Send(new talkInRoomReq { Uid = mate.Uid, Roomid = room.Roomid, Content = "嗨", Msgid = "1" });
-            mate.Wait<talkInRoomResp>();
-            using var third = OnTheTeam(game, "13800003704", "阿丁", true);
-            game.Do($"tap {Choice}_redBtn");
-            Assert.True(game.Shows("球场已满,过一会再来吧!"));
-            Assert.False(Init.UIRoot.GetTargetPanelIsOpen<ConfirmFootBallPanel>());
-            Assert.True(Init.UIRoot.GetTargetPanelIsOpen<PlayerChatSystem>());
-            Assert.True(game.Shows("memberName \"阿戊\""));
-            game.Do("tap PlayerChatSystem/ChatPanel(Clone)/memberBar/chatButton");
-            Assert.True(game.Shows("CharacterMsgInfo(Clone)/msgInfoText \"嗨\""));
-            Console.SetOut(console);
+            Console.SetOut(TextWriter.Synchronized(printed));
+            Peer third;
+            try
+            {
+                game.Do("tap PlayerInteractionPanel/_enterBtn");
+                Assert.True(game.Shows(Choice + "_redBtn"));
+                Assert.DoesNotContain("ChatPanel(Clone)/", game.Screen);
+                // A team message while the choice hides the chat waits for the chat's return.
+                mate.Send(new talkInRoomReq { Uid = mate.Uid, Roomid = room.Roomid, Content = "嗨", Msgid = "1" });
+                mate.Wait<talkInRoomResp>();
+                third = OnTheTeam(game, "13800003704", "阿丁", true);
+                game.Do($"tap {Choice}_redBtn");
+                Assert.True(game.Shows("球场已满,过一会再来吧!"));
+                Assert.False(Init.UIRoot.GetTargetPanelIsOpen<ConfirmFootBallPanel>());
+                Assert.True(Init.UIRoot.GetTargetPanelIsOpen<PlayerChatSystem>());
+                Assert.True(game.Shows("memberName \"阿戊\""));
+                game.Do("tap PlayerChatSystem/ChatPanel(Clone)/memberBar/chatButton");
+                Assert.True(game.Shows("CharacterMsgInfo(Clone)/msgInfoText \"嗨\""));
+            }
+            finally { Console.SetOut(console); }
             Assert.DoesNotContain("Exception", printed.ToString());
 
             // With red full only blue is offered; closing the choice brings the chat back.
