@@ -67,9 +67,9 @@ public class PublicMicAnchorPanel : UIBase
                 req.Block = !IsMicBlock;
                 SelbeTor.Init.Net.Send(req);
 
-                // A new response listener is registered on every click, each closing over its own
-                // req, so a toast reflects the Block value of the request that listener was made
-                // for.
+                // A response listener is registered on every click and removed by the response it
+                // takes, each closing over its own req, so a toast reflects the Block value of the
+                // request that listener was made for.
                 SelbeTor.Init.Net.Listen<BanOpenMcResp>(
                     (data) =>
                     {
@@ -85,7 +85,7 @@ public class PublicMicAnchorPanel : UIBase
                                 SelbeTor.Init.UIToast.Toast("解锁麦克风成功");
                             }
                         }
-                    }).AutoClear(_eventGroup);
+                    }, true).AutoClear(_eventGroup);
             });
         }
     }

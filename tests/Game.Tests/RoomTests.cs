@@ -95,9 +95,11 @@ namespace Game.Tests
 
                 game.Do("tap PublicMicAnchorPanel/LockBtn");
                 Assert.True(game.Shows("锁定麦克风成功"));
-                Assert.True(TextPlayer.RunUntil(() => roomCom.IsMicBlock, 5));
+                Assert.True(TextPlayer.RunUntil(() => roomCom.IsMicBlock && !game.Screen.Contains("锁定麦克风成功"), 5));
                 game.Do("tap PublicMicAnchorPanel/LockBtn");
                 Assert.True(game.Shows("解锁麦克风成功"));
+                // Only the second click's response speaks: the first click's listener is gone.
+                Assert.DoesNotContain("锁定麦克风成功", game.Screen);
 
                 // A long press on the anchor raises this event.
                 anchor.voiceListenBut.GetComponent<LongClick>().OnLongClick.Invoke();
