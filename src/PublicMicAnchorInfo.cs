@@ -71,7 +71,7 @@ public class PublicMicAnchorInfo : MonoBehaviour
         uid = string.Empty;
         voiceListenBut.onClick.RemoveAllListeners();
         //移除长按事件
-        voiceClose.gameObject.GetComponent<LongClick>()?.OnLongClick.RemoveAllListeners();
+        voiceListenBut.gameObject.GetComponent<LongClick>()?.OnLongClick.RemoveAllListeners();
     }
 
     private void OnVoiceBtnLongPress()
@@ -96,7 +96,7 @@ public class PublicMicAnchorInfo : MonoBehaviour
         //如果自己是嘉宾,默认不听主播声音
         if (uid == Init.Account.Uid)
             return;
-        // Other speakers start unheard until the player taps to listen.
+        // Other speakers start heard (isMute false) until the player taps to mute them.
         Init.Voice.SetRemoteAudioStreamByUid(VoiceComponent.VoiceRoomType.PicMic, uid, false);
     }
 
