@@ -162,7 +162,10 @@ public class SenceOnlineCard : MonoBehaviour
         {
             _secondText.SetLayoutDirty(); //刷新一下布局
             //根据标题 调整按钮位置
-            _goBtn.GetComponent<RectTransform>().anchoredPosition = Vector2.zero;
+            if (_goBtn)
+            {
+                _goBtn.GetComponent<RectTransform>().anchoredPosition = Vector2.zero;
+            }
             _secondText.text = string.Empty;
             _container.SetActive(true);
             return;
@@ -248,7 +251,7 @@ public class SenceOnlineCard : MonoBehaviour
                 if (showText.Length >= 9)
                 {
                     int leng = 9;
-                    if (showText.ToArray()[showText.Length - 1].ToString() == "、")
+                    if (showText.ToArray()[leng - 1].ToString() == "、")
                     {
                         leng = 8;
                     }
