@@ -55,10 +55,10 @@ public class CelebrityInfoPanel : UIBase
     private bool _isEnd;                                                    // 最后一条消息
     private bool _isFollow;                                                 // 是否关注
     /// <summary>
-    /// Only one pending delete is tracked; a second delete sent before the first response
-    /// overwrites it, and the response then removes the later message.
+    /// The pending deletes in the order they were sent; each response, in the same order, takes
+    /// the oldest one.
     /// </summary>
-    private hgMes _delHgMes;                                                // 要删除的消息
+    private Queue<hgMes> _delHgMes = new Queue<hgMes>();                    // 要删除的消息
     private RepeatedField<hgMes> _feelingList = new RepeatedField<hgMes>(); // 返回明星消息      
     #endregion
 
@@ -285,6 +285,8 @@ public class CelebrityInfoPanel : UIBase
             if (SelbeTorInit.Account.Uid == _curStarDSV.Base.Uid)        // 自己
             {
                 MsgContentUIAnchoredPosition = new Vector2(945, 614);
+                _attentionBtn.gameObject.SetActive(false);
+                _hasAttentionBtn.gameObject.SetActive(false);
             }
             else
             {
@@ -377,7 +379,7 @@ public class CelebrityInfoPanel : UIBase
         _hasAttentionBtn.enabled = false;
         var starFollowReq = new StarFollowReq { Uid = SelbeTorInit.Account.Uid, Starid = _curStarDSV.Base.Uid, Follow = isFollow };
         // The requested state is stored so the response knows which way to flip the buttons and
-        // the count. On an error response the buttons stay disabled.
+        // the count. An error response enables the buttons again, so the user can retry.
         _isFollow = isFollow;
         SelbeTorInit.Net.Send(starFollowReq);
         VibratorHelper.vibrator();
@@ -411,6 +413,8 @@ public class CelebrityInfoPanel : UIBase
         }
         else
         {
+            _attentionBtn.enabled = true;
+            _hasAttentionBtn.enabled = true;
             SelbeTorInit.UIToast.ToastErrorCode(resp.Code);
             Debug.LogError("StarFollowResp:" + resp.Code);
         }
@@ -454,7 +458,7 @@ public class CelebrityInfoPanel : UIBase
     {
         // The delete request carries the message author's uid, not the current account's uid.
         var starFeelingDelReq = new StarFeelingDelReq { Uid = starFeelingDelReqEvent.HgMes.Author.Uid, Mid = starFeelingDelReqEvent.HgMes.MesId };
-        _delHgMes = starFeelingDelReqEvent.HgMes;
+        _delHgMes.Enqueue(starFeelingDelReqEvent.HgMes);
         SelbeTorInit.Net.Send(starFeelingDelReq);
     }
 
@@ -463,6 +467,7 @@ public class CelebrityInfoPanel : UIBase
     /// </summary>
     private void StarFeelingDelResp(StarFeelingDelResp resp)
     {
+        _delHgMes.TryDequeue(out var delHgMes);
         if (resp.Code == 200)
         {
             SelbeTorInit.UIToast.Toast("删除成功");
@@ -470,7 +475,7 @@ public class CelebrityInfoPanel : UIBase
             // request after new pages were prepended.
             for (int i = 0; i < _feelingList.Count; i++)
             {
-                if (_delHgMes.MesId == _feelingList[i].MesId)
+                if (delHgMes.MesId == _feelingList[i].MesId)
                 {
                     _feelingList.RemoveAt(i);
                     _loopVerticalScrollRect.DelInfoRefresh(i);
