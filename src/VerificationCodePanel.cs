@@ -242,7 +242,7 @@ public class VerificationCodePanel : UIBase
 
     /// <summary>
     /// Counts down from 60 to 0, which is 61 ticks of about one second each. Afterwards the button
-    /// shows again, but _currentStatus stays WAITTING.
+    /// shows again and _currentStatus goes back to CANSEND.
     /// </summary>
     IEnumerator CountDown()
     {
@@ -255,6 +255,7 @@ public class VerificationCodePanel : UIBase
         _phoneNumberInput.interactable = true;
         _getCodeBtn.gameObject.SetActive(true);
         _timeCountdownText.gameObject.SetActive(false);
+        _currentStatus = Status.CANSEND;
     }
     
     private void RefreshLoginBtn()
