@@ -63,16 +63,16 @@ public class ChangeEffectPanel : UIBase
 
     private void SaveBtnOnClick()
     {
-        // The panel is hidden before parsing, so a throwing Parse still closes it, but every field
-        // after the bad one keeps its old value.
+        // The panel is hidden before parsing; a field that does not parse keeps its old value and
+        // the fields after it are still applied.
         Init.UIRoot.Hide<ChangeEffectPanel>();
-        // float.Parse throws on empty or non-numeric text and uses the current culture's decimal
+        // TryParse fails on empty or non-numeric text and uses the current culture's decimal
         // separator.
-        MinLifeTime = float.Parse(_minLifeTimeInput.text);
-        MaxLifeTime = float.Parse(_maxLifeTimeInput.text);
-        Speed = float.Parse(_speedInput.text);
-        MinSize = float.Parse(_minSizeInput.text);
-        MaxSize = float.Parse(_maxSizeInput.text);
-        RateOverTime = int.Parse(_rateOverTimeInput.text);
+        MinLifeTime = float.TryParse(_minLifeTimeInput.text, out var minLifeTime) ? minLifeTime : MinLifeTime;
+        MaxLifeTime = float.TryParse(_maxLifeTimeInput.text, out var maxLifeTime) ? maxLifeTime : MaxLifeTime;
+        Speed = float.TryParse(_speedInput.text, out var speed) ? speed : Speed;
+        MinSize = float.TryParse(_minSizeInput.text, out var minSize) ? minSize : MinSize;
+        MaxSize = float.TryParse(_maxSizeInput.text, out var maxSize) ? maxSize : MaxSize;
+        RateOverTime = int.TryParse(_rateOverTimeInput.text, out var rateOverTime) ? rateOverTime : RateOverTime;
     }
 }
