@@ -119,9 +119,9 @@ public class MemberInfoPanel : MonoBehaviour
     private void SetMemberAddressPos()
     {
         float posY = 0;
-        // The address moves up to the signature's height only when the signature text is null;
+        // The address moves up to the signature's height only when the signature text is empty;
         // otherwise it sits at y = 0.
-        if (memberSignature.text == null && memberAddress.text != null)
+        if (string.IsNullOrEmpty(memberSignature.text) && !string.IsNullOrEmpty(memberAddress.text))
         {
             posY = memberSignature.rectTransform.localPosition.y;
         }
