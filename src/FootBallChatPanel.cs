@@ -301,6 +301,8 @@ public class FootBallChatPanel:UIBase
     private void ExitVoiceRoomFail(string errorMsg)
     {
         Debug.LogError("退出语音房间失败  errorMsg:"+errorMsg);
+        //移除语音状态改变事件
+        Launcher.SelbeTor.Init.Voice._onTeamRoomMemberVoiceStateChanged-=OnMemberStateChangedByNationalRoom;
     }
     
     /// <summary>
