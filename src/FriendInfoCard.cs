@@ -22,6 +22,7 @@ public class FriendInfoCard : MonoBehaviour
     [SerializeField] private RectTransform _layoutRect;
 
     private friendPlayer _curPlayer;
+    private Sprite _modelSprite;
     public void SetData(friendPlayer player)
     {
         _curPlayer = player;
@@ -51,8 +52,14 @@ public class FriendInfoCard : MonoBehaviour
     }
     private void BindModel(friendPlayer player)
     {
-        // The loaded sprite is instantiated, so each call makes a new sprite copy.
+        // The loaded sprite is instantiated, so each call makes a new sprite copy and destroys the
+        // one it replaces.
         var res = Instantiate(Resources.Load(AssetPathJoint.GetCharacterTextureAssetPath(player.Base.Model, CharacterInfoAssetType.BodyPortrait), typeof(Sprite))) as Sprite;
+        if (_modelSprite)
+        {
+            Destroy(_modelSprite);
+        }
+        _modelSprite = res;
         _myModel.gameObject.GetComponent<Image>().sprite = res;
 
         ColorUtility.TryParseHtmlString(TableData.CharacterModelConfigs.Get(player.Base.Model).themeColor, out Color newCol);

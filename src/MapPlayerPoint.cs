@@ -24,4 +24,9 @@ public class MapPlayerPoint : MonoBehaviour
         var sprite = GameObject.Instantiate(Singleton<AssetLoad>.Instance.Load<Sprite>(spriteName)) as Sprite;
         _avatar.GetComponent<Image>().sprite = sprite;
     }
+
+    private void OnDestroy()
+    {
+        Destroy(_avatar.GetComponent<Image>().sprite);
+    }
 }

@@ -215,8 +215,9 @@ public class MoodBubbleUI : MonoBehaviour
 
         string EmojiPath = emotionConfig.path;
         // Instantiate clones the loaded sprite, so each emoji change assigns a new Sprite object
-        // to moodImage.
+        // to moodImage; the clone it replaces is destroyed.
         Sprite moodImg = Instantiate(Singleton<AssetLoad>.Instance.Load<Sprite>(EmojiPath));
+        if (CurrentEmojiID != null) Destroy(moodImage.sprite);
         moodImage.sprite = moodImg;
 
         // This is stored after the fallback, so an unknown id such as "99" is cached as "1". A
