@@ -27,8 +27,8 @@ namespace Framework.SceneFsm
         private static List<UnListen> _unListen = new List<UnListen>();
         private static List<Framework.Event.UnSubscribe> _unSubscribe = new List<Framework.Event.UnSubscribe>();
         /// <summary>
-        /// Holds the most recent command so that ChangeSceneState, run later from a timer after the
-        /// server reply, knows the target town.
+        /// Holds the most recent command sent to the server so that ChangeSceneState, run later
+        /// from a timer after the server reply, knows the target town.
         /// </summary>
         private static Framework.Event.Args.GoToSpaceCommand goToSpaceCommand;
 
@@ -66,6 +66,9 @@ namespace Framework.SceneFsm
             // A client-side check rejects bad town and space ids before any request reaches the
             // server.
             if (!CheckCanTryEnterByClient(command)) return;
+            // The command is stored only when its request is sent, so a declined or still
+            // unanswered confirm panel leaves the target of the request in flight.
+            goToSpaceCommand = command;
             SendEnterSceneReqToServer(command.townId, command.spaceId);
         }
 
@@ -218,10 +221,6 @@ namespace Framework.SceneFsm
         private static void GoToSpaceCommandCallBack(GoToSpaceCommand command)
         {
             GoToSpace(command);
-            // The command is stored after GoToSpace returns. With a confirm panel it is stored
-            // before the player answers, so a later command overwrites the target used when the
-            // reply arrives.
-            goToSpaceCommand = command;
         }
 
         #region 公共函数
@@ -386,8 +385,9 @@ namespace Framework.SceneFsm
                 }
             }
 
-            // Players inside the big scene are drawn normally and all others transparently. This
-            // uses cmc after the null check above without guarding it again.
+            // Players inside the big scene are drawn normally and all others transparently; an
+            // entity without a model has no state to set.
+            if (cmc == null) return;
             if (p.SceneStatus == (int) Game.Scripts.Base.SceneStatus.BIG_SCENCE_ING)
             {
                 cmc.ModelState = Game.Scripts.Entity.CharacterModelCom.ModelStateEnum.Normal;
