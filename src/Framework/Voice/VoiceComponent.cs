@@ -194,14 +194,15 @@ namespace Framework.Voice
                 return;
             }
 
-            // LeaveChannel returns 0 on success, and only then is the state cleared; otherwise the
-            // channel stays set and the failure string carries the code.
+            // LeaveChannel returns 0 on success, and only then is the channel released and the state
+            // cleared; otherwise the channel stays set and the failure string carries the code.
             var code = teamChannel.LeaveChannel();
             if (code == 0)
             {
                 exitVoiceRoomSuccess();
                 teamChannel.ChannelOnUserJoined -= TeamChannelOnUserJoined;
                 teamChannel.ChannelOnTokenPrivilegeWillExpire -= ChannelOnTokenPrivilegeWillExpire;
+                teamChannel.ReleaseChannel();
                 teamChannel = null;
                 teamChannelID = string.Empty;
                 isPushVoiceStream = false;
@@ -282,6 +283,7 @@ namespace Framework.Voice
             {
                 exitVoiceRoomSuccess();
                 pubMicChannel.ChannelOnTokenPrivilegeWillExpire -= ChannelOnTokenPrivilegeWillExpire;
+                pubMicChannel.ReleaseChannel();
                 pubMicChannel = null;
                 pubMicChannelID = string.Empty;
                 return;
@@ -396,10 +398,11 @@ namespace Framework.Voice
                 else
                 {
                     // A remote member counts as speaking only above volume 50: a report of 51
-                    // yields true and 50 yields false. The engine id is mapped back to a game uid,
-                    // which is null if it was never cached.
+                    // yields true and 50 yields false. The engine id is mapped back to a game uid;
+                    // a speaker whose id was never cached has none and is dropped.
                     isSpeaking = speakerInfo.volume > 50 ? true : false;
                     uid = VoiceIdHelper.GetUid(speakerInfo.uid);
+                    if (uid == null) continue;
                     // A remote speaker lands in a map only when its channelId equals that room's
                     // stored id, so a speaker in neither room is dropped.
                     if (speakerInfo.channelId == teamChannelID)
@@ -509,7 +512,7 @@ namespace Framework.Voice
                     break;
             }
 
-            isPushVoiceStream = !isMute;
+            if (result == 0) isPushVoiceStream = !isMute;
 
             return result == 0;
         }
@@ -624,11 +627,14 @@ namespace Framework.Voice
 
         private void AgoraTokenRespCallBack(AgoraTokenResp e)
         {
-            // Any code other than 200 sends the same request again at once for the echoed room id.
+            // Any code other than 200 fails a join that awaits this room's token through its fail
+            // callback.
             if (e.Code != 200)
             {
                 Debug.LogError("获取Token失败！");
-                GetVoiceRoomToken(e.Roomid);
+                var tokenFail = string.Format("get token fail! code : {0}", e.Code);
+                if (e.Roomid == teamChannelID && teamChannel == null) joinTeamChannelFailEvent?.Invoke(tokenFail);
+                else if (e.Roomid == pubMicChannelID && pubMicChannel == null) joinPubMicChannelFailEvent?.Invoke(tokenFail);
                 return;
             }
             // Playback goes to the loudspeaker for both rooms.

@@ -15,6 +15,9 @@ namespace Framework.Voice
         public static void CacheUid2VoiceId(string uid,uint id)
         {
             HappyLog.error(string.Format("缓存: {0} {1}",uid,id));
+            // A uid holds one id: the entry of its old id goes when it gets a new one.
+            var oldId = GetVoiceId(uid);
+            if (oldId != id && uid.Equals(GetUid(oldId))) Vid2Uid.Remove(oldId);
             if (Vid2Uid.ContainsKey(id))
             {
                 Vid2Uid[id] = uid;
