@@ -91,15 +91,14 @@ namespace Framework.OP
         /// <returns></returns>
         public T Get()
         {
-            // When the stack is empty a fresh object is made. If another thread empties the stack
-            // between the check and TryPop, default(T) is returned.
+            // When the stack is empty a fresh object is made, also when another thread empties the
+            // stack between the check and TryPop.
             if (_objects.IsEmpty)
             {
                 return new T();
             }
 
-            _objects.TryPop(out var t);
-            return t;
+            return _objects.TryPop(out var t) ? t : new T();
         }
 
         /// <summary>
