@@ -21,7 +21,7 @@ namespace Table
 
         private IEnumerator ReadJson(string path, Action<string> act)
         {
-            UnityWebRequest www = UnityWebRequest.Get(path);
+            using UnityWebRequest www = UnityWebRequest.Get(path);
             yield return www.SendWebRequest();
             // An error is only logged; the callback still runs with whatever text was downloaded.
             if (www.isHttpError || www.isNetworkError)

@@ -45,7 +45,7 @@ namespace Table
 
         IEnumerator Get(string url,System.Action<string> act) 
         {
-            UnityWebRequest webRequest = UnityWebRequest.Get(url);
+            using UnityWebRequest webRequest = UnityWebRequest.Get(url);
             yield return webRequest.SendWebRequest();            // 处理返回值                               
             if (webRequest.isHttpError || webRequest.isNetworkError){
                 // Only the error-code address has a local fallback; any other failed address

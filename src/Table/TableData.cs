@@ -47,7 +47,7 @@ namespace Table
 
         private IEnumerator ReadJson(string path, System.Action<string> act)
         {
-            UnityWebRequest www = UnityWebRequest.Get(path);
+            using UnityWebRequest www = UnityWebRequest.Get(path);
             yield return www.SendWebRequest();
             // A failed request is only logged, and the callback still gets the downloaded text.
             if (www.isHttpError || www.isNetworkError)

@@ -45,7 +45,7 @@ namespace Framework.SceneFsm
         {
             if (!string.IsNullOrEmpty(AppConst.LaunchConfigUrl))
             {
-                var request = UnityWebRequest.Get(AppConst.LaunchConfigUrl);
+                using var request = UnityWebRequest.Get(AppConst.LaunchConfigUrl);
                 yield return request.SendWebRequest();
                 LaunchConfig config = null;
                 try
