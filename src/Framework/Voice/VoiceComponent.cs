@@ -65,6 +65,12 @@ namespace Framework.Voice
         /// </summary>
         private bool isPushVoiceStream;
 
+        /// <summary>
+        /// Refused token answers in a row, each asked for again until TokenRetryLimit is reached.
+        /// </summary>
+        private int tokenRetries;
+        private const int TokenRetryLimit = 3;
+
 
 
         public override void OnInit()
@@ -627,16 +633,24 @@ namespace Framework.Voice
 
         private void AgoraTokenRespCallBack(AgoraTokenResp e)
         {
-            // Any code other than 200 fails a join that awaits this room's token through its fail
-            // callback.
+            // Any code other than 200 sends the same request again at once for the echoed room id,
+            // up to TokenRetryLimit times in a row; then a join that awaits this room's token fails
+            // through its fail callback.
             if (e.Code != 200)
             {
                 Debug.LogError("获取Token失败！");
+                if (tokenRetries++ < TokenRetryLimit)
+                {
+                    GetVoiceRoomToken(e.Roomid);
+                    return;
+                }
+                tokenRetries = 0;
                 var tokenFail = string.Format("get token fail! code : {0}", e.Code);
                 if (e.Roomid == teamChannelID && teamChannel == null) joinTeamChannelFailEvent?.Invoke(tokenFail);
                 else if (e.Roomid == pubMicChannelID && pubMicChannel == null) joinPubMicChannelFailEvent?.Invoke(tokenFail);
                 return;
             }
+            tokenRetries = 0;
             // Playback goes to the loudspeaker for both rooms.
             iRtcEngine.SetDefaultAudioRouteToSpeakerphone(true);
 
