@@ -138,7 +138,7 @@ namespace Game.Tests
             peer.Enter("01", uid);
             Assert.True(game.Shows($"Character({peer.Uid})"));
 
-            game.Do("stick 1 1 0.5");   // off the spawn: the gesture judges the path against the origin
+            game.Do("stick 1 0 0.5");   // off the spawn along x: the gesture judges the path against the origin
             var stick = GameETCJoystick.Init.ETCJ;
             stick.onMoveStart.Invoke();
             Assert.True(TextPlayer.RunUntil(() =>

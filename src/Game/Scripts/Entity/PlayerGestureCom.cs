@@ -114,9 +114,9 @@ namespace Game.Scripts.Entity
         {
             _timer = 0;
             CircleNum = 0;
-            // The point list is cleared only when quadrant counts exist, so a reset with an empty
-            // dictionary keeps the buffered points.
-            if (_pointDic.Count > 0)
+            // The quadrant counts and the buffered points are both cleared, so no stale movement
+            // survives the reset.
+            if (_pointDic.Count > 0 || _playerMovePoint.Count > 0)
             {
                 _pointDic.Clear();
                 _playerMovePoint.Clear();
@@ -201,7 +201,8 @@ namespace Game.Scripts.Entity
 
         /// <summary>
         /// Points are put into quadrants by the dot and cross products of their offset from the
-        /// center with the center vector itself. Points outside the AppConst.MinDis to MaxDis band
+        /// center with the center vector itself; the points lie on the x/z plane, so the side is
+        /// the cross product's y. Points outside the AppConst.MinDis to MaxDis band
         /// are skipped.
         /// </summary>
         private void JudgePos()
@@ -214,21 +215,21 @@ namespace Game.Scripts.Entity
                 float cos =
                     Vector3.Dot(_playerMovePoint[i] - _centralPoint, _centralPoint);
                 var t = Vector3.Cross(_playerMovePoint[i] - _centralPoint, _centralPoint);
-                if (cos >= 0 && t.z >= 0)
+                if (cos >= 0 && t.y >= 0)
                 {
                     //第一象限
                     AddDic(PointPos.FourthlyQuartile, 1);
                 }
-                else if (cos >= 0 && t.z <= 0)
+                else if (cos >= 0 && t.y <= 0)
                 {
                     //第二象限
                     AddDic(PointPos.ThirdlyQuartile, 1);
                 }
-                else if (cos <= 0 && t.z <= 0)
+                else if (cos <= 0 && t.y <= 0)
                 {
                     AddDic(PointPos.SecondQuartile, 1);
                 }
-                else if (cos <= 0 && t.z >= 0)
+                else if (cos <= 0 && t.y >= 0)
                 {
                     AddDic(PointPos.FirstQuartile, 1);
                 }
