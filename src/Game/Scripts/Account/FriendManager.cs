@@ -158,9 +158,8 @@ namespace Game.Scripts.Account
 
                 foreach (var player in _friendPlayers)
                 {
-                    // Here Location is read without a null check, unlike the counting above, so
-                    // online friends are expected to always have one.
-                    if (player.Location.Online)
+                    // A friend without a Location counts as offline, as in the counting above.
+                    if (player.Location != null && player.Location.Online)
                     {
                         List<friendPlayer> list = null;
                         if (Singleton<GameSpaceInfo>.Instance.IsHomeSence(player.Location.Sceneid))
@@ -199,8 +198,8 @@ namespace Game.Scripts.Account
             return ((player1, player2) =>
             {
                 // Arguments are swapped so true (online) sorts before false, and larger timestamps
-                // sort first.
-                int stateResult = player2.Location.Online.CompareTo(player1.Location.Online); 
+                // sort first. A friend without a Location sorts as offline.
+                int stateResult = (player2.Location != null && player2.Location.Online).CompareTo(player1.Location != null && player1.Location.Online); 
                 if (stateResult == 0)
                 {
                     return player2.Brtimestamp.CompareTo(player1.Brtimestamp);
