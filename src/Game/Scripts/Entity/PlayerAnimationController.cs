@@ -41,7 +41,11 @@ namespace Game.Scripts.Entity
                 return;
             }
 
-            _joystick = GameETCJoystick.Init.ETCJ;
+            _joystick = GameETCJoystick.Init?.ETCJ;
+            if (_joystick == null)
+            {
+                return;
+            }
 
             _joystick.onMoveEnd.AddListener(() => { OnAnimationChange(CharacterAniStateEnum.idle); });
             _joystick.onMoveStart.AddListener(() => { OnAnimationChange(CharacterAniStateEnum.run); });

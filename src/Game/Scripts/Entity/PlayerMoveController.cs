@@ -75,7 +75,12 @@ namespace Game.Scripts.Entity
         {
             if (_joystick == null)
             {
-                _joystick = GameETCJoystick.Init.ETCJ;
+                _joystick = GameETCJoystick.Init?.ETCJ;
+                if (_joystick == null)
+                {
+                    return;
+                }
+
                 _joystick.onMove.AddListener(arg0 => { _axesPos = arg0; });
                 _joystick.onMoveEnd.AddListener(() => { _axesPos = Vector2.zero; });
             }

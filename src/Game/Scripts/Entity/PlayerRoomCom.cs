@@ -41,12 +41,11 @@ namespace Game.Scripts.Entity
         }
 
         /// <summary>
-        /// A null id counts as a team room here, because only the empty string is treated as "no
-        /// room".
+        /// A null id (never in a room) and the empty string (room left) both mean "no room".
         /// </summary>
         public bool IsTemaRoom()
         {
-            if (teamRoomID != string.Empty)
+            if (!string.IsNullOrEmpty(teamRoomID))
             {
                 return true;
             }
@@ -64,9 +63,9 @@ namespace Game.Scripts.Entity
             public TeamRoomMember(string uid)
             {
                 Uid = uid;
-                // This assumes GetEntity returns an entity for the uid. Without an info component,
-                // the nickname stays null and no voice id is cached.
-                var characterInfoCom = PlayerHelper.GetEntity(Uid).GetComponent<CharacterInfoCom>();
+                // Without a loaded entity or an info component, the nickname stays null and no
+                // voice id is cached.
+                var characterInfoCom = PlayerHelper.GetEntity(Uid)?.GetComponent<CharacterInfoCom>();
                 if (characterInfoCom != null)
                 {
                     NickName = characterInfoCom.name;

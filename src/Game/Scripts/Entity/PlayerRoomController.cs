@@ -98,7 +98,12 @@ namespace Game.Scripts.Entity
 
             // Update keeps trying until a joystick is found. Once _joystick is set, the early
             // return stops the listener from being added a second time.
-            _joystick = GameETCJoystick.Init.ETCJ;
+            _joystick = GameETCJoystick.Init?.ETCJ;
+            if (_joystick == null)
+            {
+                return;
+            }
+
             // Joining a team is checked only when movement ends. Leaving is checked on every
             // FixedUpdate.
             _joystick.onMoveEnd.AddListener(DetectionInTeamRoom);
@@ -121,6 +126,12 @@ namespace Game.Scripts.Entity
             }
 
             unSubscribeListens.Clear();
+
+            // The voice service outlives this controller; its handlers and the joystick's go here.
+            _joystick?.onMoveEnd.RemoveListener(DetectionInTeamRoom);
+            _joystick = null;
+            Init.Voice._onTeamRoomMemberVoiceStateChanged -= OnMemberStateChangedByTeamRoom;
+            Init.Voice._onNationalRoomMemberVoiceStateChanged -= OnMemberStateChangedByNationalRoom;
         }
 
         /// <summary>
@@ -347,10 +358,17 @@ namespace Game.Scripts.Entity
             float rf = DataMapper.MapPos2Float(r);
 
             var entity = Init.EcsWorld.GetEntityByNetID(uid);
+            // A member whose avatar is not loaded here has nothing to move.
+            if (entity == null)
+            {
+                return;
+            }
+
             var characterMoveCom = entity.GetComponent<CharacterMoveCom>();
-            if (Mathf.Abs(x - characterMoveCom.characterPos.x) < TOLERANCE &&
-                Mathf.Abs(y - characterMoveCom.characterPos.y) < TOLERANCE &&
-                Mathf.Abs(r - characterMoveCom.characterRot.y) < TOLERANCE)
+            // The server's y is Unity's z.
+            if (Mathf.Abs(xf - characterMoveCom.characterPos.x) < TOLERANCE &&
+                Mathf.Abs(yf - characterMoveCom.characterPos.z) < TOLERANCE &&
+                Mathf.Abs(rf - characterMoveCom.characterRot.y) < TOLERANCE)
             {
                 return;
             }
