@@ -7,7 +7,7 @@ namespace Game.Scripts.Entity
 {
     /// <summary>
     /// Holds the head and body models of a character; Reset destroys the spawned objects and puts
-    /// the ids back to their defaults.
+    /// the ids and the model state back to their defaults.
     /// </summary>
     public class CharacterModelCom : IComponent
     {
@@ -31,6 +31,7 @@ namespace Game.Scripts.Entity
         {
             headID = -1;
             bodyID = 100;
+            ModelState = ModelStateEnum.Normal;
             if (head != null)
             {
                 Object.Destroy(head);

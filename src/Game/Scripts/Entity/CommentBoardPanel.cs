@@ -167,13 +167,13 @@ namespace Game.Scripts.Entity
 
 		/// <summary>
 		/// Cuts the name to at most 9 bytes in the default encoding and adds "..." when it is
-		/// longer. With a multi-byte encoding the cut can fall inside a character.
+		/// longer. A character the cut splits is dropped whole.
 		/// </summary>
 		private string SubName(string subName)
 		{
 			byte[] nameByte = System.Text.Encoding.Default.GetBytes(subName);
 
-			string showName = System.Text.Encoding.Default.GetString(nameByte, 0, nameByte.Length > 9 ? 9 : nameByte.Length);
+			string showName = System.Text.Encoding.Default.GetString(nameByte, 0, nameByte.Length > 9 ? 9 : nameByte.Length).TrimEnd('\uFFFD');
 
 			if (nameByte.Length > 9)
 			{

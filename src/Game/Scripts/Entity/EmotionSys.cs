@@ -103,7 +103,12 @@ namespace Game.Scripts.Entity
     /// </summary>
     private void RefreshInfoCom()
     {
-      // If the local player entity is not found, playerEntity is null and this throws.
+      // Without the local player entity (e.g. during a scene change) there is nothing to update;
+      // the next space shows the mood the server holds.
+      if (playerEntity == null)
+      {
+        return;
+      }
       CharacterInfoCom com = playerEntity.GetComponent<CharacterInfoCom>();
       com.emoji = data.emoji;
       com.emotionContent = data.content;

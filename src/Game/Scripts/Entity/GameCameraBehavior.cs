@@ -27,7 +27,7 @@ namespace Game.Scripts.Entity
       foreach (var entity in entities) {
         // Camera.main is read inside the loop, so a camera swapped in mid-session is still picked
         // up.
-        var cameraTransform = Camera.main.transform;
+        var cameraTransform = Camera.main?.transform;
         if (cameraTransform == null)
         {
           HappyLog.error("Main Camera Is Nell!");

@@ -47,9 +47,8 @@ namespace Game.Scripts.Entity
         var controller = entity.GetGameObject().GetComponent<CharacterController>();
         if (controller == null)
         {
-          // Returns, not continues, so entities after one without a controller are skipped for
-          // this frame.
-          return;
+          // Only this entity is skipped; the ones after it still move this frame.
+          continue;
         }
         //获取PlayerComponent , TeamList  , MoveCom    
         var moveCom = entity.GetComponent<CharacterMoveCom>();

@@ -53,9 +53,9 @@ namespace Game.Scripts.UI
         {
             _currentEmotion = SelbeTor.TableData.EmotionConfigs.Get(id);
             var path = _currentEmotion.path;
-            // The loaded sprite is instantiated, so the button gets its own copy of the asset.
+            // The loaded sprite is shown as is; a copy per click would never be freed.
             var emotion =
-                Instantiate(AssetLoad.Instance.Load<Sprite>(path)) as Sprite;
+                AssetLoad.Instance.Load<Sprite>(path);
             emojiBut.GetComponent<Image>().sprite = emotion;
         }
         

@@ -44,7 +44,7 @@ namespace Game.Scripts.UI
 
         System.Collections.IEnumerator GetReviewConfig()
         {
-            var webRequest = UnityWebRequest.Get("https://assets.example/conf/AppleReviewConfig.json");
+            using var webRequest = UnityWebRequest.Get("https://assets.example/conf/AppleReviewConfig.json");
             yield return webRequest.SendWebRequest();
             if (webRequest.isHttpError || webRequest.isNetworkError)
             {
