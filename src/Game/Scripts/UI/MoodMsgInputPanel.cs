@@ -29,6 +29,7 @@ namespace Game.Scripts.UI
         private float originalInputFieldHeight;
         private float originalInputBarBgHeight;
         private Table.EmotionConfig _currentEmotion;
+        private Sprite _emotionSprite;
         private float _startBgHeight;
 
         public override void OnInit()
@@ -53,9 +54,12 @@ namespace Game.Scripts.UI
         {
             _currentEmotion = SelbeTor.TableData.EmotionConfigs.Get(id);
             var path = _currentEmotion.path;
-            // The loaded sprite is shown as is; a copy per click would never be freed.
+            // The loaded sprite is instantiated, so the button gets its own copy of the asset; the
+            // copy it replaces is destroyed.
             var emotion =
-                AssetLoad.Instance.Load<Sprite>(path);
+                Instantiate(AssetLoad.Instance.Load<Sprite>(path)) as Sprite;
+            if (_emotionSprite) Destroy(_emotionSprite);
+            _emotionSprite = emotion;
             emojiBut.GetComponent<Image>().sprite = emotion;
         }
         
