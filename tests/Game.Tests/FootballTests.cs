@@ -149,6 +149,14 @@ namespace Game.Tests
             game.Do($"tap {Choice}_closeBtn");
             Assert.True(Init.UIRoot.GetTargetPanelIsOpen<PlayerChatSystem>());
 
+            // With both sides full the choice closes at once, and the chat stays.
+            var blue = new[] { "蓝一", "蓝二", "蓝三" }.Select((name, i) => OnTheTeam(game, "1380000371" + i, name, false)).ToList();
+            Assert.True(TextPlayer.RunUntil(() => team.Count == 6 && !game.Screen.Contains("球场已满"), 5));
+            game.Do("tap PlayerInteractionPanel/_enterBtn");
+            Assert.True(game.Shows("球场已满,过一会再来吧!"));
+            Assert.True(Init.UIRoot.GetTargetPanelIsOpen<PlayerChatSystem>());
+            blue.ForEach(p => p.Dispose());
+
             // A refused leave (the exit button locks the moves first) unlocks them again.
             Init.Event.FireNow(new FootBallMoveLockEvent(true));
             Init.Event.FireNow(new EQSoccerGroundReqEvent(false, false));

@@ -71,8 +71,9 @@ namespace Game.Scripts.Entity
                 {"teamData", footballFieldCom.FootBallFieldTeam}
             };
 
-            Init.UIRoot.Show<ConfirmFootBallPanel>(param1);
+            // The chat goes first, so a choice that closes at once on a full pitch brings it back.
             Init.UIRoot.Hide<PlayerChatSystem>();
+            Init.UIRoot.Show<ConfirmFootBallPanel>(param1);
             
         }
         
