@@ -113,7 +113,12 @@ namespace Game.Tests
             using var guest = new Peer(game.Port).Login(game.Server, "13800000403", "阿丙");
             guest.Enter("03");
             Init.Event.Fire(new GoToSpaceCommand("02", "", "广场"));
+            // A go-to declined while the square's request is out leaves the square as the target.
+            Init.Event.Fire(new GoToSpaceCommand("03", "", "咖啡厅", true));
+            Assert.True(game.Shows("去咖啡厅"));
+            game.Do("tap ConfirmItem(Clone)/_cancelBtn");
             Assert.True(game.Shows("GamePanel/MapBut"));
+            Assert.True(TextPlayer.RunUntil(() => GameSpaceInfo.Instance.IsSquareSence(), 5));
 
             game.Do("tap MapBut");
             Assert.True(game.Shows("MapPanel/_coffeeCountText \"1\""));
