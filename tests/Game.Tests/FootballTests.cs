@@ -61,13 +61,15 @@ namespace Game.Tests
             Assert.False(Init.UIRoot.GetTargetPanelIsOpen<ConfirmFootBallPanel>());
             Assert.False(Init.UIRoot.GetTargetPanelIsOpen<PlayerChatSystem>());
 
-            // The strip is the team's voice channel: a member who speaks gets the speaking mark.
+            // The strip is the team's voice channel: a member who speaks gets the speaking mark; a
+            // speaker whose voice id the game does not know is passed over.
             var team = Init.EcsWorld.GetPlayerEntity().GetComponent<FootBallFieldCom>().FootBallFieldTeam;
             var speaker = new AudioVolumeInfo { uid = (uint)team[peer.Uid].BasePlayer.Voiceid, volume = 100, channelId = "soccerground" };
+            var stranger = new AudioVolumeInfo { uid = 424242, volume = 100, channelId = "soccerground" };
             var mark = Init.UIRoot.GetComponentsInChildren<PlayerIconItem>().Single(i => i.FootBallFileldTeamInfo.BasePlayer.Uid == peer.Uid).transform.Find("_voiceBg").gameObject;
             Assert.True(TextPlayer.RunUntil(() =>
             {
-                IRtcEngine.GetEngine("").OnVolumeIndication(new[] { speaker }, 1, 100);
+                IRtcEngine.GetEngine("").OnVolumeIndication(new[] { stranger, speaker }, 2, 100);
                 return mark.activeSelf;
             }, 5));
 
