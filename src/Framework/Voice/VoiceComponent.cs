@@ -595,13 +595,13 @@ namespace Framework.Voice
             }
         }
 
-        void RequestUserMic(uint arg1, object[] arg2)
+        void RequestUserMic(uint timerId, object[] args)
         {
             // Polling stops once neither channel exists, which includes the time before any token
             // response has created a channel.
             if (teamChannel == null && pubMicChannel == null)
             {
-                Init.TimerMgr.DestroyTimer(arg1);
+                Init.TimerMgr.DestroyTimer(timerId);
                 return;
             }
 
@@ -614,7 +614,7 @@ namespace Framework.Voice
                 iRtcEngine.EnableLocalAudio(false);
                 iRtcEngine.EnableLocalAudio(true);
                 Init.Event.Fire<RequestSuccMicEvent>(new RequestSuccMicEvent());
-                Init.TimerMgr.DestroyTimer(arg1);
+                Init.TimerMgr.DestroyTimer(timerId);
             }
         }
 
