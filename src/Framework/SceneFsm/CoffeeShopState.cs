@@ -61,7 +61,7 @@ namespace Framework.SceneFsm
         }
 
         //场景加载回调
-        private void OnSceneLoaded(Scene scene, LoadSceneMode arg1)
+        private void OnSceneLoaded(Scene scene, LoadSceneMode mode)
         {
             // Unsubscribe first so a later scene load does not run this state's setup again.
             SceneManager.sceneLoaded -= OnSceneLoaded;

@@ -58,7 +58,7 @@ namespace Framework.SceneFsm
         }
 
         //场景加载回调
-        private void OnSceneLoaded(Scene scene, LoadSceneMode arg1)
+        private void OnSceneLoaded(Scene scene, LoadSceneMode mode)
         {
             // Unsubscribe first so later scene loads do not repeat this setup.
             SceneManager.sceneLoaded -= OnSceneLoaded;

@@ -48,7 +48,7 @@ namespace Framework.SceneFsm
             SceneManager.LoadScene(this.GetSceneName());
         }
 
-        private void OnSceneLoaded(Scene scene, LoadSceneMode arg1)
+        private void OnSceneLoaded(Scene scene, LoadSceneMode mode)
         {
             // Unsubscribe before anything else so this handler runs for only one load; leaving it
             // attached would fire it again on every later scene load.

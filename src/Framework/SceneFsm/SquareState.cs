@@ -57,7 +57,7 @@ namespace Framework.SceneFsm
             }
         }
 
-        private void OnSceneLoaded(Scene scene, LoadSceneMode arg1)
+        private void OnSceneLoaded(Scene scene, LoadSceneMode mode)
         {
             SceneManager.sceneLoaded -= OnSceneLoaded;
             SceneStateTool.FireSceneFinishEvent(scene);
