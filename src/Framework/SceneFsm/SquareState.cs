@@ -24,7 +24,7 @@ namespace Framework.SceneFsm
         {
             HappyLog.Debug("EnterSquare!");
             SceneStateTool.AddEventListen();
-            LoadHomeScene(historyState);
+            LoadSquareScene(historyState);
         }
 
         public override void OnUpdate()
@@ -39,7 +39,7 @@ namespace Framework.SceneFsm
             SelbeTor.Init.CloseECS();
         }
 
-        private void LoadHomeScene(SceneState[] historyState)
+        private void LoadSquareScene(SceneState[] historyState)
         {
             // historyState[1] is the previous state. Arriving from LoadingState means the scene is
             // already active, so it is not loaded again.
