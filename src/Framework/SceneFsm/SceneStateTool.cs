@@ -256,17 +256,17 @@ namespace Framework.SceneFsm
                     Init.Event.Fire(new BlackMaskEvent(true));
                 }
 
-                var car = entity.GetComponent<Game.Scripts.Entity.CharacterModelCom>();
-                if (car != null)
+                var cmc = entity.GetComponent<Game.Scripts.Entity.CharacterModelCom>();
+                if (cmc != null)
                 {
-                    car.bodyID = p.Base.Model;
-                    car.IsNeedReload = true;
+                    cmc.bodyID = p.Base.Model;
+                    cmc.IsNeedReload = true;
                 }
 
-                var caa = entity.GetComponent<Game.Scripts.Entity.CharacterAniCom>();
-                if (caa != null)
+                var cac = entity.GetComponent<Game.Scripts.Entity.CharacterAniCom>();
+                if (cac != null)
                 {
-                    caa.AniState = (Game.Scripts.Entity.CharacterAniStateEnum) p.ActionStatus;
+                    cac.AniState = (Game.Scripts.Entity.CharacterAniStateEnum) p.ActionStatus;
                 }
 
                 UpdateEntityAccountInfo(entity, p);
@@ -275,16 +275,16 @@ namespace Framework.SceneFsm
             {
                 // Only PosX and PosY are mapped, into x and z; height is always 0. This differs
                 // from creation, which also passes PosZ and Rotation.
-                var p1 = new UnityEngine.Vector3(Game.Scripts.Tools.DataMapper.MapPos2Float(p.PosX), 0,
+                var pos = new UnityEngine.Vector3(Game.Scripts.Tools.DataMapper.MapPos2Float(p.PosX), 0,
                     Game.Scripts.Tools.DataMapper.MapPos2Float(p.PosY));
                 if (p.Base.Uid == SelbeTor.Init.Account.Uid)
                 {
-                    SelbeTor.Init.Event.FireNow(new ConstraintPlayPosEvent(p1,
+                    SelbeTor.Init.Event.FireNow(new ConstraintPlayPosEvent(pos,
                         ConstraintPlayPosEvent.ConstraintObject.Player));
                 }
                 else
                 {
-                    SelbeTor.Init.Event.FireNow(new ConstraintPlayPosEvent(p1,
+                    SelbeTor.Init.Event.FireNow(new ConstraintPlayPosEvent(pos,
                         ConstraintPlayPosEvent.ConstraintObject.Character, charId: p.Base.Uid));
                 }
             }
