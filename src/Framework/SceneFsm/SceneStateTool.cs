@@ -411,12 +411,12 @@ namespace Framework.SceneFsm
             SelbeTor.Init.Event.Fire(new BlackMaskEvent(false));
             // After 0.8 seconds the timer destroys itself and then switches state, so the switch
             // happens once per successful reply.
-            var uintIntPtr = SelbeTor.Init.TimerMgr.CreateTimer(0.8f, false, false, (i, objects) =>
+            var timerId = SelbeTor.Init.TimerMgr.CreateTimer(0.8f, false, false, (id, args) =>
             {
-                SelbeTor.Init.TimerMgr.DestroyTimer(i);
+                SelbeTor.Init.TimerMgr.DestroyTimer(id);
                 ChangeSceneState();
             });
-            SelbeTor.Init.TimerMgr.StartTimer(uintIntPtr);
+            SelbeTor.Init.TimerMgr.StartTimer(timerId);
         }
 
         private static void ChangeSceneState()
