@@ -108,10 +108,10 @@ namespace Framework.SceneFsm
 
         private void OnLoginFailCallBack(LoginFailEvent e)
         {
-            HappyLog.Debug($"{e.LoginLoginType} 失败:{e.ErrorCode} : {ErrorCodeTable.GetMsg(e.ErrorCode)}");
+            HappyLog.Debug($"{e.LoginType} 失败:{e.ErrorCode} : {ErrorCodeTable.GetMsg(e.ErrorCode)}");
             // Only a failed token login falls back to the login page; other failures leave the
             // current page open and just show the error toast.
-            if (e.LoginLoginType == LoginType.Token)
+            if (e.LoginType == LoginType.Token)
             {
                 OnOpenLoginPage(); 
             }

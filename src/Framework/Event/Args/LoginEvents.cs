@@ -12,12 +12,12 @@ namespace Framework.Event.Args
 
     public class LoginFailEvent : BaseEventArgs
     {
-        public LoginType LoginLoginType;
+        public LoginType LoginType;
         public int ErrorCode;
 
         public LoginFailEvent(LoginType loginType, int errorCode)
         {
-            LoginLoginType = loginType;
+            LoginType = loginType;
             ErrorCode = errorCode;
         }
 
