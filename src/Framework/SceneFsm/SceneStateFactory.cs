@@ -11,7 +11,7 @@ namespace Framework.SceneFsm
         /// </summary>
         public static Dictionary<SceneState, SceneStateBase> GetSceneState()
         {
-            var dict = new Dictionary<SceneState, SceneStateBase>
+            return new Dictionary<SceneState, SceneStateBase>
             {
                 { SceneState.LauncherState, new LauncherState() },
                 { SceneState.LoginState, new LoginState() },
@@ -20,7 +20,6 @@ namespace Framework.SceneFsm
                 { SceneState.SquareState, new SquareState() },
                 { SceneState.CoffeeShop, new CoffeeShopState() }
             };
-            return dict;
         }
     }
 }
