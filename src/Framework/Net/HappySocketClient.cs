@@ -74,8 +74,7 @@ namespace Framework.Net
 
         public void Send(IMessage data)
         {
-            var buf = Pack(data);
-            SendMessage(buf);
+            SendMessage(Pack(data));
         }
 
         /// <summary>
