@@ -143,7 +143,7 @@ public class MineInfoCard : MonoBehaviour
     
     private void GotoMyHome()
     {
-        Game.Script.Launcher.SelbeTor.Init.Event.Fire(new GoToSpaceCommand(spaceName: "01", targetUid: Game.Script.Launcher.SelbeTor.Init.Account.Uid, "我的小屋"));
+        Game.Script.Launcher.SelbeTor.Init.Event.Fire(new GoToSpaceCommand(townId: "01", targetUid: Game.Script.Launcher.SelbeTor.Init.Account.Uid, "我的小屋"));
     }
 
     public void Hide()

@@ -13,9 +13,9 @@ namespace Framework.Event.Args
         public string targetScenceName;
         public bool isNeedConfirm;
 
-        public GoToSpaceCommand(string spaceName, string targetUid, string targetScenceName, bool isNeedConfirm = false)
+        public GoToSpaceCommand(string townId, string targetUid, string targetScenceName, bool isNeedConfirm = false)
         {
-            townId = spaceName;
+            this.townId = townId;
             spaceId = targetUid;
             this.targetScenceName = targetScenceName;
             this.isNeedConfirm = isNeedConfirm;
