@@ -38,8 +38,7 @@ public class AvatarWidget : MonoBehaviour
 
         Sprite sprite = Singleton<AssetLoad>.Instance.Load<Sprite>(url);
         // Each call instantiates a new sprite copy, so repeated OnShow calls create new objects.
-        Sprite iSprite = (Sprite)Object.Instantiate(sprite);
-        _avatar.GetComponent<Image>().sprite = iSprite;
+        _avatar.GetComponent<Image>().sprite = Object.Instantiate(sprite);
     }
 
     public void OnShowNumber(int count)

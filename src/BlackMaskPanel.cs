@@ -46,18 +46,16 @@ public class BlackMaskPanel : MonoBehaviour
         {
             path = AssetPathJoint.GetCharacterTextureAssetPath(101, CharacterInfoAssetType.HeadPortrait);
         }
-        var res = UnityEngine.Object.Instantiate(AssetLoad.Instance.Load<Sprite>(path)) as Sprite;
-
-        _image.sprite = res;
+        _image.sprite = UnityEngine.Object.Instantiate(AssetLoad.Instance.Load<Sprite>(path));
     }
 
-    private void SetStatus(bool i)
+    private void SetStatus(bool open)
     {
         RefreshAvatar();
         // Activated first so the tweens and coroutine can run even after a previous open hid this
         // object.
         gameObject.SetActive(true);
-        isOpen = i;
+        isOpen = open;
         if (isOpen)
         {
             _mask.transform.DOScale(Vector3.one * 23, 0.5f).onComplete = () =>
