@@ -37,14 +37,14 @@ public class BubbleMsgRootUI : MonoBehaviour
 
     public void AddBubbleMsg(string msgInfo)
     {
-        GameObject obj = InstantiateBubbleMsgObj();
-        BubbleMsgInfo temp = obj.GetComponent<BubbleMsgInfo>();
-        obj.transform.SetParent(transform,false);
+        GameObject bubbleObj = InstantiateBubbleMsgObj();
+        BubbleMsgInfo bubbleMsgInfo = bubbleObj.GetComponent<BubbleMsgInfo>();
+        bubbleObj.transform.SetParent(transform,false);
         // Making the new bubble child 0 keeps it at the bottom, since SetMsgPos positions each
         // child above the one before it.
-        obj.transform.SetAsFirstSibling();
-        temp.SetMsgInfoHeight(0.0f);
-        temp.SetBubbleInfo(msgInfo);
+        bubbleObj.transform.SetAsFirstSibling();
+        bubbleMsgInfo.SetMsgInfoHeight(0.0f);
+        bubbleMsgInfo.SetBubbleInfo(msgInfo);
         StartCoroutine(SortingMsg());
     }
 
@@ -67,12 +67,12 @@ public class BubbleMsgRootUI : MonoBehaviour
         {
             RectTransform preInfo = transform.GetChild(i-1).GetComponent<RectTransform>();
             BubbleMsgInfo nowInfo = transform.GetChild(i).GetComponent<BubbleMsgInfo>();
-            float yNum = preInfo.anchoredPosition.y;
-            float yScale = preInfo.sizeDelta.y;
+            float preY = preInfo.anchoredPosition.y;
+            float preHeight = preInfo.sizeDelta.y;
             // Scales the spacing by screen height relative to the design height; e.g. on a screen
             // twice the design height, the 24 spacing becomes 48.
-            float sc = Screen.height / AppConst.designScreenResolution.y;
-            nowInfo.SetMsgInfoHeight(yNum + yScale + infoHeightSpacing*sc);
+            float screenScale = Screen.height / AppConst.designScreenResolution.y;
+            nowInfo.SetMsgInfoHeight(preY + preHeight + infoHeightSpacing*screenScale);
         }
     }
 }
