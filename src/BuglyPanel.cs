@@ -74,9 +74,9 @@ public class BuglyPanel : UIBase
     {
         // Newlines are removed after the trim, so input made only of spaces or line breaks is
         // refused.
-        string s = inputField.text.Trim().Replace("\n", "");
+        string content = inputField.text.Trim().Replace("\n", "");
 
-        if (s.Length <= 0)
+        if (content.Length <= 0)
         {
             ResetInput();
             SelbeTor.Init.UIToast.Toast("输入不可以为空哦");
@@ -91,17 +91,17 @@ public class BuglyPanel : UIBase
                   string.Format("版本号={0}_{1}\\n", "1.2.1", 104) +
                   "Uid=" + SelbeTor.Init.Account.Uid +
                   "\\n用户名=" + SelbeTor.Init.Account.AccountInfo.Nickname +
-                  "\\n用户举报描述 =" + s +
+                  "\\n用户举报描述 =" + content +
                   "\\n被举报人UID =" + banUID;
 
-            var rst = new ReportForBanReq
+            var req = new ReportForBanReq
             {
                 Uid = SelbeTor.Init.Account.Uid,
                 Banuid = banUID,
                 Banreason = txt,
                 Evidencestr = "",
             };
-            SelbeTor.Init.Net.Send(rst);
+            SelbeTor.Init.Net.Send(req);
             SelbeTor.Init.SendFeiShuReport(txt);
         }
         else
@@ -111,7 +111,7 @@ public class BuglyPanel : UIBase
                   string.Format("版本号={0}_{1}\\n", "1.2.1", 104) +
                   "Uid=" + SelbeTor.Init.Account.Uid +
                   "\\n用户名=" + SelbeTor.Init.Account.AccountInfo.Nickname +
-                  "\\n用户反馈 =" + s;
+                  "\\n用户反馈 =" + content;
             var send = new ReportReq();
             send.Uid = SelbeTor.Init.Account.Uid;
             send.Content = txt;
