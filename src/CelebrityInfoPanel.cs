@@ -268,8 +268,8 @@ public class CelebrityInfoPanel : UIBase
     /// </summary>
     private void ChangeLine()
     {
-        var MsgContentUIAnchoredPosition = new Vector2(945, 853);
-        var MsgContentUIDis = new Vector2(0, 306.8f);
+        var msgContentSize = new Vector2(945, 853);
+        var msgContentPosition = new Vector2(0, 306.8f);
         var playerNameItem = _playerNameItem.GetComponent<RectTransform>();
         var onlinePlaceItem = _onlinePlaceItem.GetComponent<RectTransform>();
         // The padding values 42 and 33 are added to the measured widths; if name plus place plus
@@ -281,16 +281,16 @@ public class CelebrityInfoPanel : UIBase
             // 判断字幕框是否换行
             _titleBg.GetComponent<RectTransform>().sizeDelta = new Vector2(945, 335);
             _onlinePlaceItem.ChangePos(new Vector2(0, -70), new Vector2(0, 0.5f));
-            MsgContentUIDis = new Vector2(0, 245.5f);
+            msgContentPosition = new Vector2(0, 245.5f);
             if (SelbeTorInit.Account.Uid == _curStarDSV.Base.Uid)        // 自己
             {
-                MsgContentUIAnchoredPosition = new Vector2(945, 614);
+                msgContentSize = new Vector2(945, 614);
                 _attentionBtn.gameObject.SetActive(false);
                 _hasAttentionBtn.gameObject.SetActive(false);
             }
             else
             {
-                MsgContentUIAnchoredPosition = new Vector2(945, 800);
+                msgContentSize = new Vector2(945, 800);
             }
         }
         else
@@ -300,16 +300,14 @@ public class CelebrityInfoPanel : UIBase
             _onlinePlaceItem.ChangePos(new Vector2(xNum, 0), new Vector2(0, 0.5f), false);
             if (SelbeTorInit.Account.Uid == _curStarDSV.Base.Uid)        // 自己
             {
-                MsgContentUIAnchoredPosition = new Vector2(945, 650);
+                msgContentSize = new Vector2(945, 650);
                 _attentionBtn.gameObject.SetActive(false);
                 _hasAttentionBtn.gameObject.SetActive(false);
             }
         }
         _inputBar.SetActive(SelbeTorInit.Account.Uid == _curStarDSV.Base.Uid);
-        // The size is taken from the variable named for the anchored position, and the position
-        // from the one named for distance; the names are swapped relative to their use.
-        _loopVerticalScrollRect.GetComponent<RectTransform>().sizeDelta = MsgContentUIAnchoredPosition;
-        _loopVerticalScrollRect.GetComponent<RectTransform>().anchoredPosition = MsgContentUIDis;
+        _loopVerticalScrollRect.GetComponent<RectTransform>().sizeDelta = msgContentSize;
+        _loopVerticalScrollRect.GetComponent<RectTransform>().anchoredPosition = msgContentPosition;
     }
 
     /// <summary>
