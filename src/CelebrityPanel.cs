@@ -66,9 +66,9 @@ public class CelebrityPanel : UIBase
         {
             // Results are appended rather than replacing the list, so a second response before
             // OnHide would duplicate entries; OnHide clears the list.
-            foreach (var s in starResp.Allstars)
+            foreach (var star in starResp.Allstars)
             {
-                _allCelebrityInfo.Add(s);
+                _allCelebrityInfo.Add(star);
             }
             _loopVerticalScroll.RefreshInfo();
             // The tip shows the total count, e.g. 12 stars gives "…已有 12 颗小星星".
