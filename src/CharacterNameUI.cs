@@ -131,16 +131,16 @@ public class CharacterNameUI : MonoBehaviour
         if (!string.Equals(nameText.text, name)) nameText.text = name;
     }
 
-    private Color c;
+    private Color _parsedColor;
 
     /// <summary>
-    /// Parses an HTML colour string such as "#39B6F1" into the reused field c and assigns it only
-    /// when it differs from the current text colour.
+    /// Parses an HTML colour string such as "#39B6F1" into the reused field _parsedColor and assigns
+    /// it only when it differs from the current text colour.
     /// </summary>
     private void SetTextColor(string color)
     {
-        ColorUtility.TryParseHtmlString(color, out c);
-        if (nameText.color != c) nameText.color = c;
+        ColorUtility.TryParseHtmlString(color, out _parsedColor);
+        if (nameText.color != _parsedColor) nameText.color = _parsedColor;
     }
 
     /// <summary>
@@ -159,13 +159,13 @@ public class CharacterNameUI : MonoBehaviour
     /// </summary>
     public void UpdateNameUIPos(Vector3 targetWorldPos)
     {
-        RectTransform tempRect = nameText.GetComponent<RectTransform>();
+        RectTransform nameRect = nameText.GetComponent<RectTransform>();
 
         // Example: a target at (0,0,0) with upliftDis 1.75 is projected from (0,1.75,0); the
         // returned Z is camera depth and is zeroed, so only screen X and Y place the label.
-        Vector3 tempPos = Camera.main.WorldToScreenPoint(targetWorldPos + Vector3.up * upliftDis);
-        tempPos = new Vector3(tempPos.x, tempPos.y, 0f);
-        tempRect.position = tempPos;
+        Vector3 screenPos = Camera.main.WorldToScreenPoint(targetWorldPos + Vector3.up * upliftDis);
+        screenPos = new Vector3(screenPos.x, screenPos.y, 0f);
+        nameRect.position = screenPos;
     }
 
     private GameObject _bannedPostIconObj;
