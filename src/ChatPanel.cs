@@ -128,7 +128,7 @@ public class ChatPanel : MonoBehaviour
     
     //事件管理
     private UnSubscribe receiveAddFriendUnSubscribe;
-    private UnSubscribe requestSuccMicEvent;
+    private UnSubscribe requestSuccMicUnSubscribe;
 
     /// <summary>
     /// Order matters: the panels must exist before InitPanel subscribes handlers that open them,
@@ -178,8 +178,8 @@ public class ChatPanel : MonoBehaviour
         _voiceState = VoiceRoomState.DoNothing;
         receiveAddFriendUnSubscribe?.Invoke();
         receiveAddFriendUnSubscribe = null;
-        requestSuccMicEvent?.Invoke();
-        requestSuccMicEvent = null;
+        requestSuccMicUnSubscribe?.Invoke();
+        requestSuccMicUnSubscribe = null;
     }
 
     //加载预制
@@ -207,12 +207,9 @@ public class ChatPanel : MonoBehaviour
     //加载贴图
     private void LoadTexture()
     {
-        Sprite sprite1 = AssetLoad.Instance.Load<Sprite>("Textures/ChatPanel/BottomMenu/UGUI_Chat_Texture_VoiceClose");
-        Sprite sprite2 = AssetLoad.Instance.Load<Sprite>("Textures/ChatPanel/BottomMenu/UGUI_Chat_Texture_VoiceOpen");
-        Sprite sprite3 = AssetLoad.Instance.Load<Sprite>("Textures/ChatPanel/BottomMenu/UGUI_Chat_Texture_VoiceLoading");
-        voiceCloseSprite = sprite1;
-        voiceOpenSprite = sprite2;
-        voiceLoadingSprite = sprite3;
+        voiceCloseSprite = AssetLoad.Instance.Load<Sprite>("Textures/ChatPanel/BottomMenu/UGUI_Chat_Texture_VoiceClose");
+        voiceOpenSprite = AssetLoad.Instance.Load<Sprite>("Textures/ChatPanel/BottomMenu/UGUI_Chat_Texture_VoiceOpen");
+        voiceLoadingSprite = AssetLoad.Instance.Load<Sprite>("Textures/ChatPanel/BottomMenu/UGUI_Chat_Texture_VoiceLoading");
     }
 
     //初始化面板
@@ -221,7 +218,7 @@ public class ChatPanel : MonoBehaviour
         AddComCallBack();
         // Keep the returned delegates; calling them in OnDestroy is the only unsubscribe.
         receiveAddFriendUnSubscribe = SelbeTor.Init.Event.Subscribe<ReceiveAddFriendApplyEvent>(ReceiveAddFriendApplyEventCallBack);
-        requestSuccMicEvent = SelbeTor.Init.Event.Subscribe<RequestSuccMicEvent>(RequestSuccMicEventCallBack);
+        requestSuccMicUnSubscribe = SelbeTor.Init.Event.Subscribe<RequestSuccMicEvent>(RequestSuccMicEventCallBack);
     }
     
     //添加按钮事件
@@ -477,8 +474,8 @@ public class ChatPanel : MonoBehaviour
         // Assumes the entity for this UID already exists and has a CharacterModelCom. If not, this
         // throws before the portrait is added to the list.
         var character = SelbeTor.Init.EcsWorld.GetEntityByNetID(uid).GetComponent<CharacterModelCom>();
-        var tag = SelbeTor.TableData.CharacterModelConfigs.Get(character.bodyID);
-        var sprite = AssetLoad.Instance.Load<Sprite>($"{AssetPathJoint.GetCharacterTextureAssetPath(tag.IntID, CharacterInfoAssetType.HeadPortrait)}");
+        var modelCfg = SelbeTor.TableData.CharacterModelConfigs.Get(character.bodyID);
+        var sprite = AssetLoad.Instance.Load<Sprite>($"{AssetPathJoint.GetCharacterTextureAssetPath(modelCfg.IntID, CharacterInfoAssetType.HeadPortrait)}");
         memberObj.SetMemberInfo(uid, sprite, name);
         memberObj.SetParentObject(memberHeadPortraitMountPoint.transform);
         memberObj.memberProfileButOnClickEvent += MemberProfileButOnClick;
