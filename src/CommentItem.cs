@@ -72,16 +72,15 @@ public class CommentItem : ItemUIBase
         _delBtn.onClick.RemoveAllListeners();
 
         Index = (int)obejceInfo[0];
-        var data = (hgMes)obejceInfo[1];
+        _curMes = (hgMes)obejceInfo[1];
         var call = (UnityAction<bool>)obejceInfo[2];
-        _curMes = data;
 
         // The caller's callback runs first; the local count and flag are then adjusted
         // optimistically without waiting for any reply.
-        _likeToggle.onValueChanged.AddListener(arg0 =>
+        _likeToggle.onValueChanged.AddListener(isLike =>
         {
-            call?.Invoke(arg0);
-            if (arg0)
+            call?.Invoke(isLike);
+            if (isLike)
             {
                 _curMes.MesLikesNum += 1;
                 _checkmark.gameObject.SetActive(true);
@@ -92,7 +91,7 @@ public class CommentItem : ItemUIBase
                 _checkmark.gameObject.SetActive(false);
             }
 
-            _curMes.IsLike = arg0;
+            _curMes.IsLike = isLike;
             // SetIsOnWithoutNotify inside BindMsg keeps this from re-entering the listener.
             BindMsg();
         });
@@ -140,10 +139,10 @@ public class CommentItem : ItemUIBase
         // Waits until layout has run so the text rect height is final before sizing the item.
         yield return new WaitForEndOfFrame();
         // Item height is text height plus 67; text 100 high gives 167.
-        float temp = _contentText.GetComponent<RectTransform>().rect.height + 67;
+        float itemHeight = _contentText.GetComponent<RectTransform>().rect.height + 67;
         var rt = _item.GetComponent<RectTransform>();
         Vector2 itemSize = rt.sizeDelta;
-        rt.sizeDelta = new Vector2(itemSize.x, temp);
+        rt.sizeDelta = new Vector2(itemSize.x, itemHeight);
     }
 
     private void DelBtnOnClick()
@@ -199,13 +198,13 @@ public class CommentItem : ItemUIBase
     {
         float playerNameWidth = LayoutUtility.GetPreferredSize(_playerNameItem.GetComponent<RectTransform>(), 0);
         // Gap after the name is 30, or 72 when the star badge is shown, leaving room for the icon.
-        int isStarSpace = 30;
+        int nameGap = 30;
         if (_curMes.Author.Isstar)
         {
-            isStarSpace = 72;
+            nameGap = 72;
         }
 
-        float pos = _playerNameItem.transform.localPosition.x + playerNameWidth + isStarSpace;
+        float pos = _playerNameItem.transform.localPosition.x + playerNameWidth + nameGap;
         _timerText.transform.localPosition = new Vector3(pos, -10, 0);
     }
 
