@@ -56,7 +56,7 @@ public class ConfirmPanel : UIBase
                     }
                 }
                 //本地池没有可用的就实例化个新的
-                CreateToast(value.ConfirmPanelConfig, hideItemAct, value.ID);
+                CreateConfirmItem(value.ConfirmPanelConfig, hideItemAct, value.ID);
             })
         );
         
@@ -82,9 +82,9 @@ public class ConfirmPanel : UIBase
     {base.OnHide();
         // Unsubscribes everything and destroys the pooled items, so OnInit must run again before
         // events are handled.
-        foreach (var uN in unSubscribe)
+        foreach (var unSub in unSubscribe)
         {
-            uN?.Invoke();
+            unSub?.Invoke();
         }
         unSubscribe.Clear();
 
@@ -99,14 +99,14 @@ public class ConfirmPanel : UIBase
     /// <summary>
     /// 创建新的confirmItem
     /// </summary>
-    void CreateToast(ConfirmItem.ConfirmPanelConfig confirmPanelConfig, UnityAction unityAction, string id)
+    void CreateConfirmItem(ConfirmItem.ConfirmPanelConfig confirmPanelConfig, UnityAction unityAction, string id)
     {
         // New items are parented to the panel and reset to identity transform before showing.
-        GameObject toastObj = Object.Instantiate(_confirmObj,  transform as RectTransform);
-        toastObj.transform.localPosition = Vector3.zero;
-        toastObj.transform.localRotation = Quaternion.identity;
-        toastObj.transform.localScale = Vector3.one;
-        ConfirmItem item = toastObj.GetComponent<ConfirmItem>();
+        GameObject itemObj = Object.Instantiate(_confirmObj,  transform as RectTransform);
+        itemObj.transform.localPosition = Vector3.zero;
+        itemObj.transform.localRotation = Quaternion.identity;
+        itemObj.transform.localScale = Vector3.one;
+        ConfirmItem item = itemObj.GetComponent<ConfirmItem>();
         item.Show(confirmPanelConfig, unityAction, id);
         _confirmList.Add(item);
     }
