@@ -168,21 +168,21 @@ public class FootBallChatPanel:UIBase
     /// </summary>
     private void CreateFirendInfoPanel()
     {
-        var gameObject = Singleton<PrefabsLoad>.Instance.Load(_memberInfoObj);
-        gameObject.transform.SetParent(transform);
+        var panelObj = Singleton<PrefabsLoad>.Instance.Load(_memberInfoObj);
+        panelObj.transform.SetParent(transform);
         // Both sub-panels sit at the same spot, 340 units above the centre, so only one is kept
         // open at a time.
-        gameObject.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, 340);
-        gameObject.transform.localScale = Vector3.one;
-        _memberInfoPanel = gameObject.GetComponent<MemberInfoPanel>();
+        panelObj.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, 340);
+        panelObj.transform.localScale = Vector3.one;
+        _memberInfoPanel = panelObj.GetComponent<MemberInfoPanel>();
         _memberInfoPanel.OnInit();
         SetMemberInfoPanelActive(false);
         
-        gameObject = Singleton<PrefabsLoad>.Instance.Load(_friendActionObj);
-        gameObject.transform.SetParent(transform);
-        gameObject.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, 340);
-        gameObject.transform.localScale = Vector3.one;
-        _friendActionPanel = gameObject.GetComponent<FriendActionPanel>();
+        panelObj = Singleton<PrefabsLoad>.Instance.Load(_friendActionObj);
+        panelObj.transform.SetParent(transform);
+        panelObj.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, 340);
+        panelObj.transform.localScale = Vector3.one;
+        _friendActionPanel = panelObj.GetComponent<FriendActionPanel>();
         _friendActionPanel.OnInit();
         SetFriendActionPanelActive(false);
     }
@@ -275,7 +275,7 @@ public class FootBallChatPanel:UIBase
     private void JoinVoiceRoomSuccess(string roomId)
     {
         //添加语音状态改变事件
-        Launcher.SelbeTor.Init.Voice._onTeamRoomMemberVoiceStateChanged+=OnMemberStateChangedByNationalRoom;
+        Launcher.SelbeTor.Init.Voice._onTeamRoomMemberVoiceStateChanged+=OnMemberStateChangedByTeamRoom;
     }
     
     /// <summary>
@@ -292,7 +292,7 @@ public class FootBallChatPanel:UIBase
     private void ExitVoiceRoomSuccess()
     {
         //移除语音状态改变事件
-        Launcher.SelbeTor.Init.Voice._onTeamRoomMemberVoiceStateChanged-=OnMemberStateChangedByNationalRoom;
+        Launcher.SelbeTor.Init.Voice._onTeamRoomMemberVoiceStateChanged-=OnMemberStateChangedByTeamRoom;
     }
     
     /// <summary>
@@ -302,14 +302,14 @@ public class FootBallChatPanel:UIBase
     {
         Debug.LogError("退出语音房间失败  errorMsg:"+errorMsg);
         //移除语音状态改变事件
-        Launcher.SelbeTor.Init.Voice._onTeamRoomMemberVoiceStateChanged-=OnMemberStateChangedByNationalRoom;
+        Launcher.SelbeTor.Init.Voice._onTeamRoomMemberVoiceStateChanged-=OnMemberStateChangedByTeamRoom;
     }
     
     /// <summary>
     /// 成员语音状态改变通知
     /// </summary>
     /// <param name="memberState">Key：uid</param>
-    private void OnMemberStateChangedByNationalRoom(Dictionary<string,bool> memberState)
+    private void OnMemberStateChangedByTeamRoom(Dictionary<string,bool> memberState)
     {
         foreach (var info in memberState)
         {
