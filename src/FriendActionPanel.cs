@@ -121,7 +121,7 @@ public class FriendActionPanel : MonoBehaviour
             // If the entity is missing, the previous description text stays.
             if (entity != null)
             {
-                if (entity.GetComponent<CharacterInfoCom>().gender ==1)
+                if (entity.GetComponent<CharacterInfoCom>().gender == (int)PlayerGender.Boy)
                 {
                     addFriendOperationDescribe.text = "向他发送好友申请";
                 }
@@ -198,8 +198,8 @@ public class FriendActionPanel : MonoBehaviour
     //拒绝好友申请
     private void NeglectFriendApplyButOnClick()
     {
-        ApplyAddFriendCommand agreeAddFriendCommand = new ApplyAddFriendCommand(applyId, false);
-        SelbeTor.Init.Event.Fire(agreeAddFriendCommand);
+        ApplyAddFriendCommand neglectAddFriendCommand = new ApplyAddFriendCommand(applyId, false);
+        SelbeTor.Init.Event.Fire(neglectAddFriendCommand);
         OnClose();
         HappyLog.error("发送忽略好友申请事件");
     }
