@@ -67,13 +67,13 @@ public class FriendDetailPanel : MonoBehaviour
         // waits for the home data.
         GetHomePlayers(friendPlayer.Base.Uid, new ApiHandler<getHouseResp>((resp) =>
         {
-            var tem = new List<playerDSV>();
-            foreach (var t in resp.PlayerList)
+            var players = new List<playerDSV>();
+            foreach (var player in resp.PlayerList)
             {
-                tem.Add(t);
+                players.Add(player);
             }
 
-            _myHomeCard.GetComponent<SenceOnlineCard>()?.SetData(friendPlayer, tem);
+            _myHomeCard.GetComponent<SenceOnlineCard>()?.SetData(friendPlayer, players);
             showAct?.Invoke();
         }));
     }

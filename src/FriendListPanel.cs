@@ -84,12 +84,12 @@ public class FriendListPanel : UIBase
             Destroy(_content.transform.GetChild(i).gameObject);
         }
 
-        foreach (var t in list)
+        foreach (var friend in list)
         {
             var item = Singleton<PrefabsLoad>.Instance
                 .Load("Prefab/UI/Friend/FriendOnlineCardItem", _content.transform).GetComponent<FriendOnlineCardItem>();
             item.Init();
-            item.SetData(t,ShowFriendDetail);
+            item.SetData(friend,ShowFriendDetail);
         }
 
         DoTweenHelper.BottomPopup(_panel, 50f, false);
