@@ -28,8 +28,7 @@ public class FriendInfoCard : MonoBehaviour
         _curPlayer = player;
         _playerNameItem.Init(player.Base.Nickname, player.Tag);
 
-        var desc = player.Base.Bio;
-        BindData(_secondText, desc);
+        BindData(_secondText, player.Base.Bio);
 
         // An id card of 0 hides the resident line and skips model, tag and layout.
         if (player.Base.Idcard == 0)
@@ -38,8 +37,7 @@ public class FriendInfoCard : MonoBehaviour
         }
         else
         {
-            var idDesc = $"第 {player.Base.Idcard} 号居民";
-            BindData(_thirdText, idDesc);
+            BindData(_thirdText, $"第 {player.Base.Idcard} 号居民");
             BindModel(player);
             BindTag(player);
             ChangeLine();
