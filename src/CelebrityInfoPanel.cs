@@ -296,8 +296,8 @@ public class CelebrityInfoPanel : UIBase
         else
         {
             _titleBg.GetComponent<RectTransform>().sizeDelta = new Vector2(945, 266);
-            float xNum = UITools.GetContentSizeFitterPreferredSize(_playerNameItem.gameObject).x + 54.0f + 18.0f;
-            _onlinePlaceItem.ChangePos(new Vector2(xNum, 0), new Vector2(0, 0.5f), false);
+            float placeX = UITools.GetContentSizeFitterPreferredSize(_playerNameItem.gameObject).x + 54.0f + 18.0f;
+            _onlinePlaceItem.ChangePos(new Vector2(placeX, 0), new Vector2(0, 0.5f), false);
             if (SelbeTorInit.Account.Uid == _curStarDSV.Base.Uid)        // 自己
             {
                 msgContentSize = new Vector2(945, 650);
