@@ -28,7 +28,7 @@ public class MapPanel : UIBase
 
     [SerializeField] private GameObject _coffeeCountBg;
     [SerializeField] private Text _coffeeCountText;
-    private float T = 110.544f;
+    private float _mapScale = 110.544f;
 
     private Dictionary<string, GameObject> _points = new Dictionary<string, GameObject>();
     
@@ -142,14 +142,14 @@ public class MapPanel : UIBase
     }
 
     /// <summary>
-    /// World position is divided by T to get map units. The offset centers the marker: 24 for the
+    /// World position is divided by _mapScale to get map units. The offset centers the marker: 24 for the
     /// player's marker and 12 for others. Example: PosX 2210.88 gives 20, and 20 - 12 = 8 for
     /// another user.
     /// </summary>
     private Vector3 GetTargetVector3(EasyPos easyPos)
     {
-        float x = easyPos.PosX / T;
-        float y = easyPos.PosY / T;
+        float x = easyPos.PosX / _mapScale;
+        float y = easyPos.PosY / _mapScale;
         if (easyPos.Uid.Equals(Init.Account.Uid))
         {
             x -= 24.0f;
