@@ -21,7 +21,7 @@ public class MapPlayerPoint : MonoBehaviour
         {
             spriteName = AssetPathJoint.GetCharacterTextureAssetPath(101, CharacterInfoAssetType.HeadPortrait);
         }
-        var sprite = GameObject.Instantiate(Singleton<AssetLoad>.Instance.Load<Sprite>(spriteName)) as Sprite;
+        var sprite = GameObject.Instantiate(Singleton<AssetLoad>.Instance.Load<Sprite>(spriteName));
         _avatar.GetComponent<Image>().sprite = sprite;
     }
 

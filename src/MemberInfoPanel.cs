@@ -103,8 +103,7 @@ public class MemberInfoPanel : MonoBehaviour
             _playerNameItem.RefName(memberInfo.name);
             memberSignature.text = memberInfo.signature;
             memberAddress.text = memberInfo.idStr;
-            Sprite tmp = Singleton<AssetLoad>.Instance.Load<Sprite>(AssetPathJoint.GetCharacterTextureAssetPath(cfg.IntID, CharacterInfoAssetType.BodyPortrait));
-            memberBodyPortrait.sprite = tmp;
+            memberBodyPortrait.sprite = Singleton<AssetLoad>.Instance.Load<Sprite>(AssetPathJoint.GetCharacterTextureAssetPath(cfg.IntID, CharacterInfoAssetType.BodyPortrait));
             // If themeColor fails to parse, theme keeps its default value and the background takes
             // that colour.
             ColorUtility.TryParseHtmlString(cfg.themeColor, out Color theme);

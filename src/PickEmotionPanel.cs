@@ -41,11 +41,9 @@ public class PickEmotionPanel : MonoBehaviour
     private void CreateEmotion(EmotionConfig config)
     {
         GameObject emotion = Instantiate(_emotionPrefab, _panel.transform);
-        string path = config.path;
-        var tt = Framework.Tool.Singleton<AssetLoad>.Instance.Load<Sprite>(path);
+        var asset = Framework.Tool.Singleton<AssetLoad>.Instance.Load<Sprite>(config.path);
         // Each button gets its own instance of the loaded sprite, not the shared asset.
-        Sprite ss = Instantiate(tt) as Sprite;
-        emotion.GetComponent<Image>().sprite = ss;
+        emotion.GetComponent<Image>().sprite = Instantiate(asset);
         // The lambda captures this config, so each button reports its own IntID. When no handler
         // is set, the click does nothing.
         emotion.GetComponent<Button>().onClick.AddListener(()  =>

@@ -33,8 +33,7 @@ public class PlayerIconItem : MonoBehaviour
             path = AssetPathJoint.GetCharacterTextureAssetPath(101, CharacterInfoAssetType.HeadPortrait);
         }
 
-        var res = AssetLoad.Instance.Load<Sprite>(path);
-        _icon.sprite = res as Sprite;
+        _icon.sprite = AssetLoad.Instance.Load<Sprite>(path);
 
         // Names longer than three characters are cut to three plus "...", e.g. "Alexander" becomes
         // "Ale...".
