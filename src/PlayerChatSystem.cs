@@ -82,8 +82,7 @@ public class PlayerChatSystem : UIBase
         {
             // The panel is made once and reused; CloseChatPanel only hides it, and it is destroyed
             // only in OnHide.
-            var tmpObj = Instantiate(chatPanelObj, this.transform);
-            chatPanel = tmpObj.GetComponent<ChatPanel>();
+            chatPanel = Instantiate(chatPanelObj, this.transform).GetComponent<ChatPanel>();
             chatPanel.OnInit();
             // The message callback is wired only when the panel is first created, so it stays
             // bound to the room component present at that moment.
@@ -185,9 +184,7 @@ public class PlayerChatSystem : UIBase
         // The keyboard height is passed through unchanged; a height of zero means no keyboard is
         // showing.
         float height = GetKeyboardHeight();
-        float tmpHeight = 0f;
-        tmpHeight = height;
-        chatPanel.SetChatMsgBarHeight(tmpHeight);
+        chatPanel.SetChatMsgBarHeight(height);
     }
 
     /// <summary>

@@ -292,8 +292,7 @@ public class PlayerHeadUI : UIBase
     /// </summary>
     private void InitFeatureUI()
     {
-        GameObject temp = Instantiate(PlayerHeadFeatureBut, featureButRoot);
-        featureUI = temp.GetComponent<PlayerHeadFeatureUI>();
+        featureUI = Instantiate(PlayerHeadFeatureBut, featureButRoot).GetComponent<PlayerHeadFeatureUI>();
         // Created once in OnInit and started closed, so isOpen is false until the player taps
         // themselves while idle.
         featureUI.OnClose();
