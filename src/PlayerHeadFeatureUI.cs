@@ -137,14 +137,14 @@ public class PlayerHeadFeatureUI : MonoBehaviour
     private void SetFunctionButtonPanelState(bool isOpen)
     {
         //判断是否在主界面
-        bool isHome = Singleton<GameSpaceInfo>.Instance.IsSquareSence();
+        bool isSquare = Singleton<GameSpaceInfo>.Instance.IsSquareSence();
 
         RectTransform tempRectTransform = null; //判断需要开启哪个组
 
         // When IsSquareSence returns true, userInGameButtons is the group toggled and
         // userInHomeButtons is hidden; otherwise the reverse. The group not chosen is deactivated
         // on both open and close.
-        if (isHome)
+        if (isSquare)
         {
             tempRectTransform = userInGameButtons;
             userInHomeButtons.gameObject.SetActive(false);

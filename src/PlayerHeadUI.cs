@@ -370,17 +370,17 @@ public class PlayerHeadUI : UIBase
             return;
         }
         Ray ray = Camera.main.ScreenPointToRay(clickPos);
-        RaycastHit[] rayDistance = Physics.RaycastAll(ray, 500);
+        RaycastHit[] hits = Physics.RaycastAll(ray, 500);
         // Taps that land on UI are ignored even if the ray also hits a character behind it.
-        if (rayDistance.Length == 0 || RayDetectionTool.IsPointerOverGameObject(clickPos))  //在ui上返回
+        if (hits.Length == 0 || RayDetectionTool.IsPointerOverGameObject(clickPos))  //在ui上返回
         {
             return;
         }
         // Hits from RaycastAll are not sorted by distance, so which character is handled first is
         // not necessarily the nearest.
-        for (int i = 0; i < rayDistance.Length; i++)
+        for (int i = 0; i < hits.Length; i++)
         {
-            RaycastHit item = rayDistance[i];
+            RaycastHit item = hits[i];
             IEntity entity = item.transform.GetComponent<IEntity>();
             if (entity != null)
             {
