@@ -126,18 +126,18 @@ public class PublicMicAnchorPanel : UIBase
 
             foreach (var national in PlayerRoomCom.NationalAnchorMemberPool)
             {
-                var isT = false;
+                var isTalking = false;
                 if (national.MemberState == PlayerRoomCom.MemberVoiceState.Talking)
                 {
-                    isT = true;
+                    isTalking = true;
                 }
                 else
                 {
-                    isT = false;
+                    isTalking = false;
                 }
 
                 //这部分用来转播，主要是自分享模式的状态触发变化
-                SetAnchorVoiceState(national.Uid, isT);
+                SetAnchorVoiceState(national.Uid, isTalking);
             }
         }
     }
@@ -227,10 +227,10 @@ public class PublicMicAnchorPanel : UIBase
     {
         // Each new host gets its own instance of the anchorInfo template under anchorListRoot; the
         // pool is matched by uid, so a duplicate uid in the member pool still yields one item.
-        var Obj = Instantiate(anchorInfo, anchorListRoot.transform)
+        var anchorItem = Instantiate(anchorInfo, anchorListRoot.transform)
             .GetComponent<PublicMicAnchorInfo>();
-        Obj.OnInit(nationalRoomMember);
-        anchorInfoPool.Add(Obj);
+        anchorItem.OnInit(nationalRoomMember);
+        anchorInfoPool.Add(anchorItem);
 
         StartCoroutine(SetAnchorBarBg());
     }
