@@ -71,10 +71,10 @@ public class MsgInfo : MonoBehaviour
         Canvas.ForceUpdateCanvases();
         // The bubble is the bar height plus 94 units of padding, and never less than the default:
         // a 60-high bar gives 154, or the default if that is larger.
-        float tmp = msgInfoBarRT.sizeDelta.y + 94;
-        tmp = tmp <= msgInfoDefaultHeight ? msgInfoDefaultHeight : tmp;
+        float height = msgInfoBarRT.sizeDelta.y + 94;
+        height = height <= msgInfoDefaultHeight ? msgInfoDefaultHeight : height;
         var rt = GetComponent<RectTransform>();
-        rt.sizeDelta = new Vector2(rt.sizeDelta.x, tmp);
+        rt.sizeDelta = new Vector2(rt.sizeDelta.x, height);
     }
 
     /// <summary>

@@ -60,8 +60,7 @@ public class SenceOnlineCard : MonoBehaviour
         };
 
         //好友信息
-        List<basePlayer> p = players.Select(dsv => dsv.Base).ToList();
-        Setup(title, p, false, onClick);
+        Setup(title, players.Select(dsv => dsv.Base).ToList(), false, onClick);
     }
 
     public void SetData(friendPlayer player, List<playerDSV> players)
@@ -94,8 +93,7 @@ public class SenceOnlineCard : MonoBehaviour
         }
 
         //好友信息
-        List<basePlayer> p = players.Select(dsv => dsv.Base).ToList();
-        Setup(player.Base.Nickname + "的小屋", p, canClickGo, onClick);
+        Setup(player.Base.Nickname + "的小屋", players.Select(dsv => dsv.Base).ToList(), canClickGo, onClick);
     }
 
     public void Setup(string title, List<basePlayer> players, bool isShowGoBtn, UnityAction onClick)
