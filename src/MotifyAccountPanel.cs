@@ -55,10 +55,10 @@ public class MotifyAccountPanel : UIBase
         _sendBtn.onClick.AddListener(() => { Confirm(_inputField.text); });
 
         //字符限制
-        _inputField.onValueChanged.AddListener(delegate(string arg0)
+        _inputField.onValueChanged.AddListener(delegate(string value)
         {
             // Newlines are stripped so names and signatures stay on a single line.
-            _inputField.text = arg0.Replace("\n", "");
+            _inputField.text = value.Replace("\n", "");
             RefreshBtn();
 
             // Resizes only when the input height has really changed, with a 0.001 tolerance for

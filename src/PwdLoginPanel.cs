@@ -94,9 +94,9 @@ public class PwdLoginPanel : UIBase
     /// Makes the button interactable whenever the password is exactly 4 characters, even if the
     /// agreement or phone check fails; OnLogin re-checks the agreement.
     /// </summary>
-    private void OnCodeChange(string arg0)
+    private void OnCodeChange(string password)
     {
-        _loginBtn.interactable = arg0.Length == 4;
+        _loginBtn.interactable = password.Length == 4;
         RefreshLoginBtn();
     }
     private void OnAgreeButton(bool isOn)
@@ -104,10 +104,10 @@ public class PwdLoginPanel : UIBase
         RefreshLoginBtn();
     }
     
-    private void OnPhoneNumberValueChange(string arg0)
+    private void OnPhoneNumberValueChange(string phoneNumber)
     {
         RefreshLoginBtn();
-        _clearTextBtn.gameObject.SetActive(!string.IsNullOrEmpty(arg0));
+        _clearTextBtn.gameObject.SetActive(!string.IsNullOrEmpty(phoneNumber));
     }
     
     /// <summary>
