@@ -202,7 +202,7 @@ public class VerificationCodePanel : UIBase
                 return;
             }
 
-            if (_verificationCodeInput.text.Length != 4)
+            if (_verificationCodeInput.text.Length != CODE_LIMIT)
             {
                 Init.UIToast.Toast("请输入验证码");
                 return;
@@ -275,7 +275,7 @@ public class VerificationCodePanel : UIBase
 
     private bool IsLegal()
     {
-        return _agreementToggle.isOn && _phoneNumberInput.text.Length == PHONE_LIMIT && _verificationCodeInput.text.Length == 4;
+        return _agreementToggle.isOn && _phoneNumberInput.text.Length == PHONE_LIMIT && _verificationCodeInput.text.Length == CODE_LIMIT;
     }
 
     private void OpenServiceAgreement()
