@@ -54,9 +54,9 @@ public class DeleteAccountPanel : UIBase
         _panel.transform.DOScale(new Vector3(1, 1, 1), 0.2f).SetEase(Ease.OutQuart);
         _deleteAccountBtn.onClick.AutoClear(_eventGroup).AddListener(() =>
         {
-            var dfDeleteAccountReq = new DeleteAccountReq();
-            dfDeleteAccountReq.Uid = SelbeTor.Init.Account.Uid;
-            SelbeTor.Init.Net.Send(dfDeleteAccountReq);
+            var deleteAccountReq = new DeleteAccountReq();
+            deleteAccountReq.Uid = SelbeTor.Init.Account.Uid;
+            SelbeTor.Init.Net.Send(deleteAccountReq);
             // The toast appears right after sending, without waiting for a server reply.
             SelbeTor.Init.UIToast.Toast("注销申请已发送");
 
