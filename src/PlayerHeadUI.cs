@@ -267,12 +267,12 @@ public class PlayerHeadUI : UIBase
             //球场
             if (placeCom.CurPlayerPlace == PlaceCom.PlayerPlace.FootBall)
             {
-                var FootBallFieldCom = Init.EcsWorld.GetPlayerEntity().GetComponent<FootBallFieldCom>();
+                var footBallFieldCom = Init.EcsWorld.GetPlayerEntity().GetComponent<FootBallFieldCom>();
                 // On the football field a player without a team entry gets no name write this
                 // pass, so the tag keeps whatever text it last had.
-                if (FootBallFieldCom.FootBallFieldTeam.TryGetValue(uid, out var FootBallFieldTeamInfo))
+                if (footBallFieldCom.FootBallFieldTeam.TryGetValue(uid, out var footBallFieldTeamInfo))
                 {
-                    nameUI.FootBallFieldEntityName(uid, name, FootBallFieldTeamInfo.IsRed);
+                    nameUI.FootBallFieldEntityName(uid, name, footBallFieldTeamInfo.IsRed);
                 }
             }
             else

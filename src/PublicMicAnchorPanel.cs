@@ -105,13 +105,13 @@ public class PublicMicAnchorPanel : UIBase
     {
         foreach (var entity in entitys)
         {
-            var PlayerRoomCom = entity.GetComponent<PlayerRoomCom>();
+            var playerRoomCom = entity.GetComponent<PlayerRoomCom>();
 
-            RefreshSuperClient(PlayerRoomCom);
+            RefreshSuperClient(playerRoomCom);
 
             // With several watched entities, the last one in the set decides whether the bar is
             // shown.
-            if (PlayerRoomCom.NationalAnchorMemberPool.Count != 0)
+            if (playerRoomCom.NationalAnchorMemberPool.Count != 0)
             {
                 SetAnchorBarShowState(true);
             }
@@ -122,9 +122,9 @@ public class PublicMicAnchorPanel : UIBase
 
             // Sync the pool before setting voice states, so hosts that just joined already have an
             // info item to update.
-            VerifyAnchorList(PlayerRoomCom);
+            VerifyAnchorList(playerRoomCom);
 
-            foreach (var national in PlayerRoomCom.NationalAnchorMemberPool)
+            foreach (var national in playerRoomCom.NationalAnchorMemberPool)
             {
                 var isTalking = false;
                 if (national.MemberState == PlayerRoomCom.MemberVoiceState.Talking)
