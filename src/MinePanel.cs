@@ -26,7 +26,7 @@ public class MinePanel : UIBase
     [SerializeField] private GameObject _scrollView;
     [SerializeField] private GameObject _friendsCard;
 
-    private UnSubscribe UnSubscribe;
+    private UnSubscribe _friendDataUnSubscribe;
     private UnSubscribe _updateFriendCountUI;
     private List<GameObject> _senceOnlineCard = new List<GameObject>();
 
@@ -51,7 +51,7 @@ public class MinePanel : UIBase
 
         // Fires when friend data arrives; count text, location cards and sheet height are all
         // rebuilt together so they never disagree.
-        UnSubscribe = Init.Event.Subscribe<FriendDataUpdateEvent>(@event =>
+        _friendDataUnSubscribe = Init.Event.Subscribe<FriendDataUpdateEvent>(@event =>
         {
             ShowFriendsCount();
             ShowFriendData();
@@ -92,8 +92,8 @@ public class MinePanel : UIBase
 
         HappyLog.Debug("ClearUI");
         //移除事件
-        UnSubscribe?.Invoke();
-        UnSubscribe = null;
+        _friendDataUnSubscribe?.Invoke();
+        _friendDataUnSubscribe = null;
 
         _updateFriendCountUI?.Invoke();
         
