@@ -213,10 +213,9 @@ public class MoodBubbleUI : MonoBehaviour
             emotionConfig = TableData.EmotionConfigs.Get(int.Parse(emojiID));
         }
 
-        string EmojiPath = emotionConfig.path;
         // Instantiate clones the loaded sprite, so each emoji change assigns a new Sprite object
         // to moodImage; the clone it replaces is destroyed.
-        Sprite moodImg = Instantiate(Singleton<AssetLoad>.Instance.Load<Sprite>(EmojiPath));
+        Sprite moodImg = Instantiate(Singleton<AssetLoad>.Instance.Load<Sprite>(emotionConfig.path));
         if (CurrentEmojiID != null) Destroy(moodImage.sprite);
         moodImage.sprite = moodImg;
 
