@@ -83,17 +83,17 @@ public class PlayerNameItem : MonoBehaviour
     {
         // An icon of each kind is created only once and then just toggled on and off.
         _gridParent.cellSize = _iconSize;
-        if (_iconDic.TryGetValue(specialIconShow, out GameObject gameObject))
+        if (_iconDic.TryGetValue(specialIconShow, out GameObject icon))
         {
-            if (isShow == false && gameObject.activeSelf)
+            if (isShow == false && icon.activeSelf)
             {
-                gameObject.SetActive(false);
+                icon.SetActive(false);
                 return;
             }
 
-            if (isShow && !gameObject.activeSelf)
+            if (isShow && !icon.activeSelf)
             {
-                gameObject.SetActive(true);
+                icon.SetActive(true);
             }
         }
         else

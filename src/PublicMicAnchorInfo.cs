@@ -29,7 +29,7 @@ public class PublicMicAnchorInfo : MonoBehaviour
     public PlayerNameItem _playerNameItem;
 
     //名字
-    private string name;
+    private string nickName;
 
     private bool isForbidAnchor; // 是否禁麦
     private bool isShowVoiceCloseImage; // 是否显示了禁麦状态图片
@@ -50,8 +50,8 @@ public class PublicMicAnchorInfo : MonoBehaviour
         }
 
         uid = nationalRoomMember.Uid;
-        name = nationalRoomMember.NickName;
-        _playerNameItem.Init(name, null);
+        nickName = nationalRoomMember.NickName;
+        _playerNameItem.Init(nickName, null);
         CharacterModelConfig data = TableData.CharacterModelConfigs.Get(nationalRoomMember.ModelID);
         Sprite newHead =
             Singleton<AssetLoad>.Instance.Load<Sprite>(
@@ -76,7 +76,7 @@ public class PublicMicAnchorInfo : MonoBehaviour
 
     private void OnVoiceBtnLongPress()
     {
-        Init.UIToast.ShowConfirmPanel(new ConfirmItem.ConfirmPanelConfig($"将{name}下麦？", () =>
+        Init.UIToast.ShowConfirmPanel(new ConfirmItem.ConfirmPanelConfig($"将{nickName}下麦？", () =>
         {
             //告诉服务器把该用户下麦
             OpenMCReq req = new OpenMCReq();
