@@ -267,12 +267,12 @@ public class PlayerHeadUI : UIBase
             //球场
             if (placeCom.CurPlayerPlace == PlaceCom.PlayerPlace.FootBall)
             {
-                var FootBallFieldCom = Init.EcsWorld.GetPlayerEntity().GetComponent<FootBallFieldCom>();
+                var footBallFieldCom = Init.EcsWorld.GetPlayerEntity().GetComponent<FootBallFieldCom>();
                 // On the football field a player without a team entry gets no name write this
                 // pass, so the tag keeps whatever text it last had.
-                if (FootBallFieldCom.FootBallFieldTeam.TryGetValue(uid, out var FootBallFieldTeamInfo))
+                if (footBallFieldCom.FootBallFieldTeam.TryGetValue(uid, out var footBallFieldTeamInfo))
                 {
-                    nameUI.FootBallFieldEntityName(uid, name, FootBallFieldTeamInfo.IsRed);
+                    nameUI.FootBallFieldEntityName(uid, name, footBallFieldTeamInfo.IsRed);
                 }
             }
             else
@@ -292,8 +292,7 @@ public class PlayerHeadUI : UIBase
     /// </summary>
     private void InitFeatureUI()
     {
-        GameObject temp = Instantiate(PlayerHeadFeatureBut, featureButRoot);
-        featureUI = temp.GetComponent<PlayerHeadFeatureUI>();
+        featureUI = Instantiate(PlayerHeadFeatureBut, featureButRoot).GetComponent<PlayerHeadFeatureUI>();
         // Created once in OnInit and started closed, so isOpen is false until the player taps
         // themselves while idle.
         featureUI.OnClose();
@@ -371,17 +370,17 @@ public class PlayerHeadUI : UIBase
             return;
         }
         Ray ray = Camera.main.ScreenPointToRay(clickPos);
-        RaycastHit[] rayDistance = Physics.RaycastAll(ray, 500);
+        RaycastHit[] hits = Physics.RaycastAll(ray, 500);
         // Taps that land on UI are ignored even if the ray also hits a character behind it.
-        if (rayDistance.Length == 0 || RayDetectionTool.IsPointerOverGameObject(clickPos))  //在ui上返回
+        if (hits.Length == 0 || RayDetectionTool.IsPointerOverGameObject(clickPos))  //在ui上返回
         {
             return;
         }
         // Hits from RaycastAll are not sorted by distance, so which character is handled first is
         // not necessarily the nearest.
-        for (int i = 0; i < rayDistance.Length; i++)
+        for (int i = 0; i < hits.Length; i++)
         {
-            RaycastHit item = rayDistance[i];
+            RaycastHit item = hits[i];
             IEntity entity = item.transform.GetComponent<IEntity>();
             if (entity != null)
             {

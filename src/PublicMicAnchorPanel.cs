@@ -105,13 +105,13 @@ public class PublicMicAnchorPanel : UIBase
     {
         foreach (var entity in entitys)
         {
-            var PlayerRoomCom = entity.GetComponent<PlayerRoomCom>();
+            var playerRoomCom = entity.GetComponent<PlayerRoomCom>();
 
-            RefreshSuperClient(PlayerRoomCom);
+            RefreshSuperClient(playerRoomCom);
 
             // With several watched entities, the last one in the set decides whether the bar is
             // shown.
-            if (PlayerRoomCom.NationalAnchorMemberPool.Count != 0)
+            if (playerRoomCom.NationalAnchorMemberPool.Count != 0)
             {
                 SetAnchorBarShowState(true);
             }
@@ -122,22 +122,22 @@ public class PublicMicAnchorPanel : UIBase
 
             // Sync the pool before setting voice states, so hosts that just joined already have an
             // info item to update.
-            VerifyAnchorList(PlayerRoomCom);
+            VerifyAnchorList(playerRoomCom);
 
-            foreach (var national in PlayerRoomCom.NationalAnchorMemberPool)
+            foreach (var national in playerRoomCom.NationalAnchorMemberPool)
             {
-                var isT = false;
+                var isTalking = false;
                 if (national.MemberState == PlayerRoomCom.MemberVoiceState.Talking)
                 {
-                    isT = true;
+                    isTalking = true;
                 }
                 else
                 {
-                    isT = false;
+                    isTalking = false;
                 }
 
                 //这部分用来转播，主要是自分享模式的状态触发变化
-                SetAnchorVoiceState(national.Uid, isT);
+                SetAnchorVoiceState(national.Uid, isTalking);
             }
         }
     }
@@ -227,10 +227,10 @@ public class PublicMicAnchorPanel : UIBase
     {
         // Each new host gets its own instance of the anchorInfo template under anchorListRoot; the
         // pool is matched by uid, so a duplicate uid in the member pool still yields one item.
-        var Obj = Instantiate(anchorInfo, anchorListRoot.transform)
+        var anchorItem = Instantiate(anchorInfo, anchorListRoot.transform)
             .GetComponent<PublicMicAnchorInfo>();
-        Obj.OnInit(nationalRoomMember);
-        anchorInfoPool.Add(Obj);
+        anchorItem.OnInit(nationalRoomMember);
+        anchorInfoPool.Add(anchorItem);
 
         StartCoroutine(SetAnchorBarBg());
     }
