@@ -54,9 +54,9 @@ namespace Game.Scripts.Entity
             footBallCom.BallPos.Clear();
             footBallCom.BallFrame.Clear();
             
-            // The last trail point is the ball's final resting point; 0.32f keeps the ball at the
+            // The last trail point is the ball's final resting point; DefFootBallY keeps the ball at the
             // same height used wherever the ball is placed.
-            Vector3 soccerBallPos = new Vector3(DataMapper.MapPos2Float(push.Trails[push.Trails.Count - 1].TrailX), 0.32f, DataMapper.MapPos2Float(push.Trails[push.Trails.Count - 1].TrailY));
+            Vector3 soccerBallPos = new Vector3(DataMapper.MapPos2Float(push.Trails[push.Trails.Count - 1].TrailX), FootBallCom.DefFootBallY, DataMapper.MapPos2Float(push.Trails[push.Trails.Count - 1].TrailY));
             footBallCom.FrameEndPoint = soccerBallPos;
             // A path ending at the default spot is dropped after the queues are cleared, so the
             // ball receives no new path for that push.
@@ -74,7 +74,7 @@ namespace Game.Scripts.Entity
             
             foreach (var ballTrail in push.Trails)
             {
-                Vector3 pos = new Vector3(DataMapper.MapPos2Float(ballTrail.TrailX), 0.32f, DataMapper.MapPos2Float(ballTrail.TrailY));
+                Vector3 pos = new Vector3(DataMapper.MapPos2Float(ballTrail.TrailX), FootBallCom.DefFootBallY, DataMapper.MapPos2Float(ballTrail.TrailY));
                 footBallCom.BallPos.Enqueue(pos);
             }
 

@@ -75,10 +75,10 @@ namespace Game.Scripts.Entity
             IEntity footBallEntity = Init.EcsWorld.GetEntityByNetID(FootBallControll.FootBallName);
             if (footBallEntity == null)
             {
-                Vector3 Pos = new Vector3(DataMapper.MapPos2Float(push.Ball.PosX),0.32f, DataMapper.MapPos2Float(push.Ball.PosY));
+                Vector3 pos = new Vector3(DataMapper.MapPos2Float(push.Ball.PosX),FootBallCom.DefFootBallY, DataMapper.MapPos2Float(push.Ball.PosY));
                 // The ball is created at the pushed position under the name FootBallControll finds it by,
                 // then looked up again to get its components.
-                Init.EcsWorld.CreateEntity((int)ExportTypeEnum.FoorBall, Pos, FootBallControll.FootBallName);
+                Init.EcsWorld.CreateEntity((int)ExportTypeEnum.FoorBall, pos, FootBallControll.FootBallName);
                 footBallEntity = Init.EcsWorld.GetEntityByNetID(FootBallControll.FootBallName);
             }
             
@@ -91,7 +91,7 @@ namespace Game.Scripts.Entity
             }
             ballCom.BallPos.Clear();
             ballCom.BallFrame.Clear();
-            Vector3 soccerBallPos = new Vector3(DataMapper.MapPos2Float(push.Ball.PosX), 0.32f, DataMapper.MapPos2Float(push.Ball.PosY));
+            Vector3 soccerBallPos = new Vector3(DataMapper.MapPos2Float(push.Ball.PosX), FootBallCom.DefFootBallY, DataMapper.MapPos2Float(push.Ball.PosY));
 
             // Note that LastBallPos becomes the previous NextBallPos rather than the pushed value,
             // so an unchanged position is detected against the target from one push earlier.

@@ -157,7 +157,7 @@ namespace Game.Scripts.Entity
         tran.rotation = Quaternion.LookRotation(dir);
       }
       // Extra roll of index*30 degrees around the local left axis, e.g. index 3 gives 90 degrees.
-      tran.Rotate(Vector3.left * index * 30);
+      tran.Rotate(Vector3.left * index * FootBallCom.RotCoefficient);
     }
     
     
