@@ -53,10 +53,10 @@ namespace Game.Scripts.Entity
           break;
         case (int) CharacterAniStateEnum.WhirlOpen:
           // State 4 is show and 5 is hide; HeartEffectTriggerEvent handles them by these numbers.
-          Init.Event.FireNow(new HeartEffectTriggerEvent(push.Uid,4));
+          Init.Event.FireNow(new HeartEffectTriggerEvent(push.Uid,(int) CharacterAniStateEnum.WhirlOpen));
           break;
         case (int) CharacterAniStateEnum.WhirlColse:
-          Init.Event.FireNow(new HeartEffectTriggerEvent(push.Uid,5));
+          Init.Event.FireNow(new HeartEffectTriggerEvent(push.Uid,(int) CharacterAniStateEnum.WhirlColse));
           break;
         default:
           break;
@@ -76,11 +76,11 @@ namespace Game.Scripts.Entity
         return;
       }
       var modelCom = entity.GetComponent<CharacterModelCom>();
-      if (heartEffectTriggerEvent.State == 5)
+      if (heartEffectTriggerEvent.State == (int) CharacterAniStateEnum.WhirlColse)
       {
         EffectHide(modelCom);
       }
-      else if (heartEffectTriggerEvent.State == 4)
+      else if (heartEffectTriggerEvent.State == (int) CharacterAniStateEnum.WhirlOpen)
       {
         EffectShow(entity.GetGameObject().transform,modelCom);
       }

@@ -124,7 +124,7 @@ namespace Game.Scripts.Entity
                     if (item != null)
                     {
                         item.GetComponent<CharacterAniCom>().AniState = CharacterAniStateEnum.idle;
-                        Init.Event.FireNow<HeartEffectTriggerEvent>(new HeartEffectTriggerEvent(footItem.Value.BasePlayer.Uid,5));
+                        Init.Event.FireNow<HeartEffectTriggerEvent>(new HeartEffectTriggerEvent(footItem.Value.BasePlayer.Uid,(int)CharacterAniStateEnum.WhirlColse));
                         // The third argument is isRemove, so true removes FootBallInsideCom from
                         // team members and false adds it to spectators.
                         EnterFootBallComponent(footItem.Value.BasePlayer.Uid, true);
