@@ -57,7 +57,7 @@ namespace Game.Scripts.UI
             // The loaded sprite is instantiated, so the button gets its own copy of the asset; the
             // copy it replaces is destroyed.
             var emotion =
-                Instantiate(AssetLoad.Instance.Load<Sprite>(path)) as Sprite;
+                Instantiate(AssetLoad.Instance.Load<Sprite>(path));
             if (_emotionSprite) Destroy(_emotionSprite);
             _emotionSprite = emotion;
             emojiBut.GetComponent<Image>().sprite = emotion;
