@@ -66,14 +66,14 @@ namespace Game.Scripts.Entity
         private void EnterFootBallSelectTeamEvent(EnterFootBallSelectTeamEvent enterFootBallSelectTeamEvent)
         {
             var footballFieldCom = Init.EcsWorld.GetPlayerEntity().GetComponent<FootBallFieldCom>();
-            Dictionary<string,object> param1 = new Dictionary<string, object>()
+            Dictionary<string,object> param = new Dictionary<string, object>()
             {
                 {"teamData", footballFieldCom.FootBallFieldTeam}
             };
 
             // The chat goes first, so a choice that closes at once on a full pitch brings it back.
             Init.UIRoot.Hide<PlayerChatSystem>();
-            Init.UIRoot.Show<ConfirmFootBallPanel>(param1);
+            Init.UIRoot.Show<ConfirmFootBallPanel>(param);
             
         }
         
@@ -141,13 +141,13 @@ namespace Game.Scripts.Entity
                 Init.Event.FireNow(new ConstraintPlayPosEvent(pos, ConstraintPlayPosEvent.ConstraintObject.Player));
                 Init.UIRoot.Hide<PlayerChatSystem>();
 
-                Dictionary<string, object> param1 = new Dictionary<string, object>()
+                Dictionary<string, object> param = new Dictionary<string, object>()
                 {
                     {"PlayerInfo", Init.EcsWorld.GetPlayerEntity().GetComponent<FootBallFieldCom>().FootBallFieldTeam},
                     {"Groundid", resp.Groundid}
                 };
                 
-                Init.UIRoot.Show<FootBallChatPanel>(param1);
+                Init.UIRoot.Show<FootBallChatPanel>(param);
 
                 Init.Event.FireNow(new AnimStatusReqEvent(playerEntity.NetID, CharacterAniStateEnum.idle));
             }
