@@ -68,11 +68,11 @@ namespace Game.Scripts.Entity
 				{
 					// Only the first message with a matching id raises OnUpdate. A like for a
 					// message that is not loaded is ignored.
-					foreach (var data1 in _data)
+					foreach (var mes in _data)
 					{
-						if (data.MesId.Equals(data1.MesId))
+						if (data.MesId.Equals(mes.MesId))
 						{
-							OnUpdate?.Invoke(data1, IndexOf(data1));
+							OnUpdate?.Invoke(mes, IndexOf(mes));
 							break;
 						}
 
