@@ -13,7 +13,7 @@ namespace Game.Scripts.Entity
   /// </summary>
   public class EmotionSys:ISystem
   {
-    private ChangeEmotionCommand data = null;
+    private ChangeEmotionCommand lastCommand = null;
     private IEntity playerEntity = null;
     private UnListen emotionChangeUnListen;
     private UnListen emotionChangeResp;
@@ -72,7 +72,7 @@ namespace Game.Scripts.Entity
       Init.Net.Send(emoChangeReq);
       // Only the latest command is kept, so if requests overlap, each response applies the newest
       // one.
-      data = emoCom;
+      lastCommand = emoCom;
     }
     
     /// <summary>
@@ -110,8 +110,8 @@ namespace Game.Scripts.Entity
         return;
       }
       CharacterInfoCom com = playerEntity.GetComponent<CharacterInfoCom>();
-      com.emoji = data.emoji;
-      com.emotionContent = data.content;
+      com.emoji = lastCommand.emoji;
+      com.emotionContent = lastCommand.content;
     }
   }
 }
