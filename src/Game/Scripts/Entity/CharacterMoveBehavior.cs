@@ -69,8 +69,7 @@ namespace Game.Scripts.Entity
             targetPos = (Vector3)pos;
             //如果目标是静止等于survior的移动 避免取消平滑移动静止导致蹬腿阶级完了过后第二步开始漂移
             characterMoveCom.LastPos = targetPos;
-            Vector3 curPos = play.position;
-            play.position = GetPlayerMovePos(curPos, targetPos);
+            play.position = GetPlayerMovePos(play.position, targetPos);
             if (Vector3.Distance(play.position, targetPos) <= 0.1f) characterMoveCom.LastPos = null;
         }
 

@@ -29,8 +29,7 @@ namespace Game.Scripts.Entity
 
         private void Move(Transform characterTrans, FootBallInsideCom footBallInsideCom)
         {
-            Vector3 targetPos = footBallInsideCom.NextCharacterPos;
-            characterTrans.position = Vector3.MoveTowards(characterTrans.position, targetPos,
+            characterTrans.position = Vector3.MoveTowards(characterTrans.position, footBallInsideCom.NextCharacterPos,
                 Time.deltaTime * AppConst.Speed);
         }
 

@@ -121,8 +121,7 @@ namespace Game.Scripts.Entity
         return;
       }
 
-      Vector3 posPoint = (Vector3) point;
-      play.position = posPoint;
+      play.position = (Vector3) point;
     }
 
     private void FootBallPeripheryMove(Transform footBall, FootBallCom footBallCom)

@@ -55,8 +55,7 @@ namespace Game.Scripts.Entity
       //读取资源路径
       string path = TableData.CharacterModelConfigs.Get(bodyID).precisionLowPath;
       //读取资源，获取角色模型节点
-      GameObject body = AssetMgr.Instance.LoadAsset(path,originParent: root);
-      return body;
+      return AssetMgr.Instance.LoadAsset(path,originParent: root);
     }
   }
 }
