@@ -42,8 +42,7 @@ namespace Game.Scripts.Entity
                 return;
             }
 
-            UnityEngine.GameObject playerGO = playerEntity.GetGameObject();
-            PlayerHitGotoDetection(playerGO.transform.position);
+            PlayerHitGotoDetection(playerEntity.GetGameObject().transform.position);
         }
 
         public override void Destroy()
@@ -114,7 +113,6 @@ namespace Game.Scripts.Entity
 
         private string GetTitleInfo(string targetTownId, string targetSpaceId, string targetScenceName)
         {
-            PlayerRoomCom playerRoomCom = _playerEntity.GetComponent<PlayerRoomCom>();
             string titleInfo;
 
             // Travelling to a home scene whose space id is the player's own uid is labelled as

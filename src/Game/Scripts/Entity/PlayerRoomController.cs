@@ -883,7 +883,6 @@ namespace Game.Scripts.Entity
             // This blocks the stage check in DetectionCollideByNationalRoom until OpenMCResp
             // resets it.
             _connectingNationalAnchorStatus = RoomConnectingState.Sending;
-            var playerRoomCom = _playerEntity.GetComponent<PlayerRoomCom>();
             var req = new Msg.OpenMCReq();
             req.Uid = _playerEntity.NetID;
             req.Want = true;
