@@ -98,8 +98,7 @@ namespace Game.Scripts.Account
 
         public bool GetEntityIDIsMyFriend(string uid)
         {
-            var friend = GetPlayerByUid(uid);
-            return friend != null;
+            return GetPlayerByUid(uid) != null;
         }
 
         [CanBeNull]

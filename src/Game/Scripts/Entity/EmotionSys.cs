@@ -47,8 +47,7 @@ namespace Game.Scripts.Entity
       // The local entity is looked up again on each response, because it may have been recreated
       // since the request.
       playerEntity = Init.EcsWorld.GetEntityByNetID(Init.Account.Uid);
-      int code = data.Code;
-      if (code == 200)
+      if (data.Code == 200)
       {
         // Local info is updated only on a 200 response, using the last command that was sent.
         RefreshInfoCom();

@@ -39,9 +39,7 @@ namespace Game.Scripts.UI
             // OnHide clears it.
             _unSubscribe = Launcher.SelbeTor.Init.Event.Subscribe<LoadingTextEvent>((@event) =>
             {
-                string preText = _loadingText.text;
-                string loadText = preText + "\n" + @event.msg;
-                _loadingText.text = loadText;
+                _loadingText.text = _loadingText.text + "\n" + @event.msg;
             });
         }
 
