@@ -41,7 +41,7 @@ namespace Game.Scripts.Entity
         private Vector3 _minPos;
         private Vector3 _maxPos;
         private float _timer;
-        private float _temp;
+        private float _effectTimer;
         private float _delayEffectTimer = 0.8f; //一段手势缓存 比如只有半周 一周后暂存多久判断为一次有效手势
 
         private bool _isStartEffect; //开始生效
@@ -64,10 +64,10 @@ namespace Game.Scripts.Entity
         /// points are flattened to y = -0.1 and capped at 49, with the oldest dropped first. The
         /// shape is judged every 5 calls.
         /// </summary>
-        public void PushPoint(Vector3 vector3)
+        public void PushPoint(Vector3 pos)
         {
             _timer += .02f;
-            _playerMovePoint.Add(new Vector3(vector3.x, -0.1f, vector3.z));
+            _playerMovePoint.Add(new Vector3(pos.x, -0.1f, pos.z));
             if (_playerMovePoint.Count >= 50)
             {
                 _playerMovePoint.RemoveAt(0);
@@ -83,13 +83,13 @@ namespace Game.Scripts.Entity
             // state is cleared.
             if (_isStartEffect)
             {
-                _temp += .02f;
-                if (_temp > _delayEffectTimer)
+                _effectTimer += .02f;
+                if (_effectTimer > _delayEffectTimer)
                 {
                     if (_oldCircleNum >= CircleNum)
                     {
                         CircleNum = 0;
-                        _temp = 0;
+                        _effectTimer = 0;
                         _isStartEffect = false;
                         CurMoveState = MoveState.Null;
                     }
@@ -99,7 +99,7 @@ namespace Game.Scripts.Entity
 
         private void StartEffectTimer()
         {
-            _temp = 0;
+            _effectTimer = 0;
             _oldCircleNum = CircleNum;
             _isStartEffect = true;
         }
@@ -107,7 +107,7 @@ namespace Game.Scripts.Entity
         private void ResetEffectTimer()
         {
             _isStartEffect = false;
-            _temp = 0;
+            _effectTimer = 0;
         }
 
         public void ResetInfo()
@@ -214,22 +214,22 @@ namespace Game.Scripts.Entity
                 //算出来此点在中心点的角度
                 float cos =
                     Vector3.Dot(_playerMovePoint[i] - _centralPoint, _centralPoint);
-                var t = Vector3.Cross(_playerMovePoint[i] - _centralPoint, _centralPoint);
-                if (cos >= 0 && t.y >= 0)
+                var cross = Vector3.Cross(_playerMovePoint[i] - _centralPoint, _centralPoint);
+                if (cos >= 0 && cross.y >= 0)
                 {
                     //第一象限
                     AddDic(PointPos.FourthlyQuartile, 1);
                 }
-                else if (cos >= 0 && t.y <= 0)
+                else if (cos >= 0 && cross.y <= 0)
                 {
                     //第二象限
                     AddDic(PointPos.ThirdlyQuartile, 1);
                 }
-                else if (cos <= 0 && t.y <= 0)
+                else if (cos <= 0 && cross.y <= 0)
                 {
                     AddDic(PointPos.SecondQuartile, 1);
                 }
-                else if (cos <= 0 && t.y >= 0)
+                else if (cos <= 0 && cross.y >= 0)
                 {
                     AddDic(PointPos.FirstQuartile, 1);
                 }
