@@ -55,32 +55,32 @@ namespace Game.Scripts.Entity
             float force_Z = 0;
             if (y <= 90 && y >= 0)
             {
-                float temp = y / 90;
-                force_X = Mathf.Lerp(0, 1, temp);
-                force_Z = Mathf.Lerp(1, 0, temp);
+                float t = y / 90;
+                force_X = Mathf.Lerp(0, 1, t);
+                force_Z = Mathf.Lerp(1, 0, t);
             }
             else if (y > 270 && y < 360)
             {
-                float temp = (y - 270) / 90;
-                force_X = Mathf.Lerp(-1, 0, temp);
-                force_Z = Mathf.Lerp(0, 1, temp);
+                float t = (y - 270) / 90;
+                force_X = Mathf.Lerp(-1, 0, t);
+                force_Z = Mathf.Lerp(0, 1, t);
             }
             else if (y <= 270 && y > 180)
             {
-                float temp = (y - 180) / 90;
-                force_X = Mathf.Lerp(0, -1, temp);
-                force_Z = Mathf.Lerp(-1, 0, temp);
+                float t = (y - 180) / 90;
+                force_X = Mathf.Lerp(0, -1, t);
+                force_Z = Mathf.Lerp(-1, 0, t);
             }
             else if (y <= 180 && y > 90)
             {
-                float temp = (y - 90) / 90;
-                force_X = Mathf.Lerp(1, 0, temp);
-                force_Z = Mathf.Lerp(0, -1, temp);
+                float t = (y - 90) / 90;
+                force_X = Mathf.Lerp(1, 0, t);
+                force_Z = Mathf.Lerp(0, -1, t);
             }
 
-            Vector3 nice = new Vector3(force_X, 0, force_Z);
+            Vector3 force = new Vector3(force_X, 0, force_Z);
             Vector3 targetFoward = tran.forward;
-            targetFoward += nice * (Time.deltaTime * AppConst.RotationSpeed);
+            targetFoward += force * (Time.deltaTime * AppConst.RotationSpeed);
             tran.forward = targetFoward;
         }
     }
