@@ -59,7 +59,7 @@ namespace Game.Scripts.Entity
         }
 
         //角色移动
-        private void PlayerMove(Transform play, CharacterMoveCom characterMoveCom, CharacterAniCom characterAniCom)
+        private void PlayerMove(Transform playerTransform, CharacterMoveCom characterMoveCom, CharacterAniCom characterAniCom)
         {
             Vector3 targetPos = Vector3.zero;
 
@@ -69,8 +69,8 @@ namespace Game.Scripts.Entity
             targetPos = (Vector3)pos;
             //如果目标是静止等于survior的移动 避免取消平滑移动静止导致蹬腿阶级完了过后第二步开始漂移
             characterMoveCom.LastPos = targetPos;
-            play.position = GetPlayerMovePos(play.position, targetPos);
-            if (Vector3.Distance(play.position, targetPos) <= 0.1f) characterMoveCom.LastPos = null;
+            playerTransform.position = GetPlayerMovePos(playerTransform.position, targetPos);
+            if (Vector3.Distance(playerTransform.position, targetPos) <= 0.1f) characterMoveCom.LastPos = null;
         }
 
         //移动补偿

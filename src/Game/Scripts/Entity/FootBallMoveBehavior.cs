@@ -113,7 +113,7 @@ namespace Game.Scripts.Entity
       Rotations(footBall,movPpoints,footBallIndex);
     }
 
-    private void FootBallMove(Transform play, FootBallCom footBallCom)
+    private void FootBallMove(Transform footBall, FootBallCom footBallCom)
     {
       object point = footBallCom.GetPosPoint();
       if (point == null)
@@ -121,7 +121,7 @@ namespace Game.Scripts.Entity
         return;
       }
 
-      play.position = (Vector3) point;
+      footBall.position = (Vector3) point;
     }
 
     private void FootBallPeripheryMove(Transform footBall, FootBallCom footBallCom)
