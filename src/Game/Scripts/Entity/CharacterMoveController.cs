@@ -89,10 +89,10 @@ namespace Game.Scripts.Entity
       for (int i = 0; i < push.Allpos.Count; i++)
       {
         // Server PosY maps to world Z and PosZ to world Y.
-        Vector3 state = new Vector3(DataMapper.MapPos2Float(push.Allpos[i].PosX),
+        Vector3 point = new Vector3(DataMapper.MapPos2Float(push.Allpos[i].PosX),
                                     DataMapper.MapPos2Float(push.Allpos[i].PosZ),
                                     DataMapper.MapPos2Float(push.Allpos[i].PosY));
-        moveCom.CharacterPosQueue.Enqueue(state);
+        moveCom.CharacterPosQueue.Enqueue(point);
         moveCom.CharacterRotQueue.Enqueue(DataMapper.MapPos2Float(push.Allpos[i].Rotation));
       }
       // An empty Allpos would throw here because index Count-1 is -1.
