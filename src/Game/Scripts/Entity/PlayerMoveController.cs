@@ -81,7 +81,7 @@ namespace Game.Scripts.Entity
                     return;
                 }
 
-                _joystick.onMove.AddListener(arg0 => { _axesPos = arg0; });
+                _joystick.onMove.AddListener(axes => { _axesPos = axes; });
                 _joystick.onMoveEnd.AddListener(() => { _axesPos = Vector2.zero; });
             }
         }
@@ -306,7 +306,7 @@ namespace Game.Scripts.Entity
 
         private void SoccerMoveReq(int PosX, int PosY, int RotY)
         {
-            SoccerMoveReq resp = new SoccerMoveReq
+            SoccerMoveReq req = new SoccerMoveReq
             {
                 Uid = SelbeTor.Init.Account.Uid,
                 Sm = new SoccerMove()
@@ -316,7 +316,7 @@ namespace Game.Scripts.Entity
                     Rotation = RotY
                 }
             };
-            SelbeTor.Init.Net.Send(resp);
+            SelbeTor.Init.Net.Send(req);
         }
 
         private void SoccerMoveResp(SoccerMoveResp resp)
