@@ -28,7 +28,7 @@ namespace Game.Scripts.Entity
         /// Counts down the ticks until the next batch is sent. interval sets how many samples one
         /// batch holds.
         /// </summary>
-        private int count = 10;
+        private int count = interval;
         private const int interval = 10;
 
 
