@@ -148,14 +148,14 @@ namespace Game.Scripts.Entity
     /// <summary>
     /// 发送状态消息
     /// </summary>
-    private void SendPlayerStatus(IEntity _playerEntity,CharacterAniStateEnum status)
+    private void SendPlayerStatus(IEntity playerEntity,CharacterAniStateEnum status)
     {
-      if (_playerEntity == null)
+      if (playerEntity == null)
       {
         return;
       }
       statusReq statusReq = new statusReq();
-      statusReq.Uid = _playerEntity.NetID;
+      statusReq.Uid = playerEntity.NetID;
       statusReq.ActionStatus = (int)status;
       Init.Net.Send(statusReq);
     }
