@@ -50,10 +50,10 @@ namespace Game.Scripts.Account
             SelbeTor.Init.TimerMgr.StartTimer(_timeId);
         }
 
-        private void StartPingPongTimerCallBack(uint arg1, object[] arg2)
+        private void StartPingPongTimerCallBack(uint timerId, object[] args)
         {
             HappyLog.Debug("发送心跳！");
-            ping();
+            Ping();
         }
 
         public void Reset()
@@ -71,7 +71,7 @@ namespace Game.Scripts.Account
                 _timeId = 0;
             }
         }
-        private void ping()
+        private void Ping()
         {
             var cmd = new ping();
             cmd.Sign = _sign;
