@@ -68,11 +68,11 @@ namespace Game.Scripts.Account
         public void RemoveMember(string playerUid)
         {
             friendPlayer del = null;
-            foreach (var _friendPlayer in _friendPlayers)
+            foreach (var player in _friendPlayers)
             {
-                if (_friendPlayer.Base.Uid.Equals(playerUid))
+                if (player.Base.Uid.Equals(playerUid))
                 {
-                    del = _friendPlayer;
+                    del = player;
                 }
             }
             if (del != null)
