@@ -64,10 +64,10 @@ namespace Game.Scripts.Entity
                 case CharacterAniStateEnum.idle:
                     // The wire value for idle is 0 and for run is 1. These are cast straight to
                     // CharacterAniStateEnum, so they must match that enum's values.
-                    SendPlayerStatus(0);
+                    SendPlayerStatus((int) CharacterAniStateEnum.idle);
                     break;
                 case CharacterAniStateEnum.run:
-                    SendPlayerStatus(1);
+                    SendPlayerStatus((int) CharacterAniStateEnum.run);
                     break;
             }
         }
