@@ -13,7 +13,7 @@ namespace Game.Scripts.Entity
   /// </summary>
   public class EmotionSys:ISystem
   {
-    private ChangeEmotionCommand data = null;
+    private ChangeEmotionCommand lastCommand = null;
     private IEntity playerEntity = null;
     private UnListen emotionChangeUnListen;
     private UnListen emotionChangeResp;
@@ -47,8 +47,7 @@ namespace Game.Scripts.Entity
       // The local entity is looked up again on each response, because it may have been recreated
       // since the request.
       playerEntity = Init.EcsWorld.GetEntityByNetID(Init.Account.Uid);
-      int code = data.Code;
-      if (code == 200)
+      if (data.Code == 200)
       {
         // Local info is updated only on a 200 response, using the last command that was sent.
         RefreshInfoCom();
@@ -72,7 +71,7 @@ namespace Game.Scripts.Entity
       Init.Net.Send(emoChangeReq);
       // Only the latest command is kept, so if requests overlap, each response applies the newest
       // one.
-      data = emoCom;
+      lastCommand = emoCom;
     }
     
     /// <summary>
@@ -110,8 +109,8 @@ namespace Game.Scripts.Entity
         return;
       }
       CharacterInfoCom com = playerEntity.GetComponent<CharacterInfoCom>();
-      com.emoji = data.emoji;
-      com.emotionContent = data.content;
+      com.emoji = lastCommand.emoji;
+      com.emotionContent = lastCommand.content;
     }
   }
 }

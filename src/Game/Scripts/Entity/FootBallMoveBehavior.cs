@@ -113,7 +113,7 @@ namespace Game.Scripts.Entity
       Rotations(footBall,movPpoints,footBallIndex);
     }
 
-    private void FootBallMove(Transform play, FootBallCom footBallCom)
+    private void FootBallMove(Transform footBall, FootBallCom footBallCom)
     {
       object point = footBallCom.GetPosPoint();
       if (point == null)
@@ -121,8 +121,7 @@ namespace Game.Scripts.Entity
         return;
       }
 
-      Vector3 posPoint = (Vector3) point;
-      play.position = posPoint;
+      footBall.position = (Vector3) point;
     }
 
     private void FootBallPeripheryMove(Transform footBall, FootBallCom footBallCom)
@@ -157,7 +156,7 @@ namespace Game.Scripts.Entity
         tran.rotation = Quaternion.LookRotation(dir);
       }
       // Extra roll of index*30 degrees around the local left axis, e.g. index 3 gives 90 degrees.
-      tran.Rotate(Vector3.left * index * 30);
+      tran.Rotate(Vector3.left * index * FootBallCom.RotCoefficient);
     }
     
     
