@@ -89,6 +89,8 @@ namespace Game.Tests
             Assert.True(game.Shows("MinePanel/_onlineText \"1/1\""));
             Assert.True(game.Shows("SenceOnlineCard_Small(Clone)/_firstText \"小明的小屋\""));
             Assert.True(game.Shows("SenceOnlineCard_Small(Clone)/_secondText \"阿丁\""));
+            game.Do("tap SenceOnlineCard_Small(Clone)/_cardBtn");
+            Assert.True(game.Shows("FriendListPanel/_onlineFriendDesc \"1 位好友在小明的小屋\""));
 
             game.Do("tap MinePanel/_onlineBtn");
             Assert.True(game.Shows("_content/FriendOnlineCardItem(Clone)/_onlinePlaceItem/_placeText \"小明的小屋\""));
